@@ -1,0 +1,514 @@
+using System;
+using System.Windows.Forms;
+
+using BelroRix.Forms;
+
+namespace BelroRix.Forms
+{
+    public partial class OptionsForm : Form
+    {
+        #region Ссылки на структуры и объекты
+
+        Converts CONVERTS = new Converts();
+        #endregion
+
+        #region Глобальные ссылки на контролы
+
+        private TextBox[] global_text_box;
+        private ComboBox[] global_combo_box;
+        private Label[] global_Label;
+        private DateTimePicker[] global_date_time;
+        #endregion
+
+        public OptionsForm()
+        {
+            InitializeComponent();
+        }
+
+        private void OptionsForm_Load(object sender, EventArgs e)
+        {
+            global_text_box = new TextBox[15];
+            global_combo_box = new ComboBox[15];
+
+            global_date_time = new DateTimePicker[15];
+
+            global_Label = new Label[15];
+        }
+
+        public void ShowOptions()
+        {
+            Structures.LoadTable ConfigFileFunction = Program.LoadTable;
+            //режим работы
+            Option_TV_View.Items[0].SubItems[2].Text = GET_Rejim_rabot_from_num(ConfigFileFunction.work_function);
+            //Период интегрирования
+            switch (ConfigFileFunction.time_integrirov)
+            {
+                case 5:
+                    Option_TV_View.Items[1].SubItems[2].Text = "5 сек";
+                    break;
+                case 10:
+                    Option_TV_View.Items[1].SubItems[2].Text = "10 сек";
+                    break;
+                case 30:
+                    Option_TV_View.Items[1].SubItems[2].Text = "30 сек";
+                    break;
+                case 60:
+                    Option_TV_View.Items[1].SubItems[2].Text = "1 мин";
+                    break;
+                case 120:
+                    Option_TV_View.Items[1].SubItems[2].Text = "2 мин";
+                    break;
+                case 300:
+                    Option_TV_View.Items[1].SubItems[2].Text = "5 мин";
+                    break;
+                case 600:
+                    Option_TV_View.Items[1].SubItems[2].Text = "10 мин";
+                    break;
+            }
+            //Действия при отключении внешнего питания
+            switch (ConfigFileFunction.ActionsOnSwitchOffPitanie)
+            {
+                case 0:
+                    Option_TV_View.Items[2].SubItems[2].Text = "Отключено";
+                    break;
+                case 1:
+                    Option_TV_View.Items[2].SubItems[2].Text = "Авария";
+                    break;
+                case 2:
+                    Option_TV_View.Items[2].SubItems[2].Text = "Уведомление";
+                    break;
+            }
+            //Дата начала и конца отопительного сезона
+            try
+            {
+                DateTime dt = new DateTime(2014, ConfigFileFunction.StartHeatdate.Month, ConfigFileFunction.StartHeatdate.Day);
+                Option_TV_View.Items[3].SubItems[2].Text = "С " + dt.ToString("dd MMMM");
+                dt = new DateTime(2014, ConfigFileFunction.EndHeatdate.Month, ConfigFileFunction.EndHeatdate.Day);
+                Option_TV_View.Items[3].SubItems[2].Text += " по " + dt.ToString("dd MMMM");
+            }
+            catch
+            {
+                Option_TV_View.Items[3].SubItems[2].Text = "Не назначено";
+            }
+        }
+
+        public unsafe void ShowNotSecurityOptions()
+        {
+            Structures.NotSecurityOptionsTable ConfigFileFunction = Program.NotSecurityOptionsTable;
+
+            if (ConfigFileFunction.switch_GSM_modul == 0)
+            { OptionGSMView.Items[0].SubItems[2].Text = "Выключен"; OptionGSMView.Items[1].SubItems[2].Text = "---"; OptionGSMView.Items[2].SubItems[2].Text = "---"; }
+            else
+            {
+                OptionGSMView.Items[0].SubItems[2].Text = "Включен";
+
+                if (ConfigFileFunction.GSM_wait == 1)
+                { OptionGSMView.Items[1].SubItems[2].Text = "Включен"; }
+                else
+                { OptionGSMView.Items[1].SubItems[2].Text = "Выключен"; }
+
+                OptionGSMView.Items[2].SubItems[2].Text = GET_timeconnect_from_num(ConfigFileFunction.GSM_timeconnect);
+            }
+
+            Option_Connection_View.Items[0].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_IP, 28);
+            Option_Connection_View.Items[1].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_port, 6);
+            Option_Connection_View.Items[2].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_Login, 12);
+            Option_Connection_View.Items[3].SubItems[2].Text = "**********";
+
+            if (ConfigFileFunction.switch_WiFi_modul == 1)
+            {
+                OptionWiFiView.Items[0].SubItems[2].Text = "Включен";
+
+                switch (ConfigFileFunction.WiFi_powermode)
+                {
+                    case 0: OptionWiFiView.Items[1].SubItems[2].Text = "От внешнего питания"; break;
+                    case 1: OptionWiFiView.Items[1].SubItems[2].Text = "От внутреннего и внешнего питания"; break;
+                    default: OptionWiFiView.Items[1].SubItems[2].Text = "Не определено"; break;
+                }
+                OptionWiFiView.Items[2].SubItems[2].Text = GET_timeconnect_from_num(ConfigFileFunction.WiFi_timeconnect);
+                OptionWiFiView.Items[3].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.WiFi_ssid, 28);
+                OptionWiFiView.Items[4].SubItems[2].Text = "**********";
+            }
+            else
+            {
+                OptionWiFiView.Items[0].SubItems[2].Text = "Выключен";
+                OptionWiFiView.Items[1].SubItems[2].Text = "---";
+                OptionWiFiView.Items[2].SubItems[2].Text = "---";
+                OptionWiFiView.Items[3].SubItems[2].Text = "---";
+                OptionWiFiView.Items[4].SubItems[2].Text = "---";
+            }
+        }
+
+        private string GET_timeconnect_from_num(byte num)
+        {
+            switch (num)
+            {
+                case 0: return "В 24:00";
+                case 1: return "В 24:00, 7:00";
+                case 2: return "В 24:00, 7:00, 12:00";
+                case 3: return "В 24:00, 7:00, 16:00";
+                case 4: return "В 24:00, 7:00, 12:00, 16:00";
+                case 5: return "В 24:00, 7:00, 12:00, 16:00, 20:00";
+                case 6: return "Каждый час";
+                default: return "";
+            }
+        }
+
+        private string GET_Rejim_rabot_from_num(byte num)
+        {
+            if (num == 0) return "Отключен";
+            if (num == 1) return "Тепловычислитель";
+            if (num == 2) return "Поверка";
+            return "";
+        }
+
+        public string GET_param_temp_OKR_from_num(byte num)
+        {
+            if (num == 0) return "Отключен";
+            else return "Подключен";
+        }
+
+        private void Change_GSM_but_Click(object sender, EventArgs e)
+        {
+            string[] ltest = new string[7];
+
+            Program.EditDataFrom = new EditDataFrom();
+
+            Program.EditDataFrom.ADD_label(OptionGSMView.Items[0].SubItems[1].Text);
+            ltest[0] = "Выключен";
+            ltest[1] = "Включен";
+            this.global_combo_box[0] = Program.EditDataFrom.ADD_combobox(ltest, 2, false, OptionGSMView.Items[0].SubItems[2]);
+            this.global_combo_box[0].SelectedIndexChanged += new EventHandler(this.GSM_modem_Combo_box_change);
+
+            Program.EditDataFrom.ADD_label(OptionGSMView.Items[1].SubItems[1].Text);
+            ltest[0] = "Выключен";
+            ltest[1] = "Включен";
+            this.global_combo_box[1] = Program.EditDataFrom.ADD_combobox(ltest, 2, false, OptionGSMView.Items[1].SubItems[2]);
+
+            Program.EditDataFrom.ADD_label(OptionGSMView.Items[2].SubItems[1].Text);
+            ltest[0] = "В 24:00";
+            ltest[1] = "В 24:00, 7:00";
+            ltest[2] = "В 24:00, 7:00, 12:00";
+            ltest[3] = "В 24:00, 7:00, 16:00";
+            ltest[4] = "В 24:00, 7:00, 12:00, 16:00";
+            ltest[5] = "В 24:00, 7:00, 12:00, 16:00, 20:00";
+            ltest[6] = "Каждый час";
+            this.global_combo_box[2] = Program.EditDataFrom.ADD_combobox(ltest, 7, false, OptionGSMView.Items[2].SubItems[2]);
+
+            Program.EditDataFrom.SHOW_form("Настройка GSM модема", new EventHandler(this.GSM_modem_Click_OK));
+
+            GSM_modem_Combo_box_change(this.global_combo_box[0], e);
+        }
+
+        private void GSM_modem_Combo_box_change(object sender, EventArgs e)
+        {
+            if (((ComboBox)sender).SelectedIndex == 0)
+            {
+                this.global_combo_box[1].Enabled = false;
+                this.global_combo_box[1].Items.Add("---");
+                this.global_combo_box[1].SelectedIndex = this.global_combo_box[1].Items.Count - 1;
+                this.global_combo_box[2].Enabled = false;
+                this.global_combo_box[2].Items.Add("---");
+                this.global_combo_box[2].SelectedIndex = this.global_combo_box[2].Items.Count - 1;
+            }
+            else
+            {
+                this.global_combo_box[1].Enabled = true;
+                if (this.global_combo_box[1].Text == "---")
+                    this.global_combo_box[1].Items.RemoveAt(this.global_combo_box[1].Items.Count - 1);
+
+                this.global_combo_box[2].Enabled = true;
+                if (this.global_combo_box[2].Text == "---")
+                    this.global_combo_box[2].Items.RemoveAt(this.global_combo_box[2].Items.Count - 1);
+            }
+        }
+
+        private void GSM_modem_Click_OK(object sender, EventArgs e)
+        {
+            Structures.NotSecurityOptionsTable ConfigFileFunction = Program.NotSecurityOptionsTable;
+
+            ConfigFileFunction.switch_GSM_modul = (byte)this.global_combo_box[0].SelectedIndex;
+            if (ConfigFileFunction.switch_GSM_modul == 1)
+            {
+                ConfigFileFunction.GSM_wait = (byte)this.global_combo_box[1].SelectedIndex;
+                ConfigFileFunction.GSM_timeconnect = (byte)this.global_combo_box[2].SelectedIndex;
+            }
+
+            Program.NotSecurityOptionsTable = ConfigFileFunction;
+
+            byte[] Buf = CONVERTS.StructuraToByte(ConfigFileFunction);
+            Program.DATAMANAGER.DataSendManager(Buf, 22, 0, 0, 0, 0);
+        }
+
+        private void Change_TV_but_Click(object sender, EventArgs e)
+        {
+            Structures.LoadTable ConfigFileFunction = Program.LoadTable;
+
+            System.Windows.Forms.DateTimePicker global_datetime1 = new System.Windows.Forms.DateTimePicker();
+            DateTime dt;
+            try
+            {
+                dt = new DateTime(2014, ConfigFileFunction.StartHeatdate.Month, ConfigFileFunction.StartHeatdate.Day);
+            }
+            catch
+            {
+                dt = new DateTime(2014, 10, 1);
+            }
+            global_datetime1.Value = dt;
+            global_datetime1.Format = DateTimePickerFormat.Custom;
+            global_datetime1.CustomFormat = "dd MMMM";
+
+            System.Windows.Forms.DateTimePicker global_datetime2 = new System.Windows.Forms.DateTimePicker();
+            try
+            {
+                dt = new DateTime(2014, ConfigFileFunction.EndHeatdate.Month, ConfigFileFunction.EndHeatdate.Day);
+            }
+            catch
+            {
+                dt = new DateTime(2014, 4, 1);
+            }
+            global_datetime2.Value = dt;
+            global_datetime2.Format = DateTimePickerFormat.Custom;
+            global_datetime2.CustomFormat = "dd MMMM";
+
+            string[] ltest = new string[20];
+
+            Program.EditDataFrom = new EditDataFrom();
+
+            Program.EditDataFrom.ADD_label(Option_TV_View.Items[0].SubItems[1].Text);
+            ltest[0] = "Отключен";
+            ltest[1] = "Тепловычислитель";
+            ltest[2] = "Поверка";
+            this.global_combo_box[0] = Program.EditDataFrom.ADD_combobox(ltest, 3, false, Option_TV_View.Items[0].SubItems[2]);
+            this.global_combo_box[0].SelectedIndexChanged += new EventHandler(this.Edit_TV_settings_Combo_box_change);
+
+            Program.EditDataFrom.ADD_label(Option_TV_View.Items[1].SubItems[1].Text);
+            ltest[0] = "5 сек";
+            ltest[1] = "10 сек";
+            ltest[2] = "30 сек";
+            ltest[3] = "1 мин";
+            ltest[4] = "2 мин";
+            ltest[5] = "5 мин";
+            ltest[6] = "10 мин";
+            this.global_combo_box[1] = Program.EditDataFrom.ADD_combobox(ltest, 7, false, Option_TV_View.Items[1].SubItems[2]);
+
+            Program.EditDataFrom.ADD_label(Option_TV_View.Items[2].SubItems[1].Text);
+            ltest[0] = "Отключено";
+            ltest[1] = "Авария";
+            ltest[2] = "Уведомление";
+            this.global_combo_box[2] = Program.EditDataFrom.ADD_combobox(ltest, 3, false, Option_TV_View.Items[2].SubItems[2]);
+
+            Program.EditDataFrom.ADD_label("Начало отопительного сезона");
+            this.global_date_time[0] = Program.EditDataFrom.ADD_datetime(global_datetime1);
+
+            Program.EditDataFrom.ADD_label("Конец отопительного сезона");
+            this.global_date_time[1] = Program.EditDataFrom.ADD_datetime(global_datetime2);
+
+            Program.EditDataFrom.SHOW_form("Настройки тепловычислителя", new EventHandler(this.TV_settings_Click_OK));
+
+            Edit_TV_settings_Combo_box_change(global_combo_box[0], e);
+        }
+
+        private void Edit_TV_settings_Combo_box_change(object sender, EventArgs e)
+        {
+            ComboBox if0 = (ComboBox)sender;
+
+            if (if0.SelectedIndex == 0)
+            {
+                this.global_combo_box[1].Enabled = false;
+
+                this.global_combo_box[1].Items.Clear();
+                this.global_combo_box[1].Items.Add(" --- ");
+                this.global_combo_box[1].SelectedIndex = this.global_combo_box[1].Items.Count - 1;
+            }
+            if (if0.SelectedIndex == 1)
+            {
+                string ltemp0 = this.global_combo_box[1].Text;
+
+                this.global_combo_box[1].Enabled = true;
+                this.global_combo_box[1].Items.Clear();
+                this.global_combo_box[1].Items.Add("5 сек");
+                this.global_combo_box[1].Items.Add("10 сек");
+                this.global_combo_box[1].Items.Add("30 сек");
+                this.global_combo_box[1].Items.Add("1 мин");
+                this.global_combo_box[1].Items.Add("2 мин");
+                this.global_combo_box[1].Items.Add("5 мин");
+                this.global_combo_box[1].Items.Add("10 мин");
+
+                this.global_combo_box[1].SelectedIndex = this.global_combo_box[1].FindString(ltemp0);
+            }
+            if (if0.SelectedIndex == 2)
+            {
+                this.global_combo_box[1].Items.Clear();
+                this.global_combo_box[1].Items.Add("5 сек");
+                this.global_combo_box[1].SelectedIndex = this.global_combo_box[1].Items.Count - 1;
+                this.global_combo_box[1].Enabled = false;
+            }
+        }
+
+        private void TV_settings_Click_OK(object sender, EventArgs e)
+        {
+            Structures.LoadTable load_table = Program.LoadTable;
+
+            load_table.work_function = (byte)this.global_combo_box[0].SelectedIndex;
+
+            string if0 = this.global_combo_box[1].Items[this.global_combo_box[1].SelectedIndex] as string;
+            if (if0 != null)
+            {
+                switch (if0)
+                {
+                    case " --- ": load_table.time_integrirov = 1; break;
+                    case "5 сек": load_table.time_integrirov = 5; break;
+                    case "10 сек": load_table.time_integrirov = 10; break;
+                    case "30 сек": load_table.time_integrirov = 30; break;
+                    case "1 мин": load_table.time_integrirov = 60; break;
+                    case "2 мин": load_table.time_integrirov = 120; break;
+                    case "5 мин": load_table.time_integrirov = 300; break;
+                    case "10 мин": load_table.time_integrirov = 600; break;
+                }
+            }
+            load_table.ActionsOnSwitchOffPitanie = (byte)this.global_combo_box[2].SelectedIndex;
+
+            load_table.StartHeatdate.Second = 0;
+            load_table.StartHeatdate.Minute = 0;
+            load_table.StartHeatdate.Hour = 0;
+            load_table.StartHeatdate.Day = (byte)this.global_date_time[0].Value.Day;
+            load_table.StartHeatdate.Month = (byte)this.global_date_time[0].Value.Month;
+            load_table.StartHeatdate.Year = 14;
+            load_table.EndHeatdate.Second = 0;
+            load_table.EndHeatdate.Minute = 0;
+            load_table.EndHeatdate.Hour = 0;
+            load_table.EndHeatdate.Day = (byte)this.global_date_time[1].Value.Day;
+            load_table.EndHeatdate.Month = (byte)this.global_date_time[1].Value.Month;
+            load_table.EndHeatdate.Year = 14;
+
+            Program.LoadTable = load_table;//запись в глобальную
+
+            byte[] Buf = CONVERTS.StructuraToByte(load_table);
+
+            byte aes_enc = (Program.IsAdministrationMode == true) ? (byte)25 : (byte)0;
+            Program.DATAMANAGER.DataSendManager(Buf, 20, aes_enc, 0, 0, 0);
+        }
+
+        private void Change_INF_but_Click(object sender, EventArgs e)
+        {
+            Program.EditDataFrom = new EditDataFrom();
+
+            Program.EditDataFrom.ADD_label(Option_Connection_View.Items[0].SubItems[1].Text);
+            this.global_text_box[0] = Program.EditDataFrom.ADD_textbox(Option_Connection_View.Items[0].SubItems[2], 3, 28);
+            Program.EditDataFrom.Change_type_input(0, 8, 3, 28);
+
+            Program.EditDataFrom.ADD_label(Option_Connection_View.Items[1].SubItems[1].Text);
+            this.global_text_box[1] = Program.EditDataFrom.ADD_textbox(Option_Connection_View.Items[1].SubItems[2], 1,65535);
+            
+            Program.EditDataFrom.ADD_label(Option_Connection_View.Items[2].SubItems[1].Text);
+            this.global_text_box[2] = Program.EditDataFrom.ADD_pass_NEW_login(Option_Connection_View.Items[2].SubItems[2].Text, 3, 12);
+            
+            Program.EditDataFrom.ADD_label(Option_Connection_View.Items[3].SubItems[1].Text);
+            this.global_text_box[3] = Program.EditDataFrom.ADD_pass_NEW_login("", 3, 12);
+            
+            Program.EditDataFrom.SHOW_form("Настройки доступа к иформационному центру", new EventHandler(this.INF_settings_Click_OK));
+        }
+
+        private unsafe void INF_settings_Click_OK(object sender, EventArgs e)
+        {
+            Structures.NotSecurityOptionsTable ConfigFileFunction = Program.NotSecurityOptionsTable;
+
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, ConfigFileFunction.INF_IP, 28);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, ConfigFileFunction.INF_port, 6);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[2].Text, ConfigFileFunction.INF_Login, 12);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[3].Text, ConfigFileFunction.INF_Password, 12);
+
+            Program.NotSecurityOptionsTable = ConfigFileFunction;
+
+            byte[] Buf = CONVERTS.StructuraToByte(ConfigFileFunction);
+            Program.DATAMANAGER.DataSendManager(Buf, 22, 0, 0, 0, 0);
+        }
+
+        private void Change_WiFi_but_Click(object sender, EventArgs e)
+        {
+            string[] ltest = new string[7];
+
+            Program.EditDataFrom = new EditDataFrom();
+
+            Program.EditDataFrom.ADD_label(OptionWiFiView.Items[0].SubItems[1].Text);
+            ltest[0] = "Выключен";
+            ltest[1] = "Включен";
+            this.global_combo_box[0] = Program.EditDataFrom.ADD_combobox(ltest, 2, false, OptionWiFiView.Items[0].SubItems[2]);
+            this.global_combo_box[0].SelectedIndexChanged += new EventHandler(this.WiFi_Combo_box_change);
+
+            Program.EditDataFrom.ADD_label(OptionWiFiView.Items[1].SubItems[1].Text);
+            ltest[0] = "От внешнего питания";
+            ltest[1] = "От внутреннего и внешнего питания";
+            this.global_combo_box[1] = Program.EditDataFrom.ADD_combobox(ltest, 2, false, OptionWiFiView.Items[1].SubItems[2]);
+
+            Program.EditDataFrom.ADD_label(OptionWiFiView.Items[2].SubItems[1].Text);
+            ltest[0] = "В 24:00";
+            ltest[1] = "В 24:00, 7:00";
+            ltest[2] = "В 24:00, 7:00, 12:00";
+            ltest[3] = "В 24:00, 7:00, 16:00";
+            ltest[4] = "В 24:00, 7:00, 12:00, 16:00";
+            ltest[5] = "В 24:00, 7:00, 12:00, 16:00, 20:00";
+            ltest[6] = "Каждый час";
+            this.global_combo_box[2] = Program.EditDataFrom.ADD_combobox(ltest, 7, false, OptionWiFiView.Items[2].SubItems[2]);
+
+            Program.EditDataFrom.ADD_label(OptionWiFiView.Items[3].SubItems[1].Text);
+            this.global_text_box[0] = Program.EditDataFrom.ADD_pass_NEW_login(OptionWiFiView.Items[3].SubItems[2].Text,1,28);
+
+            Program.EditDataFrom.ADD_label(OptionWiFiView.Items[4].SubItems[1].Text);
+            this.global_text_box[1] = Program.EditDataFrom.ADD_pass_NEW_login("",1,12);
+
+            Program.EditDataFrom.SHOW_form("Настройка Wi-Fi модуля", new EventHandler(this.WiFi_settings_Click_OK));
+
+            WiFi_Combo_box_change(this.global_combo_box[0], e);
+        }
+
+        private void WiFi_Combo_box_change(object sender, EventArgs e)
+        {
+            if (((ComboBox)sender).SelectedIndex == 0)
+            {
+                this.global_combo_box[1].Enabled = false;
+                this.global_combo_box[1].Items.Add("---");
+                this.global_combo_box[1].SelectedIndex = this.global_combo_box[1].Items.Count - 1;
+                this.global_combo_box[2].Enabled = false;
+                this.global_combo_box[2].Items.Add("---");
+                this.global_combo_box[2].SelectedIndex = this.global_combo_box[2].Items.Count - 1;
+                this.global_text_box[0].Enabled = false;
+                this.global_text_box[0].Text = "";
+                this.global_text_box[1].Enabled = false;
+                this.global_text_box[1].Text = "";
+            }
+            else
+            {
+                this.global_combo_box[1].Enabled = true;
+                if (this.global_combo_box[1].Text == "---")
+                    this.global_combo_box[1].Items.RemoveAt(this.global_combo_box[1].Items.Count - 1);
+
+                this.global_combo_box[2].Enabled = true;
+                if (this.global_combo_box[2].Text == "---")
+                    this.global_combo_box[2].Items.RemoveAt(this.global_combo_box[2].Items.Count - 1);
+                this.global_text_box[0].Enabled = true;
+                this.global_text_box[1].Enabled = true;
+            }
+        }
+
+        private unsafe void WiFi_settings_Click_OK(object sender, EventArgs e)
+        {
+            Structures.NotSecurityOptionsTable ConfigFileFunction = Program.NotSecurityOptionsTable;
+
+            ConfigFileFunction.switch_WiFi_modul = (byte)this.global_combo_box[0].SelectedIndex;
+            if (ConfigFileFunction.switch_WiFi_modul == 1)
+            {
+                ConfigFileFunction.WiFi_powermode = (byte)this.global_combo_box[1].SelectedIndex;
+                ConfigFileFunction.WiFi_timeconnect = (byte)this.global_combo_box[2].SelectedIndex;
+                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, ConfigFileFunction.WiFi_ssid, 28);
+                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, ConfigFileFunction.WiFi_Password, 12);
+            }
+
+            Program.NotSecurityOptionsTable = ConfigFileFunction;
+
+            byte[] Buf = CONVERTS.StructuraToByte(ConfigFileFunction);
+            Program.DATAMANAGER.DataSendManager(Buf, 22, 0, 0, 0, 0);
+        }
+    }
+}
