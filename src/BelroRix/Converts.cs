@@ -134,7 +134,7 @@ namespace BelroRix
         public string GetStringFromBytes(byte[] buffer, int Start, int Len)
         {
             string str = "";
-            for (int i = Start; i < Len; i++)
+            for (int i = Start; i < Start + Len; i++)
             {
                 str += ((char)buffer[i]).ToString();
             }

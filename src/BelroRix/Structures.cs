@@ -228,6 +228,34 @@ namespace BelroRix
             public fixed sbyte IP[0x10];
         }
 
+        public enum DetailsRegister : ushort
+        {
+            SetpPointControlPrms = 0x14,
+            SetCalibrovat_tokr_K_B = 0x15,
+            WriteZavodParam = 0x17,
+            ReadZavodParam = 0x18,
+            WriteDateTime = 0x19,
+            ClearLogFirst = 0x29,
+            GeneralResetPrm = 0x2A,
+            FindPokazaniyaDevice = 0x32,
+            FactoryMode = 0x50,
+            RebootMK = 0x64,
+            RebootESP = 0x65,
+            CalibrationLCD = 0x66
+        }
+
+        public enum DeviceComponents
+        {
+            Inet = 1,
+            Electrotechnical = 2,
+            Technologic = 3
+        }
+
+        public enum FindPokazaniyaConsts : byte
+        {
+            FindPokazForTime = 3
+        }
+
         public struct datetime
         {
             public byte Second;

@@ -669,6 +669,11 @@ namespace BelroRix
             }
         }
 
+        public void DataSendManager(Byte[] Data, Structures.DetailsRegister Command, Byte Option1 = 0x00)
+        {
+            DataSendManager(Data, (UInt16)Command, Option1, 0x00, 0x00, 0x00);
+        }
+
         #endregion
     }
 }

@@ -392,7 +392,7 @@ namespace BelroRix.Forms {
 
 //-----------------------------------------------------------------------------------
 
-        public void Edit_Davl_ColdWater(ListView List_View, object sender, EventArgs e) {
+        public unsafe void Edit_Davl_ColdWater(ListView List_View, object sender, EventArgs e) {
             Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
             if (Program.EditDataFrom == null && List_View.SelectedItems.Count != 0) {
 
@@ -404,8 +404,8 @@ namespace BelroRix.Forms {
                 int count = 0;
                 for (int i = 0; i < table.CountPodSystemsYchetaTY; i++) {
                     Structures.PodSystemaYchetaTY PSU = (Structures.PodSystemaYchetaTY) Program.PodSystemaYchetaTY[i];
-                    if (PSU.CountChenals.FixedElementField == 1) {
-                        s[count++] = "= P" + (PSU.FirstUsedNumberChenal.FixedElementField + 1);
+                    if (PSU.CountChenals[0] == 1) {
+                        s[count++] = "= P" + (PSU.FirstUsedNumberChenal[0] + 1);
                     }
                 }
 
@@ -463,7 +463,7 @@ namespace BelroRix.Forms {
 //-----------------------------------------------------------------------------------
 //-----------------------------------------------------------------------------------
 
-        public void Edit_Temp_ColdWater(ListView List_View, object sender, EventArgs e) {
+        public unsafe void Edit_Temp_ColdWater(ListView List_View, object sender, EventArgs e) {
             Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
             if (Program.EditDataFrom == null && List_View.SelectedItems.Count != 0) {
 
@@ -475,8 +475,8 @@ namespace BelroRix.Forms {
                 int count = 0;
                 for (int i = 0; i < table.CountPodSystemsYchetaTY; i++) {
                     Structures.PodSystemaYchetaTY PSU = (Structures.PodSystemaYchetaTY) Program.PodSystemaYchetaTY[i];
-                    if (PSU.CountChenals.FixedElementField == 1) {
-                        s[count++] = "= t" + (PSU.FirstUsedNumberChenal.FixedElementField + 1);
+                    if (PSU.CountChenals[0] == 1) {
+                        s[count++] = "= t" + (PSU.FirstUsedNumberChenal[0] + 1);
                     }
                 }
 

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using BelroRix.Protocols;
 
 namespace BelroRix.Forms
 {
@@ -101,7 +100,7 @@ namespace BelroRix.Forms
         {
             Structures.WIFIStatus ST = Program.WIFIStatus;
             // определяем коммутатор WiFi модуля
-            switch (ST.SwitchModule.FixedElementField)
+            switch (ST.SwitchModule[0])
             {
                 case WIFI_switch_OFF:
                     WIFI_state_switch.Checked = false;
@@ -136,7 +135,7 @@ namespace BelroRix.Forms
             }
 
             // индикация состояния модуля
-            if (ST.IsConnectedToSSID.FixedElementField == 1)
+            if (ST.IsConnectedToSSID[0] == 1)
             {
                 WIFI_state_connect_to_SSID.Checked = true;
             }
@@ -145,7 +144,7 @@ namespace BelroRix.Forms
                 WIFI_state_connect_to_SSID.Checked = false;
             }
 
-            if (ST.IsConnectedToServer.FixedElementField == 1)
+            if (ST.IsConnectedToServer[0] == 1)
             {
                 WIFI_state_connect_to_server.Checked = true;
             }
@@ -165,18 +164,18 @@ namespace BelroRix.Forms
             }
 
             // индикация IP адреса
-            if (ST.IP.FixedElementField == 0)
+            if (ST.IP[0] == 0)
             {
                 WIFI_IP_label.Text = "IP адрес: не определен"; ;
 
             }
             else
             {
-                WIFI_IP_label.Text = "IP адрес: " + CONVERTS.GetStringFromFixedBytes(&ST.IP.FixedElementField, 16);
+                WIFI_IP_label.Text = "IP адрес: " + CONVERTS.GetStringFromFixedBytes(ST.IP, 16);
             }
 
             // индикация текстового сообщения статуса модуля WIFI
-            switch (ST.Status.FixedElementField)
+            switch (ST.Status[0])
             {
                 case 0:
                     WIFI_Status_label.Text = "Статус: включение Wi-Fi...";

@@ -1,5 +1,3 @@
-using BelroRix.Classes;
-using Logat_namespace;
 using System;
 using System.Windows.Forms;
 

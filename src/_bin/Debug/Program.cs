@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using System.Threading;
 using System.IO;
-using InTheHand.Net.Bluetooth;
 using InTheHand.Net;
 using InTheHand.Net.Sockets;
 using System.Net.Sockets;
