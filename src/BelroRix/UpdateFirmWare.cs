@@ -143,6 +143,45 @@ namespace BelroRix
             return true;
         }
 
+        /// <summary>
+        /// Перевод hex файла прошивки в файл из строк по 128 слов (адрес строки и по 3 байта на слово) для загрузки в прибор.
+        /// В файл попадают только строки, в которых есть код программы.
+        /// </summary>
+        public unsafe void OpenAndPripareFileMicroprograms(string hexPath, string binPath, Structures.DeviceComponents component)
+        {
+            UInt32[] ProgramMemory;
+            ImportHexFile(hexPath, out ProgramMemory);
+
+            ProgramsStackS = new List<ProgramsStack>();
+            for (int row = 0; row < ProgramMemory.Length / 128; row++)
+            {
+                ProgramsStack Stack = new ProgramsStack();
+                Stack.adress = (UInt32)(row * 128 * 2);//На одно слово приходится 2 адреса памяти программ
+                bool IsProgramData = false;
+
+                for (int i = 0; i < 128; i++)
+                {
+                    UInt32 Word = ProgramMemory[row * 128 + i];
+                    if (Word != 0x00FFFFFF)
+                        IsProgramData = true;
+                    Stack.Data[i * 3] = (byte)Word;
+                    Stack.Data[i * 3 + 1] = (byte)(Word >> 8);
+                    Stack.Data[i * 3 + 2] = (byte)(Word >> 16);
+                }
+                if (IsProgramData)
+                    ProgramsStackS.Add(Stack);
+            }
+
+            using (FileStream TargetStream = File.Create(binPath))
+            {
+                foreach (ProgramsStack Stack in ProgramsStackS)
+                {
+                    byte[] Data = CONVERTS.StructuraToByte(Stack);
+                    TargetStream.Write(Data, 0, Data.Length);
+                }
+            }
+        }
+
 
 
 

@@ -460,6 +460,128 @@ namespace BelroRix.Forms
             Program.DATAMANAGER.DataSendManager(CalibrationDATA, 0X15, 0, 0, 0, 0);
         }
 
+        /// <summary>
+        /// Включает выбранные каналы измерения сопротивления и ставит им коэффициенты K = 1, B = 0, чтобы замеры были без калибровки.
+        /// </summary>
+        private unsafe void SwitchOnResistanceChenals()
+        {
+            Structures.LoadTable LoadTable = Program.LoadTable;
+            Structures.CalibrationTable CalibrationTable = Program.CalibrationTable;
+
+            for (int i = 0; i < 8; i++)
+            {
+                if (ChenalsCalibratiotionTree.Nodes[0].Nodes[i].Checked)
+                {
+                    LoadTable.switch_temperatura[i] = 1;
+                    CalibrationTable.Calibrovka_resistance_K_50[i] = 1;
+                    CalibrationTable.Calibrovka_resistance_B_50[i] = 0;
+                    CalibrationTable.Calibrovka_resistance_K_100[i] = 1;
+                    CalibrationTable.Calibrovka_resistance_B_100[i] = 0;
+                    CalibrationTable.Calibrovka_resistance_K_500[i] = 1;
+                    CalibrationTable.Calibrovka_resistance_B_500[i] = 0;
+                    CalibrationTable.Calibrovka_resistance_K_1000[i] = 1;
+                    CalibrationTable.Calibrovka_resistance_B_1000[i] = 0;
+                }
+            }
+
+            if (ChenalsCalibratiotionTree.Nodes[0].Nodes[8].Checked)//Канал tокр
+            {
+                LoadTable.switch_temperatura[8] = 1;
+                CalibrationTable.Calibrovka_tokr_K = 1;
+                CalibrationTable.Calibrovka_tokr_B = 0;
+            }
+
+            Program.LoadTable = LoadTable;
+            Program.CalibrationTable = CalibrationTable;
+        }
+
+        /// <summary>
+        /// Включает выбранные каналы измерения тока и ставит им коэффициенты K = 1, B = 0, чтобы замеры были без калибровки.
+        /// </summary>
+        private unsafe void SwitchOnCurrentChenals()
+        {
+            Structures.LoadTable LoadTable = Program.LoadTable;
+            Structures.CalibrationTable CalibrationTable = Program.CalibrationTable;
+
+            for (int i = 0; i < 8; i++)
+            {
+                if (ChenalsCalibratiotionTree.Nodes[1].Nodes[i].Checked)
+                {
+                    LoadTable.switch_davlenie[i] = 1;
+                    CalibrationTable.Calibrovka_current_K[i] = 1;
+                    CalibrationTable.Calibrovka_current_B[i] = 0;
+                }
+            }
+
+            Program.LoadTable = LoadTable;
+            Program.CalibrationTable = CalibrationTable;
+        }
+
+        /// <summary>
+        /// Выставляет диапазон измерения выбранным каналам измерения сопротивления.
+        /// </summary>
+        /// <param name="Diapazon">Res50_Om, Res100_Om, Res500_Om или Res1000_Om</param>
+        private unsafe void SetDiapazonResistance(byte Diapazon)
+        {
+            Structures.LoadTable LoadTable = Program.LoadTable;
+
+            for (int i = 0; i < 9; i++)
+            {
+                if (ChenalsCalibratiotionTree.Nodes[0].Nodes[i].Checked)
+                    LoadTable.Ro_datchikov_temperatur[i] = Diapazon;
+            }
+
+            Program.LoadTable = LoadTable;
+        }
+
+        /// <summary>
+        /// Расчет коэффициентов K и B выбранных каналов по сохраненным замерам и отправка их в прибор.
+        /// </summary>
+        private unsafe void CalkKoeffChenals()
+        {
+            Structures.CalibrationTable CalibrationTable = Program.CalibrationTable;
+            Structures.ADSMeasurementdata X1, X2;
+
+            float[] Soprotivlenie = { 50, 80, 100, 160, 500, 800, 1000, 1600 };//Точки замеров в ListResistanceT1T8Measurement
+            float*[] Koeff_K = { CalibrationTable.Calibrovka_resistance_K_50, CalibrationTable.Calibrovka_resistance_K_100,
+                CalibrationTable.Calibrovka_resistance_K_500, CalibrationTable.Calibrovka_resistance_K_1000 };
+            float*[] Koeff_B = { CalibrationTable.Calibrovka_resistance_B_50, CalibrationTable.Calibrovka_resistance_B_100,
+                CalibrationTable.Calibrovka_resistance_B_500, CalibrationTable.Calibrovka_resistance_B_1000 };
+
+            for (int i = 0; i < 8; i++)
+            {
+                if (IsResistanceT1T8Check && ChenalsCalibratiotionTree.Nodes[0].Nodes[i].Checked)
+                {
+                    for (int d = 0; d < 4; d++)//Диапазоны 50, 100, 500 и 1000 Ом
+                    {
+                        X1 = ListResistanceT1T8Measurement[2 * d];
+                        X2 = ListResistanceT1T8Measurement[2 * d + 1];
+                        Koeff_K[d][i] = GetKoeff_K(X1.canals_resistance[i], X2.canals_resistance[i], Soprotivlenie[2 * d], Soprotivlenie[2 * d + 1]);
+                        Koeff_B[d][i] = GetKoeff_B(X1.canals_resistance[i], X2.canals_resistance[i], Soprotivlenie[2 * d], Soprotivlenie[2 * d + 1], Koeff_K[d][i]);
+                    }
+                }
+
+                if (IsCurrentCheck && ChenalsCalibratiotionTree.Nodes[1].Nodes[i].Checked)
+                {
+                    X1 = ListCurrentMeasurement[0];
+                    X2 = ListCurrentMeasurement[1];
+                    CalibrationTable.Calibrovka_current_K[i] = GetKoeff_K(X1.canals_current[i], X2.canals_current[i], 4, 20);
+                    CalibrationTable.Calibrovka_current_B[i] = GetKoeff_B(X1.canals_current[i], X2.canals_current[i], 4, 20, CalibrationTable.Calibrovka_current_K[i]);
+                }
+            }
+
+            if (IsResistanceTokrCheck)
+            {
+                X1 = ListResistanceTokrMeasurement[0];
+                X2 = ListResistanceTokrMeasurement[1];
+                CalibrationTable.Calibrovka_tokr_K = GetKoeff_K(X1.canals_resistance[8], X2.canals_resistance[8], 100, 160);
+                CalibrationTable.Calibrovka_tokr_B = GetKoeff_B(X1.canals_resistance[8], X2.canals_resistance[8], 100, 160, CalibrationTable.Calibrovka_tokr_K);
+            }
+
+            Program.CalibrationTable = CalibrationTable;
+            SendNewCalibration();
+        }
+
         #endregion
 
         /// <summary>
