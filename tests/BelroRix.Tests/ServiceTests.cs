@@ -77,5 +77,78 @@ namespace BelroRix.Tests
                     form.Calib_Izmerenie_toka.Items[7].SubItems.Cast<System.Windows.Forms.ListViewItem.ListViewSubItem>().Skip(1).Take(3).Select(s => s.Text));
             });
         }
-    }
+    
+        // The wizard against answers given straight to DataManager: a device whose error differs per channel and range
+        // (measured = set * (1 + 0.1 * range) + range + channel; currents: set * 1.5 + 0.5 + channel), so each
+        // range's K and B come out different. Steps: N = "Далее", C/O = the device's answer to 0x15/0x14,
+        // a number = "Далее" (a measurement) and the device's 0x23 answer with that value set.
+        [Theory]
+        [InlineData("t1 tokr P2", "N C O 50 80 O 100 160 O 500 800 O 1000 1600 C O 4 20")]
+        [InlineData("tokr", "N C O 100 160")]
+        [InlineData("P5", "N C O 4 20")]
+        public unsafe void WizardComputesKAndBOfTheCheckedChannelsFromItsMeasurements(string channels, string steps)
+        {
+            App.Start();
+            Converts converts = new Converts();
+            byte[] sevens = Enumerable.Repeat(7f, sizeof(Structures.CalibrationTable) / 4).SelectMany(BitConverter.GetBytes).ToArray();
+            Structures.CalibrationTable before = (Structures.CalibrationTable)converts.ByteToStructura(sevens, new Structures.CalibrationTable());
+            ManualCalibrationChenalsForm wizard = null;
+            App.Ui(() =>
+            {
+                Program.NameOfConnectInterface = "";
+                Program.CalibrationTable = before;
+                Program.ManualCalibrationChenalsForm = wizard = new ManualCalibrationChenalsForm();
+                wizard.Show();
+                System.Windows.Forms.TreeView tree = (System.Windows.Forms.TreeView)wizard.Controls.Find("ChenalsCalibratiotionTree", true)[0];
+                foreach (System.Windows.Forms.TreeNode node in tree.Nodes.Cast<System.Windows.Forms.TreeNode>().SelectMany(n => n.Nodes.Cast<System.Windows.Forms.TreeNode>()))
+                    node.Checked = channels.Split(' ').Contains(node.Text.Replace("Канал ", "").Replace("tокр", "tokr"));
+            });
+
+            foreach (string step in steps.Split(' '))
+                App.Ui(() =>
+                {
+                    Action<ushort, byte[]> answer = (command, data) =>
+                        Program.DATAMANAGER.DataReceiveManager((d, c, o1, o2, o3, o4) => { }, command, 1, 0, 0, 0, data);
+                    if (step == "C")
+                        answer(0x15, converts.StructuraToByte(Program.CalibrationTable));
+                    else if (step == "O")
+                        answer(0x14, converts.StructuraToByte(Program.LoadTable));
+                    else
+                    {
+                        Assert.True(wizard.NextButton.Enabled);
+                        wizard.NextButton.PerformClick();
+                        if (step == "N")
+                            return;
+                        float set = float.Parse(step);
+                        Structures.LoadTable load = Program.LoadTable;
+                        Structures.ADSMeasurementdata measured = new Structures.ADSMeasurementdata();
+                        for (int i = 0; i < 9; i++)
+                            measured.canals_resistance[i] = set * (1 + 0.1f * load.Ro_datchikov_temperatur[i]) + load.Ro_datchikov_temperatur[i] + i;
+                        for (int i = 0; i < 8; i++)
+                            measured.canals_current[i] = set * 1.5f + 0.5f + i;
+                        answer(0x23, converts.StructuraToByte(measured));
+                    }
+                });
+
+            Structures.CalibrationTable after = App.Ui(() => Program.CalibrationTable);
+            Assert.Equal("Закрыть", App.Ui(() => wizard.NextButton.Text));
+            App.Ui(() => wizard.NextButton.PerformClick());
+            float*[] k = { after.Calibrovka_resistance_K_50, after.Calibrovka_resistance_K_100, after.Calibrovka_resistance_K_500, after.Calibrovka_resistance_K_1000 };
+            float*[] b = { after.Calibrovka_resistance_B_50, after.Calibrovka_resistance_B_100, after.Calibrovka_resistance_B_500, after.Calibrovka_resistance_B_1000 };
+            for (int i = 0; i < 8; i++)
+            {
+                bool t = channels.Contains("t" + (i + 1)), p = channels.Contains("P" + (i + 1));
+                for (int range = 1; range <= 4; range++)
+                {
+                    Assert.Equal(t ? 1 / (1 + 0.1f * range) : 7, k[range - 1][i], 3);
+                    Assert.Equal(t ? -(range + i) / (1 + 0.1f * range) : 7, b[range - 1][i], 3);
+                }
+                Assert.Equal(p ? 1 / 1.5f : 7, after.Calibrovka_current_K[i], 3);
+                Assert.Equal(p ? -(0.5f + i) / 1.5f : 7, after.Calibrovka_current_B[i], 3);
+            }
+            bool tokr = channels.Contains("tokr");
+            Assert.Equal(tokr ? 1 / 1.2f : 7, after.Calibrovka_tokr_K, 3);
+            Assert.Equal(tokr ? -10 / 1.2f : 7, after.Calibrovka_tokr_B, 3);
+        }
+}
 }
