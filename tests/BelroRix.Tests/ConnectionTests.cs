@@ -1,20 +1,96 @@
 using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
 using BelroRix;
 using Xunit;
 
 namespace BelroRix.Tests
 {
+    // The program's four connection ways, each through its own transport class and DataManager, reach the device
+    // stand-in and run the load chain to its end.
     public class ConnectionTests
     {
-        [Fact]
-        public unsafe void TcpClientWayRunsTheLoadChain()
+        private static readonly string[] LoadChain = { "0x02", "0x1A", "0x03", "0x04", "0x09", "0x07" };
+
+        [Theory]
+        [InlineData("TCP/IP client")]
+        [InlineData("TCP/IP server")]
+        [InlineData("COM port")]
+        [InlineData("Bluetooth")]
+        public unsafe void EachWayRunsTheLoadChain(string way)
         {
-            using (DeviceStandIn device = DeviceStandIn.Listen())
+            App.Start();
+            App.Ui(() =>
             {
-                App.ConnectTcpClient(device.Port);
+                Program.IdentificationTable = new Structures.IdentificationTable();
+                Program.LoadTable = new Structures.LoadTable();
+                Program.MAINFORM.StatusLabel.Text = "";
+            });
+            DeviceStandIn device = null;
+            Process socat = null;
+            try
+            {
+                switch (way)
+                {
+                    case "TCP/IP client":
+                        device = DeviceStandIn.Listen();
+                        App.ConnectTcpClient(device.Port);
+                        break;
+                    case "TCP/IP server":
+                        int port = App.FreePort();
+                        App.Ui(() =>
+                        {
+                            Program.NameOfConnectInterface = way;
+                            Program.TCPIPServerCLASS.StarTCPIPServer(port);
+                        });
+                        device = DeviceStandIn.Connect(port);
+                        break;
+                    case "COM port":
+                        Assert.True(File.ReadAllText("/proc/self/maps").Contains("libserialline.so"),
+                                    "the serial line stand-in is not preloaded: build stubs/SerialLine/libserialline.so (see its source) first");
+                        device = DeviceStandIn.Listen();
+                        string tty = Path.Combine(Path.GetTempPath(), "ttyBelroRix" + device.Port);
+                        socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + tty + " tcp:127.0.0.1:" + device.Port) { UseShellExecute = false });
+                        device.WaitForLog("connected");
+                        App.Ui(() =>
+                        {
+                            Program.NameOfConnectInterface = way;
+                            Assert.True(Program.COMPortCLASS.OpenPort(tty));
+                            Program.COMPortCLASS.StartThread();
+                            Program.DATAMANAGER.DataSendManager(null, 0x01, 0x00, 0x00, 0x00, 0x00);
+                        });
+                        break;
+                    case "Bluetooth":
+                        device = DeviceStandIn.Listen();
+                        Environment.SetEnvironmentVariable("BELRORIX_BLUETOOTH_DEVICES", "Аксиома-03|001122334455|" + device.Port);
+                        App.Ui(() =>
+                        {
+                            Program.NameOfConnectInterface = way;
+                            Assert.Equal("", Program.BLUETOOTH.BluetoothConnect("001122334455"));
+                            Program.DATAMANAGER.DataSendManager(null, 0x01, 0x00, 0x00, 0x00, 0x00);
+                        });
+                        break;
+                }
+                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Показания загружены" || Program.MAINFORM.StatusLabel.Text == "Настройки загружены");
+
                 Structures.IdentificationTable id = Program.IdentificationTable;
                 Assert.Equal("AKSIOMA-03", new Converts().GetStringFromFixedBytes(id.ID_name, Structures.ID_name_Len));
-                device.WaitForLog("-> 0x06");
+                Assert.Equal(457, Program.LoadTable.Serial_number);
+                string[] requests = device.Log.Where(l => l.StartsWith("<- ", StringComparison.Ordinal)).Select(l => l.Substring(3, 4)).ToArray();
+                Assert.Equal(LoadChain, requests.SkipWhile(c => c != "0x02").Take(LoadChain.Length));
+            }
+            finally
+            {
+                if (way == "TCP/IP server")
+                    App.Ui(() => Program.TCPIPServerCLASS.StopTCPIPServer());
+                if (socat != null)
+                {
+                    socat.Kill();
+                    socat.Dispose();
+                }
+                if (device != null)
+                    device.Dispose();
             }
         }
     }
