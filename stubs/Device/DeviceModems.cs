@@ -61,7 +61,11 @@ namespace BelroRix.Device
             GSM.AT_BALANCE[0] = 152.4f;
             GSMLog = new RingLog();
             GSMLog.Write("AT OK, SIM ready, +CREG: 0,1 (registered), +CSQ: 22,0");
+            StartWIFI();
+        }
 
+        private unsafe void StartWIFI()
+        {
             WIFI = new Structures.WIFIStatus();
             WIFI.Status[0] = 8;
             WIFILog = new RingLog();

@@ -179,7 +179,7 @@ namespace BelroRix.Device
                         DeviceProgram.Log("MCU restarted");
                         return Reply(q, 1, Dummy);
                     case 0x65:
-                        StartModems();
+                        StartWIFI();
                         DeviceProgram.Log("ESP32 restarted");
                         return Reply(q, 1, Dummy);
                     case 0x66:

@@ -2,6 +2,8 @@ using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using BelroRix;
 using Xunit;
 
@@ -91,7 +93,20 @@ namespace BelroRix.Tests
                 }
                 if (device != null)
                     device.Dispose();
+                if (way == "Bluetooth")
+                    Assert.Equal("Connection was closed (read).", CloseMessageBox());
             }
+        }
+
+        // Waits for a message box of the program (on whichever thread it was shown), closes it and gives its text.
+        public static string CloseMessageBox()
+        {
+            Form message = null;
+            App.WaitFor(() => (message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null);
+            string text = (string)message.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(message);
+            message.Invoke((Action)message.Close);
+            App.WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(message));
+            return text;
         }
     }
 }

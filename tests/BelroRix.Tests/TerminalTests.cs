@@ -88,11 +88,7 @@ namespace BelroRix.Tests
                     App.WaitFor(() => t.Terminal_SendSMS.Enabled);
                     App.Ui(() => number.Text = "89001234567");
                     Program.MAINFORM.BeginInvoke((Action)(() => Click(t.Terminal_SendSMS)));
-                    Form message = null;
-                    App.WaitFor(() => (message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null);
-                    Assert.Equal("Номер телефона должен начинаться на +7",
-                                 App.Ui(() => (string)message.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(message)));
-                    App.Ui(() => message.Close());
+                    Assert.Equal("Номер телефона должен начинаться на +7", ConnectionTests.CloseMessageBox());
                     App.WaitFor(() => t.Terminal_SendSMS.Enabled);
                 }
                 finally
