@@ -26,6 +26,7 @@ namespace BelroRix
             }
             if (ConnectTabControl.SelectedTab == BluetoothPage)
                 Program.BLUETOOTH.BluetoothSearch();
+            ConnectButton.Text = ConnectTabControl.SelectedTab == TCPIPServerPage ? "Запустить сервер" : "Подключиться";
         }
 
         private void BluetoothSearchAgain_Click(object sender, EventArgs e)
