@@ -107,7 +107,7 @@ namespace BelroRix
 
         private void SetEnabledAllButtonOnForms(bool Enabled)
         {
-            Control[] Controls = {
+            Control[] Buttons = {
                 ReadPokazaniyaButton, ReadOptionsButton, SetDateTimeButton,
                 Program.PokazaniyaForm.ReadPokazaniyaButton,
                 Program.MagazinForm.ReadArxivButton,
@@ -125,7 +125,7 @@ namespace BelroRix
                 Program.ServiceForm.ReadZavodConfigBut, Program.ServiceForm.ZavodParamGroupBox,
                 Program.ServiceForm.ReloadFirmwareGroupBox, Program.ServiceForm.CalibrationLCDgroupBox
             };
-            foreach (Control control in Controls)
+            foreach (Control control in Buttons)
                 control.Enabled = Enabled;
             // кнопки "стоп" проверок журнала - признаки идущей проверки, их не трогаем
             Program.ServiceForm.StartOfCheckMagazin.Enabled = Enabled && !Program.ServiceForm.StopOfCheckMagazin.Enabled;
