@@ -1,14 +1,62 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Windows.Forms;
 using BelroRix.Forms;
 using Xunit;
 
 namespace BelroRix.Tests
 {
+    // The service window (calibration, factory settings, functions), the calibration wizard and the firmware files.
     public class ServiceTests
     {
+        private static void Click(Control control)
+        {
+            Assert.True(control.Enabled, "\"" + control.Text + "\" is not enabled");
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+        }
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            return parent.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
+
+        // Opens an EditDataFrom dialog, types the values (null: leave) into its text boxes in order and saves it.
+        private static void Edit(Action open, params string[] values)
+        {
+            App.Ui(() =>
+            {
+                open();
+                TextBox[] boxes = All(Program.EditDataFrom).OfType<TextBox>().ToArray();
+                Assert.Equal(values.Length, boxes.Length);
+                for (int i = 0; i < values.Length; i++)
+                    if (values[i] != null)
+                        boxes[i].Text = values[i];
+                Click(All(Program.EditDataFrom).First(c => c.Text == "Внести изменения"));
+            });
+        }
+
+        // Answers the program's message box (shown while a click runs) and gives its text.
+        private static string AnswerMessageBox(DialogResult answer)
+        {
+            Form box = null;
+            App.WaitFor(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null);
+            string text = (string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box);
+            box.Invoke((Action)(() => box.DialogResult = answer));
+            App.WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(box));
+            return text;
+        }
+
+        private static string ClickAndAnswer(Control button, DialogResult answer)
+        {
+            Program.MAINFORM.BeginInvoke((Action)(() => Click(button)));
+            return AnswerMessageBox(answer);
+        }
+
         // One Intel HEX record with its checksum.
         private static string Record(int type, int address, params byte[] data)
         {
@@ -46,46 +94,14 @@ namespace BelroRix.Tests
             Assert.All(file.Skip(2 * row + 4 + 3), b => Assert.Equal(0xFF, b));
         }
 
-        [Fact]
-        public unsafe void CalibrationTableAnswerIsShownAndTheLoadChainGoesOn()
-        {
-            App.Start();
-            Structures.CalibrationTable table = new Structures.CalibrationTable();
-            for (int i = 0; i < 8; i++)
-            {
-                table.Calibrovka_resistance_K_50[i] = 1.5f + i;
-                table.Calibrovka_resistance_B_1000[i] = -0.25f - i;
-                table.Calibrovka_current_K[i] = 2.5f + i;
-                table.Calibrovka_current_B[i] = 0.5f + i;
-            }
-            table.Calibrovka_tokr_K = 1.125f;
-            table.Calibrovka_tokr_B = -3.5f;
-            byte[] answer = new Converts().StructuraToByte(table);
-            List<ushort> sent = new List<ushort>();
-
-            App.Ui(() => Program.DATAMANAGER.DataReceiveManager((d, c, o1, o2, o3, o4) => sent.Add(c), 0x03, 0, 0, 0, 0, answer));
-
-            Assert.Equal(new ushort[] { 0x04 }, sent);
-            ServiceForm form = Program.ServiceForm;
-            App.Ui(() =>
-            {
-                Assert.Equal(new[] { "t3", Convert.ToString(3.5f), "0", "0", "0", "0", "0", "0", Convert.ToString(-2.25f) },
-                    form.Calib_soprotiv_view.Items[2].SubItems.Cast<System.Windows.Forms.ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));
-                Assert.Equal(new[] { "tоkr", "---", "---", Convert.ToString(1.125f), Convert.ToString(-3.5f), "---", "---", "---", "---" },
-                    form.Calib_soprotiv_view.Items[8].SubItems.Cast<System.Windows.Forms.ListViewItem.ListViewSubItem>().Skip(1).Select(s => s.Text));
-                Assert.Equal(new[] { "P8", Convert.ToString(9.5f), Convert.ToString(7.5f) },
-                    form.Calib_Izmerenie_toka.Items[7].SubItems.Cast<System.Windows.Forms.ListViewItem.ListViewSubItem>().Skip(1).Take(3).Select(s => s.Text));
-            });
-        }
-    
         // The wizard against answers given straight to DataManager: a device whose error differs per channel and range
         // (measured = set * (1 + 0.1 * range) + range + channel; currents: set * 1.5 + 0.5 + channel), so each
         // range's K and B come out different. Steps: N = "Далее", C/O = the device's answer to 0x15/0x14,
-        // a number = "Далее" (a measurement) and the device's 0x23 answer with that value set.
+        // a number = "Далее" (a measurement) and the device's 0x23 answer with that value set; then "Закрыть".
         [Theory]
-        [InlineData("t1 tokr P2", "N C O 50 80 O 100 160 O 500 800 O 1000 1600 C O 4 20")]
-        [InlineData("tokr", "N C O 100 160")]
-        [InlineData("P5", "N C O 4 20")]
+        [InlineData("t1 tokr P2", "N C O 50 80 O 100 160 O 500 800 O 1000 1600 C O 4 20 C")]
+        [InlineData("tokr", "N C O 100 160 C")]
+        [InlineData("P5", "N C O 4 20 C")]
         public unsafe void WizardComputesKAndBOfTheCheckedChannelsFromItsMeasurements(string channels, string steps)
         {
             App.Start();
@@ -115,8 +131,7 @@ namespace BelroRix.Tests
                         answer(0x14, converts.StructuraToByte(Program.LoadTable));
                     else
                     {
-                        Assert.True(wizard.NextButton.Enabled);
-                        wizard.NextButton.PerformClick();
+                        Click(wizard.NextButton);
                         if (step == "N")
                             return;
                         float set = float.Parse(step);
@@ -132,7 +147,8 @@ namespace BelroRix.Tests
 
             Structures.CalibrationTable after = App.Ui(() => Program.CalibrationTable);
             Assert.Equal("Закрыть", App.Ui(() => wizard.NextButton.Text));
-            App.Ui(() => wizard.NextButton.PerformClick());
+            App.Ui(() => Click(wizard.NextButton));
+            Assert.True(wizard.IsDisposed);
             float*[] k = { after.Calibrovka_resistance_K_50, after.Calibrovka_resistance_K_100, after.Calibrovka_resistance_K_500, after.Calibrovka_resistance_K_1000 };
             float*[] b = { after.Calibrovka_resistance_B_50, after.Calibrovka_resistance_B_100, after.Calibrovka_resistance_B_500, after.Calibrovka_resistance_B_1000 };
             for (int i = 0; i < 8; i++)
@@ -149,6 +165,235 @@ namespace BelroRix.Tests
             bool tokr = channels.Contains("tokr");
             Assert.Equal(tokr ? 1 / 1.2f : 7, after.Calibrovka_tokr_K, 3);
             Assert.Equal(tokr ? -10 / 1.2f : 7, after.Calibrovka_tokr_B, 3);
+        }
+
+        // The tables show the device's coefficients (tokr only in the 100 Ohm columns); a row's dialog writes the
+        // row's coefficients into their fields of the table and sends it (0x15); the device's answer is shown.
+        [Fact]
+        public unsafe void CalibrationRowsAreShownEditedAndWrittenToTheDevice()
+        {
+            using (DeviceStandIn device = DeviceStandIn.Listen())
+            {
+                App.ConnectTcpClient(device.Port);
+                ServiceForm form = Program.ServiceForm;
+                Func<ListView, int, string[]> row = (view, i) => App.Ui(() => view.Items[i].SubItems.Cast<ListViewItem.ListViewSubItem>().Skip(1).Select(cell => cell.Text).ToArray());
+                Assert.Equal(new[] { "tоkr", "---", "---", "1", "0", "---", "---", "---", "---" }, row(form.Calib_soprotiv_view, 8));
+                Assert.Equal(new[] { "P8", "1", "0", "" }, row(form.Calib_Izmerenie_toka, 7));
+                App.Ui(() =>
+                {
+                    Program.MAINFORM.MainTabControl.SelectedTab = (TabPage)form.Parent;
+                    form.ServiceTabControl.SelectedIndex = 0;
+                });
+
+                float[] t2 = { 1.5f, -1, 1.25f, 0.5f, 0.75f, -0.25f, 2, -2 };
+                string[] texts = t2.Select(v => Convert.ToString(v)).ToArray();
+                Edit(() => { form.Calib_soprotiv_view.Items[1].Selected = true; Click(form.Calibrovat_temperat_but); }, texts);
+                App.WaitFor(() => form.Calib_soprotiv_view.Items[1].SubItems[9].Text == texts[7]);
+                Assert.Equal(new[] { "t2" }.Concat(texts), row(form.Calib_soprotiv_view, 1));
+                Edit(() => { form.Calib_Izmerenie_toka.Items[2].Selected = true; Click(form.Calibrovat_davlenie_but); }, "0", Convert.ToString(0.125f));
+                App.WaitFor(() => form.Calib_Izmerenie_toka.Items[2].SubItems[3].Text == Convert.ToString(0.125f));
+
+                Structures.CalibrationTable c = Program.CalibrationTable;
+                Assert.Equal(t2, new[] { c.Calibrovka_resistance_K_50[1], c.Calibrovka_resistance_B_50[1], c.Calibrovka_resistance_K_100[1], c.Calibrovka_resistance_B_100[1],
+                    c.Calibrovka_resistance_K_500[1], c.Calibrovka_resistance_B_500[1], c.Calibrovka_resistance_K_1000[1], c.Calibrovka_resistance_B_1000[1] });
+                Assert.Equal(new[] { 1, 0, 0, 0.125f, 1, 0 }, new[] { c.Calibrovka_current_K[1], c.Calibrovka_current_B[1], c.Calibrovka_current_K[2],
+                    c.Calibrovka_current_B[2], c.Calibrovka_resistance_K_50[0], c.Calibrovka_resistance_B_50[0] });
+                Assert.Equal(2, device.Log.Count(l => l == "CalibrationTable written"));
+                Assert.Equal("Новые калибровочные коэффициенты успешно установлены", App.Ui(() => Program.MAINFORM.StatusLabel.Text));
+            }
+        }
+
+        // The wizard on all channels with the stand-in's resistance and current set as each step asks: afterwards
+        // the device's measurements read the values set.
+        [Fact]
+        public unsafe void WizardOnAllChannelsMakesTheNextMeasurementReadTheSetValues()
+        {
+            using (DeviceStandIn device = DeviceStandIn.Listen())
+            {
+                App.ConnectTcpClient(device.Port);
+                App.Ui(() => Click(Program.ServiceForm.CalibrationChenalButton));
+                ManualCalibrationChenalsForm wizard = Program.ManualCalibrationChenalsForm;
+                Control label = App.Ui(() => wizard.Controls.Find("SetValueLabel", true)[0]);
+                App.Ui(() => Click(wizard.NextButton));
+                List<string> steps = new List<string>();
+                while (true)
+                {
+                    App.WaitFor(() => wizard.NextButton.Enabled);
+                    string text = App.Ui(() => wizard.NextButton.Text == "Закрыть" ? null : label.Text);
+                    if (text == null)
+                        break;
+                    Match set = Regex.Match(text, @"^Установите (сопротивление|ток)\r\n(\d+) (Ом|мА)$");
+                    Assert.True(set.Success, text);
+                    steps.Add(set.Groups[2].Value);
+                    device.Input((set.Groups[1].Value == "ток" ? "I " : "R ") + set.Groups[2].Value);
+                    device.WaitForLog(" on every channel: " + set.Groups[2].Value + " ");
+                    App.Ui(() => Click(wizard.NextButton));
+                }
+                Assert.Equal("50 80 100 160 500 800 1000 1600 4 20", string.Join(" ", steps));
+                App.Ui(() => Click(wizard.NextButton));
+
+                device.Input("R 120");
+                device.Input("I 12");
+                device.WaitForLog("current on every channel: 12 mA");
+                App.Ui(() => { Program.MAINFORM.StatusLabel.Text = ""; Click(Program.MAINFORM.ReadPokazaniyaButton); });
+                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Показания загружены");
+                Structures.ADSMeasurementdata measured = Program.ADSMeasurementTable;
+                for (int i = 0; i < 9; i++)
+                    Assert.Equal(120, measured.canals_resistance[i], 1);
+                for (int i = 0; i < 8; i++)
+                    Assert.Equal(12, measured.canals_current[i], 2);
+            }
+        }
+
+        // The code the firmware buttons run once their file is chosen (their OpenFileDialog blocks under tests).
+        [Theory]
+        [InlineData(Structures.DeviceComponents.Technologic, "MCU main firmware", "Основная прошивка МК успешно установлена")]
+        [InlineData(Structures.DeviceComponents.Electrotechnical, "MCU boot loader", "BootLoader успешно установлен")]
+        [InlineData(Structures.DeviceComponents.Inet, "ESP32 firmware", "Прошивка на ESP32 успешно установлена")]
+        public void FirmwareFileIsUploadedWithProgressAndInstalled(Structures.DeviceComponents component, string installed, string message)
+        {
+            string path = Path.Combine(Path.GetTempPath(), "service_test_" + component);
+            if (component == Structures.DeviceComponents.Inet)
+                File.WriteAllBytes(path += ".bin", Enumerable.Range(0, 2000).Select(i => (byte)(i * 7)).ToArray());
+            else
+            {
+                byte[] words = Enumerable.Range(0, 300 * 4).Select(i => (byte)(i % 4 == 3 ? 0 : i)).ToArray();
+                File.WriteAllLines(path += ".hex", Enumerable.Range(0, words.Length / 16)
+                    .Select(r => Record(0, r * 16, words.Skip(r * 16).Take(16).ToArray())).Concat(new[] { Record(1, 0) }));
+            }
+            using (DeviceStandIn device = DeviceStandIn.Listen())
+            {
+                App.ConnectTcpClient(device.Port);
+                List<string> texts = new List<string>();
+                EventHandler record = (s, e) => texts.Add(Program.MAINFORM.StatusLabel.Text);
+                App.Ui(() =>
+                {
+                    Program.MAINFORM.StatusLabel.TextChanged += record;
+                    string file = path;
+                    if (component != Structures.DeviceComponents.Inet)
+                        Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, file = path.Replace(".hex", ".bin"), component);
+                    Program.STORAGEFiles.LoadTypeFile = (int)component;
+                    Program.STORAGEFiles.LoadOffsetFile = 0;
+                    Program.STORAGEFiles.LoadFilePathName = file;
+                    Program.STORAGEFiles.LoadSizeFile = Program.STORAGEFiles.GetSizeOfFile(file);
+                    Program.STORAGEFiles.LoadMD5File = new CRC(CRC.InitialCrcValue.Zeros).ComputeMD5Checksum(file);
+                    Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.FactoryMode);
+                });
+                long size = component == Structures.DeviceComponents.Inet ? 2000 : 3 * 388;
+                device.WaitForLog(installed + " installed (" + size + " bytes)");
+                App.WaitFor(() => texts.Contains(message));
+                App.Ui(() => Program.MAINFORM.StatusLabel.TextChanged -= record);
+                Assert.Equal(new[] { "Идет загрузка (896 из " + size + ")", "Идет загрузка (" + Math.Min(1792, size) + " из " + size + ")" },
+                    texts.Where(t => t.StartsWith("Идет загрузка")).Take(2));
+                Assert.Contains("Файл на устройства успешно загружен", texts);
+                App.Ui(() => Assert.Equal(size, Program.MAINFORM.StatusProgressBar.Maximum));
+                if (component != Structures.DeviceComponents.Inet)
+                    device.WaitForLog("<- 0x02 ");
+            }
+        }
+
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ServiceCommandsAnswerAsDataManagerSays(bool protect)
+        {
+            using (DeviceStandIn device = protect ? DeviceStandIn.Listen("--protect") : DeviceStandIn.Listen())
+            {
+                App.ConnectTcpClient(device.Port);
+                ServiceForm form = Program.ServiceForm;
+                Func<string> status = () => App.Ui(() => Program.MAINFORM.StatusLabel.Text);
+                Func<string, Control> named = name => form.Controls.Find(name, true)[0];
+                string written = protect ? "Установлена защита от записи!" : null;
+
+                Edit(() => Click(named("Change_serial_number_but")), "4321");
+                if (protect)
+                    Assert.Equal(written, AnswerMessageBox(DialogResult.OK));
+                App.WaitFor(() => form.Current_serial_number.Text == (protect ? "457" : "4321"));
+                Assert.Equal(written ?? "Новые настройки успешно установлены", status());
+
+                App.Ui(() =>
+                {
+                    Program.MAINFORM.MainTabControl.SelectedTab = (TabPage)form.Parent;
+                    form.Calib_soprotiv_view.Items[0].Selected = true;
+                });
+                Edit(() => Click(form.Calibrovat_temperat_but), "2", null, null, null, null, null, null, null);
+                device.WaitForLog(protect ? "CalibrationTable not written" : "CalibrationTable written");
+                App.WaitFor(() => status() != "Новые настройки успешно установлены");
+                App.Ui(() => Assert.Equal(protect ? "1" : "2", form.Calib_soprotiv_view.Items[0].SubItems[2].Text));
+                Assert.Equal(written ?? "Новые калибровочные коэффициенты успешно установлены", status());
+
+                App.Ui(() => Click(form.ReadZavodConfigBut));
+                App.WaitFor(() => form.ZavodConfig_listView.Items[0].SubItems[2].Text == "v3.0.X");
+                Edit(() => Click(form.ZavodConfigBut), "210", "1900", "250", "1850", "400");
+                App.WaitFor(() => form.ZavodConfig_listView.Items[3].SubItems[2].Text == "210" && status() == "Новые заводские параметры успешно установлены");
+                device.WaitForLog("<- 0x17 opt 0 ");
+
+                App.Ui(() => Click(named("CalibrationLCDbutton")));
+                device.WaitForLog("LCD calibration started");
+                App.Ui(() => Click(named("ResetMKButton")));
+                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Перезапуск МК произведен успешно");
+
+                foreach (bool admin in new[] { false, true })
+                {
+                    Program.IsAdministrationMode = admin;
+                    Assert.Equal("Вы действительно хотите очистить журнал?", ClickAndAnswer(form.ClearArxivDeviceButton, DialogResult.Yes));
+                    if (protect && !admin)
+                        Assert.Equal(written, AnswerMessageBox(DialogResult.OK));
+                    App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == (protect && !admin ? written : "Журнал с МК успешно очищен"));
+                    Assert.Equal("Вы действительно хотите сбросить накопленные значения?", ClickAndAnswer(form.ClearNacoplenPokazButton, DialogResult.Yes));
+                    if (protect && !admin)
+                        Assert.Equal(written, AnswerMessageBox(DialogResult.OK));
+                    App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == (protect && !admin ? written : "Накопленные показания успешно очищены"));
+                    device.WaitForLog("<- 0x2A opt " + (admin ? 25 : 0) + " ");
+                }
+                Program.IsAdministrationMode = false;
+            }
+        }
+
+        // Time forcing sets the device's clock an hour at a time (0x19); the hours it passed are then in the journal,
+        // which the journal check walks back hour by hour (0x32, opt1 3). Both parse their dates as the Russian
+        // Windows the program is written for does.
+        [Fact]
+        public void JournalCheckFindsTheHoursThatTimeForcingPassed()
+        {
+            using (DeviceStandIn device = DeviceStandIn.Listen())
+            {
+                App.ConnectTcpClient(device.Port);
+                ServiceForm form = Program.ServiceForm;
+                DateTime hour = DateTime.Now.Date.AddHours(DateTime.Now.Hour);
+                try
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("ru-RU");
+                    App.Ui(() =>
+                    {
+                        form.CheckMemory_StartPeriodDate.Value = hour.AddHours(1);
+                        form.CheckMemory_StopPeriodDate.Value = hour.AddHours(2);
+                        Click(form.CheckMemory_startCheck);
+                    });
+                    App.WaitFor(() => form.CheckMemory_startCheck.Enabled, 20000);
+                    device.WaitForLog("clock set to " + hour.AddHours(2).ToString("yyyy-MM-dd HH:59:59"));
+                    Assert.Equal(new[] { hour.AddHours(1), hour.AddHours(2) }.Select(h => "clock set to " + h.ToString("yyyy-MM-dd HH:59:59")),
+                        device.Log.Where(l => l.StartsWith("clock set")));
+                    App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Дата и время успешно установлено");
+
+                    App.Ui(() =>
+                    {
+                        form.CheckMagazin_StartPeriodDate.Value = hour.AddHours(1);
+                        form.CheckMagazin_EndPeriodDate.Value = hour.AddHours(4);
+                        Click(form.StartOfCheckMagazin);
+                    });
+                    App.WaitFor(() => form.StartOfCheckMagazin.Enabled);
+                    string[][] rows = App.Ui(() => form.Magazin_CheckList.Items.Cast<ListViewItem>().Select(i => new[] { i.SubItems[1].Text, i.SubItems[2].Text }).ToArray());
+                    Assert.Equal(new[] { 4, 3, 2, 1 }.Select(h => hour.AddHours(h).ToString("dd.MM.yyyy HH:00:00")), rows.Select(r => r[0]));
+                    Assert.Equal("Не найдено", rows[0][1]);
+                    Assert.Equal(new[] { 2, 1 }.Select(h => hour.AddHours(h).ToString("dd.MM.yyyy HH")), rows.Skip(2).Select(r => r[1]));
+                    Assert.Equal(4, device.Log.Count(l => l.StartsWith("<- 0x32 opt 3 0 0 0 len 6")));
+                }
+                finally
+                {
+                    CultureInfo.DefaultThreadCurrentCulture = null;
+                }
+            }
         }
 }
 }
