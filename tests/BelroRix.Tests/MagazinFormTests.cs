@@ -52,6 +52,73 @@ namespace BelroRix.Tests
             return listener;
         }
 
+        // the button's Click as a user's click raises it (the window need not be on screen)
+        private static void Click(Button button)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(button, new object[] { EventArgs.Empty });
+        }
+
+        private static string[] Dates(int node)
+        {
+            return App.Ui(() => Node(node).Cast<TreeNode>().Select(n => n.Text).ToArray());
+        }
+
+        private static string Value(ListView view, string name)
+        {
+            return App.Ui(() => view.Items.Cast<ListViewItem>().Single(i => i.Text == name).SubItems[1].Text);
+        }
+
+        [Fact]
+        public unsafe void ATwoDayPeriodLoadsEveryArchiveOfTheDeviceAndShowsAChosenRecord()
+        {
+            DateTime month = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1);
+            using (DeviceStandIn device = DeviceStandIn.Listen())
+            {
+                App.ConnectTcpClient(device.Port);
+                Structures.PodSystemaYchetaTY podSystem = new Structures.PodSystemaYchetaTY();
+                CONVERTS.GetUniFixedBytesFromString("Отопление", podSystem.NamePodSystem, 0, Structures.NamePodSystem_Len);
+                podSystem.CountChenals[0] = 1;
+                byte[] podSystemData = CONVERTS.StructuraToByte(podSystem);
+                App.Ui(() => Program.DATAMANAGER.DataSendManager(podSystemData, 0x0F, 0, 0, 0, 0));
+                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Настройки загружены");
+                // the device's clock a month on: its archives then have records of the period, the monthly ones too
+                App.Ui(() => Program.DATAMANAGER.DataSendManager(CONVERTS.StructuraToByte(Date(month.AddMonths(1).AddDays(1))), 0x19, 0, 0, 0, 0));
+                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Дата и время успешно установлено");
+
+                App.Ui(() =>
+                {
+                    Form.ArxivStartDateTimePicker.Value = month;
+                    Form.ArxivEndDateTimePicker.Value = month.AddDays(1).AddHours(23);
+                    Click(Form.ReadArxivButton);
+                });
+                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Загрузка архива успешно завершена", 30000);
+
+                string first = month.ToString("dd.MM.yyyy HH:00");
+                string[] hourly = Dates(0);
+                Assert.Equal(48, hourly.Length);
+                Assert.Equal(first, hourly[0]);
+                Assert.Equal(month.AddDays(1).AddHours(23).ToString("dd.MM.yyyy HH:00"), hourly[47]);
+                Assert.Equal(new[] { first, month.AddDays(1).ToString("dd.MM.yyyy HH:00") }, Dates(1));
+                Assert.Equal(new[] { first }, Dates(2));
+                Assert.Equal(new[] { first }, Dates(3));
+                Assert.Equal(48, Form.ChasovueArxiv.Count);
+                Assert.True(Form.ReadArxivButton.Enabled);
+
+                ListView view = (ListView)Form.Controls.Find("ArxivPokazView", true)[0];
+                App.Ui(() => Node(0)[0].TreeView.SelectedNode = Node(0)[5]);
+                Assert.Equal(month.AddHours(5).ToString("dd.MM.yyyy HH:mm:ss"), Value(view, "Дата записи"));
+                Structures.PokazaniyaTable record = Form.ChasovueArxiv[5];
+                Assert.Equal(record.temperatura[0].ToString("0.00"), Value(view, "t1"));
+                Assert.NotEqual("0.000", Value(view, "V1"));
+
+                ListView summView = (ListView)Form.Controls.Find("ArxivSummView", true)[0];
+                App.Ui(() => Node(0)[0].TreeView.SelectedNode = Node(3)[0]);
+                Assert.Equal(month.ToString("dd.MM.yyyy HH:mm:ss"), Value(summView, "Дата записи"));
+                Assert.NotEqual("0.000", Value(summView, "Q1"));
+                Assert.Equal(1, App.Ui(() => ((TabControl)Form.Controls.Find("ArxivTabControl", true)[0]).SelectedIndex));
+            }
+        }
+
         private static void Receive(MainForm.SendDataEventHandler send, ushort command, byte option1, byte[] data)
         {
             App.Ui(() => Program.DATAMANAGER.DataReceiveManager(send, command, option1, 0, 0, 0, data));
@@ -138,9 +205,7 @@ namespace BelroRix.Tests
             try
             {
                 App.Ui(() => Form.ArxivStartDateTimePicker.Value = End.AddHours(1));
-                Button button = Form.ReadArxivButton;
-                MethodInfo onClick = typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance);
-                Program.MAINFORM.BeginInvoke((Action)(() => onClick.Invoke(button, new object[] { EventArgs.Empty })));
+                Program.MAINFORM.BeginInvoke((Action)(() => Click(Form.ReadArxivButton)));
 
                 Form message = null;
                 // Mono's message box draws its text itself and keeps it in msgbox_text

@@ -21,11 +21,11 @@ namespace BelroRix.Forms
             System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("Суточный архив");
             System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Месячный архив");
             System.Windows.Forms.TreeNode treeNode4 = new System.Windows.Forms.TreeNode("Накопленные показания");
-            this.ArxivTemperatura = new System.Windows.Forms.ListViewGroup("Температура", System.Windows.Forms.HorizontalAlignment.Left);
-            this.ArxivDavlenie = new System.Windows.Forms.ListViewGroup("Давление", System.Windows.Forms.HorizontalAlignment.Left);
-            this.ArxivObemnui_rasxod = new System.Windows.Forms.ListViewGroup("Объемный расход", System.Windows.Forms.HorizontalAlignment.Left);
-            this.ArxivMassovui_rasxod = new System.Windows.Forms.ListViewGroup("Массовый расход", System.Windows.Forms.HorizontalAlignment.Left);
-            this.ArxivEnergi = new System.Windows.Forms.ListViewGroup("Тепловая энергия", System.Windows.Forms.HorizontalAlignment.Left);
+            this.ArxivTemperatura = new System.Windows.Forms.ListViewGroup("Температуры", System.Windows.Forms.HorizontalAlignment.Left);
+            this.ArxivDavlenie = new System.Windows.Forms.ListViewGroup("Давления", System.Windows.Forms.HorizontalAlignment.Left);
+            this.ArxivObemnui_rasxod = new System.Windows.Forms.ListViewGroup("Объемные расходы", System.Windows.Forms.HorizontalAlignment.Left);
+            this.ArxivMassovui_rasxod = new System.Windows.Forms.ListViewGroup("Массовые расходы", System.Windows.Forms.HorizontalAlignment.Left);
+            this.ArxivEnergi = new System.Windows.Forms.ListViewGroup("Тепловые мощности", System.Windows.Forms.HorizontalAlignment.Left);
             this.panel1 = new System.Windows.Forms.Panel();
             this.ArxivTree = new System.Windows.Forms.TreeView();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -213,17 +213,19 @@ namespace BelroRix.Forms
             this.ArxivMassovui_rasxod,
             this.ArxivEnergi});
             this.ArxivPokazView.HideSelection = false;
+            this.ArxivPokazView.MultiSelect = false;
             this.ArxivPokazView.Location = new System.Drawing.Point(0, 0);
             this.ArxivPokazView.Name = "ArxivPokazView";
             this.ArxivPokazView.Size = new System.Drawing.Size(726, 630);
             this.ArxivPokazView.TabIndex = 0;
             this.ArxivPokazView.UseCompatibleStateImageBehavior = false;
             this.ArxivPokazView.View = System.Windows.Forms.View.Details;
+            this.ArxivPokazView.Visible = false;
             // 
             // columnHeader1
             // 
-            this.columnHeader1.Text = "Параметр";
-            this.columnHeader1.Width = 200;
+            this.columnHeader1.Text = "Переменная";
+            this.columnHeader1.Width = 150;
             // 
             // columnHeader2
             // 
@@ -237,19 +239,18 @@ namespace BelroRix.Forms
             // 
             // columnHeader4
             // 
-            this.columnHeader4.Text = "Ошибка";
+            this.columnHeader4.Text = "Состояние";
             this.columnHeader4.Width = 150;
             // 
             // NoDataInArxivPokazLabel
             // 
-            this.NoDataInArxivPokazLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.NoDataInArxivPokazLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.NoDataInArxivPokazLabel.Location = new System.Drawing.Point(0, 0);
             this.NoDataInArxivPokazLabel.Name = "NoDataInArxivPokazLabel";
-            this.NoDataInArxivPokazLabel.Size = new System.Drawing.Size(726, 30);
+            this.NoDataInArxivPokazLabel.Size = new System.Drawing.Size(726, 630);
             this.NoDataInArxivPokazLabel.TabIndex = 1;
-            this.NoDataInArxivPokazLabel.Text = "Нет данных";
+            this.NoDataInArxivPokazLabel.Text = "Нет данных для отображения";
             this.NoDataInArxivPokazLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.NoDataInArxivPokazLabel.Visible = false;
             // 
             // ArxivNacoplenPage
             // 
@@ -272,17 +273,19 @@ namespace BelroRix.Forms
             this.ArxivSummView.FullRowSelect = true;
             this.ArxivSummView.GridLines = true;
             this.ArxivSummView.HideSelection = false;
+            this.ArxivSummView.MultiSelect = false;
             this.ArxivSummView.Location = new System.Drawing.Point(0, 0);
             this.ArxivSummView.Name = "ArxivSummView";
             this.ArxivSummView.Size = new System.Drawing.Size(726, 630);
             this.ArxivSummView.TabIndex = 0;
             this.ArxivSummView.UseCompatibleStateImageBehavior = false;
             this.ArxivSummView.View = System.Windows.Forms.View.Details;
+            this.ArxivSummView.Visible = false;
             // 
             // columnHeader5
             // 
-            this.columnHeader5.Text = "Параметр";
-            this.columnHeader5.Width = 200;
+            this.columnHeader5.Text = "Переменная";
+            this.columnHeader5.Width = 150;
             // 
             // columnHeader6
             // 
@@ -296,14 +299,13 @@ namespace BelroRix.Forms
             // 
             // NoDataInArxivNacoplenLabel
             // 
-            this.NoDataInArxivNacoplenLabel.Dock = System.Windows.Forms.DockStyle.Top;
+            this.NoDataInArxivNacoplenLabel.Dock = System.Windows.Forms.DockStyle.Fill;
             this.NoDataInArxivNacoplenLabel.Location = new System.Drawing.Point(0, 0);
             this.NoDataInArxivNacoplenLabel.Name = "NoDataInArxivNacoplenLabel";
-            this.NoDataInArxivNacoplenLabel.Size = new System.Drawing.Size(726, 30);
+            this.NoDataInArxivNacoplenLabel.Size = new System.Drawing.Size(726, 630);
             this.NoDataInArxivNacoplenLabel.TabIndex = 1;
-            this.NoDataInArxivNacoplenLabel.Text = "Нет данных";
+            this.NoDataInArxivNacoplenLabel.Text = "Нет данных для отображения";
             this.NoDataInArxivNacoplenLabel.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
-            this.NoDataInArxivNacoplenLabel.Visible = false;
             // 
             // MagazinForm
             // 
