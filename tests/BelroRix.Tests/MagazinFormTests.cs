@@ -207,11 +207,7 @@ namespace BelroRix.Tests
                 App.Ui(() => Form.ArxivStartDateTimePicker.Value = End.AddHours(1));
                 Program.MAINFORM.BeginInvoke((Action)(() => Click(Form.ReadArxivButton)));
 
-                Form message = null;
-                // Mono's message box draws its text itself and keeps it in msgbox_text
-                App.WaitFor(() => (message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm")) != null);
-                Assert.Equal("Не верно задан период!", App.Ui(() => message.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(message)));
-                App.Ui(() => message.Close());
+                Assert.Equal("Не верно задан период!", ConnectionTests.CloseMessageBox());
                 Assert.Equal((ushort)0, Program.DATAMANAGER.DataOnSend.Command);
             }
             finally
