@@ -109,6 +109,22 @@ namespace BelroRix.Forms {
             AlgoritmsGroupBox.Visible = true;
         }
 //-----------------------------------------------------------------------------------
+        public unsafe void AlgoritmsLoadAllPodsystemsTY() {
+
+            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            string[] Peremennue = new string[0];
+            if (Program.ConfigurationVaribleString != null)
+                Peremennue = CONVERTS.GetStringFromBytes(Program.ConfigurationVaribleString).Split('\n');
+
+            AlgoritmsListView.Items.Clear();
+            for (int i = 0; i < table.CountPodSystemsYchetaTY; i++) {
+                Structures.PodSystemaYchetaTY PSU = (Structures.PodSystemaYchetaTY) Program.PodSystemaYchetaTY[i];
+                string Name = CONVERTS.GetUniStringFromFixedBytes(PSU.NamePodSystem, Structures.NamePodSystem_Len).TrimEnd('\0');
+                ListViewItem item = AlgoritmsListView.Items.Add("" + (i + 1));
+                item.SubItems.Add(Name + ": " + (i < Peremennue.Length ? Peremennue[i].Trim('\0', ' ') : ""));
+            }
+        }
+//-----------------------------------------------------------------------------------
 
 		private void AlgoritmsForm_Load(object sender, EventArgs e) {
         }
@@ -355,6 +371,44 @@ namespace BelroRix.Forms {
 //-----------------------------------------------------------------------------------
 		private void AlgoritmAddsCheckBox4_CheckedChanged(object sender, EventArgs e) {  //m4
             AlgoritmMassaComboBox4.Enabled=AlgoritmAddsCheckBox4.Checked;
+        }
+
+//-----------------------------------------------------------------------------------
+
+        private unsafe void AlgoritmsAddSystemButton_Click(object sender, EventArgs e) {
+            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            Structures.PodSystemaYchetaTY PSU = new Structures.PodSystemaYchetaTY();
+            CheckBox[] QCheckBox = { AlgoritmQCheckBox1, AlgoritmQCheckBox2, AlgoritmQCheckBox3, AlgoritmQCheckBox4 };
+            ComboBox[] QComboBox = { AlgoritmQComboBox1, AlgoritmQComboBox2, AlgoritmQComboBox3, AlgoritmQComboBox4 };
+            CheckBox[] MassaCheckBox = { AlgoritmAddsCheckBox1, AlgoritmAddsCheckBox2, AlgoritmAddsCheckBox3, AlgoritmAddsCheckBox4 };
+            ComboBox[] MassaComboBox = { AlgoritmMassaComboBox1, AlgoritmMassaComboBox2, AlgoritmMassaComboBox3, AlgoritmMassaComboBox4 };
+
+            int CountChenals = AlgoritmCountChenalsBox.SelectedIndex + 1;
+            int CountUsedBoxes = (CountChenals == 1) ? 1 : CountChenals + 1; // Q1 и M1; или Q1..Q(n+1) и M1..M(n+1), последние - Q(a..) и dGm
+
+            CONVERTS.GetUniFixedBytesFromString(AlgoritmNameTextBox.Text, PSU.NamePodSystem, 0, Structures.NamePodSystem_Len);
+            PSU.FirstUsedNumberChenal[0] = table.CountUsedNumberChenal;
+            PSU.FirstUsedTemperaturaDavleniePeremen[0] = table.CountUsedDeltaTemperaturaDavleniePeremen;
+            PSU.FirstUsedDeltaMassaPeremen[0] = table.CountUsedDeltaMassaPeremen;
+            PSU.FirstUsedQperemen[0] = table.CountUsedQperemen;
+            PSU.CountChenals[0] = (byte) CountChenals;
+            PSU.UseTemperatOkrSredu[0] = (byte) AlgoritmUseTemperatOkrSredu.SelectedIndex;
+
+            for (int k = 0; k < CountUsedBoxes; k++) {
+                if (QCheckBox[k].Checked) {
+                    PSU.AlgoritmQ[k] = (byte) (QComboBox[k].SelectedIndex + 1);
+                    if (QComboBox[k].Text.Contains("hx")) PSU.UseTemperatAndDavlenColdWater[0] = 1;
+                }
+                if (MassaCheckBox[k].Checked) PSU.AlgoritmMassa[k] = (byte) (MassaComboBox[k].SelectedIndex + 1);
+            }
+            if (CountChenals > 1) {
+                PSU.CountQperemen[0] = QCheckBox[CountChenals].Checked ? (byte) 1 : (byte) 0;
+                PSU.CountDeltaMassaPeremen[0] = MassaCheckBox[CountChenals].Checked ? (byte) 1 : (byte) 0;
+            }
+
+            byte[] ByteData = CONVERTS.StructuraToByte(PSU);
+            byte adr = Program.IsAdministrationMode ? (byte) 25 : (byte) 0;
+            Program.DATAMANAGER.DataSendManager(ByteData, 15, adr, 0, 0, 0);
         }
 
 //-----------------------------------------------------------------------------------

@@ -144,6 +144,73 @@ namespace BelroRix.Forms
                return "Подключен";
             }            
         }
+        public string GET_SWITCH_datch_from_num(byte num)
+        {
+            switch (num)
+            {
+                case 1:
+                    return "Автоматически";
+                case 2:
+                    return "Задан вручную";
+                default:
+                    return "Не используется";
+            }
+        }
+
+        /// <summary> вывод параметров датчиков из Program.LoadTable </summary>
+        public unsafe void ShowDatchiki()
+        {
+            Structures.LoadTable table = Program.LoadTable;
+
+            for (int i = 0; i < 8; i++)
+            {
+                ListViewItem.ListViewSubItemCollection temp = Datch_Temperatyra_View.Items[i].SubItems;
+                bool avto = table.switch_temperatura[i] == 1;
+                bool vruchnuyu = table.switch_temperatura[i] == 2;
+                temp[2].Text = GET_SWITCH_datch_from_num(table.switch_temperatura[i]);
+                temp[3].Text = avto ? GET_type_datch_temp_from_num(table.type_datchikov_temperatur[i]) : "---";
+                temp[4].Text = avto ? GET_nominSoprotiv_datch_temp_from_num(table.Ro_datchikov_temperatur[i]) : "---";
+                temp[5].Text = vruchnuyu ? "" + table.temperatura_value[i] : "---";
+                temp[6].Text = avto ? "" + table.temperatura_MinValue[i] : "---";
+                temp[7].Text = avto ? "" + table.temperatura_MaxValue[i] : "---";
+
+                ListViewItem.ListViewSubItemCollection davl = Datch_Davleniya_View.Items[i].SubItems;
+                avto = table.switch_davlenie[i] == 1;
+                vruchnuyu = table.switch_davlenie[i] == 2;
+                davl[2].Text = GET_SWITCH_datch_from_num(table.switch_davlenie[i]);
+                davl[3].Text = avto ? "" + table.davlenie_P_max[i] : "---";
+                davl[4].Text = avto ? "" + table.davlenie_Io[i] : "---";
+                davl[5].Text = avto ? "" + table.davlenie_Imax[i] : "---";
+                davl[6].Text = vruchnuyu ? "" + table.davlenie_value[i] : "---";
+                davl[7].Text = avto ? "" + table.davlenie_value_ON_NS[i] : "---";
+
+                ListViewItem.ListViewSubItemCollection rasx = Datch_Rasxoda_View.Items[i].SubItems;
+                avto = table.switch_volume[i] != 0;
+                rasx[2].Text = GET_SWITCH_datch_from_num(table.switch_volume[i]);
+                rasx[3].Text = avto ? "" + table.rasxod_Bimpulsa[i] : "---";
+                rasx[4].Text = avto ? "" + table.rasxod_MinValue[i] : "---";
+                rasx[5].Text = avto ? "" + table.rasxod_PerValue[i] : "---";
+                rasx[6].Text = avto ? "" + table.rasxod_MaxValue[i] : "---";
+            }
+
+            ListViewItem.ListViewSubItemCollection okr = Datch_Temperatyra_View.Items[8].SubItems;
+            okr[2].Text = GET_param_temp_OKR_from_num(table.switch_temperatura[8]);
+            okr[3].Text = GET_type_datch_temp_from_num(table.type_datchikov_temperatur[8]);
+            okr[4].Text = GET_nominSoprotiv_datch_temp_from_num(table.Ro_datchikov_temperatur[8]);
+            okr[5].Text = "---";
+            okr[6].Text = "" + table.temperatura_MinValue[8];
+            okr[7].Text = "" + table.temperatura_MaxValue[8];
+        }
+
+        /// <summary> запись таблицы настроек в устройство </summary>
+        private void Send_LoadTable(Structures.LoadTable table)
+        {
+            Program.LoadTable = table;
+
+            byte[] ByteData = CONVERTS.StructuraToByte(table);
+            byte adr = Program.IsAdministrationMode ? Program.SecretCode : (byte)0;
+            Program.DATAMANAGER.DataSendManager(ByteData, 20, adr, 0, 0, 0);
+        }
 
     #region панелька Edit_datch_temper_but
     private void Edit_datch_temper_but_Click(object sender, EventArgs e)
@@ -262,6 +329,25 @@ namespace BelroRix.Forms
                 global_text_box[0].Text = "---";
             }
           }
+        private unsafe void Temperat_Click_OK(object sender, EventArgs e)
+        {
+            Structures.LoadTable table = Program.LoadTable;
+            int i = Datch_Temperatyra_View.SelectedItems[0].Index;
+
+            table.switch_temperatura[i] = GET_NUM_from_SWITCH_datch_temp(global_combo_box[0].Text);
+            if (table.switch_temperatura[i] == 2)
+            {
+                table.temperatura_value[i] = (float)Convert.ToDouble(global_text_box[0].Text);
+            }
+            else
+            {
+                table.type_datchikov_temperatur[i] = GET_NUM_from_TYPE_datch_temp(global_combo_box[1].Text);
+                table.Ro_datchikov_temperatur[i] = GET_NUM_from_nominSoprotiv_datch_temp(global_combo_box[2].Text);
+                table.temperatura_MinValue[i] = (float)Convert.ToDouble(global_text_box[1].Text);
+                table.temperatura_MaxValue[i] = (float)Convert.ToDouble(global_text_box[2].Text);
+            }
+            Send_LoadTable(table);
+        }
         public void Edit_Datchik_okr_sredu(ListView List_View, object sender, EventArgs e)
         {
             string[] ITEMS = new string[4];             
@@ -286,6 +372,16 @@ namespace BelroRix.Forms
             global_text_box[2] = Program.EditDataFrom.ADD_textbox(List_View.SelectedItems[0].SubItems[7], 0, 100);
 
             Program.EditDataFrom.SHOW_form("Параметры датчика температуры " + List_View.SelectedItems[0].SubItems[1].Text, Temperat_okr_sredu_Click_OK);
+        }
+        private unsafe void Temperat_okr_sredu_Click_OK(object sender, EventArgs e)
+        {
+            Structures.LoadTable table = Program.LoadTable;
+
+            table.type_datchikov_temperatur[8] = GET_NUM_from_TYPE_datch_temp(global_combo_box[1].Text);
+            table.Ro_datchikov_temperatur[8] = GET_NUM_from_nominSoprotiv_datch_temp(global_combo_box[2].Text);
+            table.temperatura_MinValue[8] = (float)Convert.ToDouble(global_text_box[1].Text);
+            table.temperatura_MaxValue[8] = (float)Convert.ToDouble(global_text_box[2].Text);
+            Send_LoadTable(table);
         }
     #endregion
     #region панелька Edit_datch_davleniya_but
@@ -388,6 +484,25 @@ namespace BelroRix.Forms
                 global_text_box[3].Text = "---";
             }
         }
+        private unsafe void Davlenie_Click_OK(object sender, EventArgs e)
+        {
+            Structures.LoadTable table = Program.LoadTable;
+            int i = Datch_Davleniya_View.SelectedItems[0].Index;
+
+            table.switch_davlenie[i] = GET_num_from_SWITCH_datchikov_dav(global_combo_box[0].Text);
+            if (table.switch_davlenie[i] == 2)
+            {
+                table.davlenie_value[i] = (float)Convert.ToDouble(global_text_box[3].Text);
+            }
+            else
+            {
+                table.davlenie_P_max[i] = (float)Convert.ToDouble(global_text_box[0].Text);
+                table.davlenie_Io[i] = (float)Convert.ToDouble(global_text_box[1].Text);
+                table.davlenie_Imax[i] = (float)Convert.ToDouble(global_text_box[2].Text);
+                table.davlenie_value_ON_NS[i] = (float)Convert.ToDouble(global_text_box[4].Text);
+            }
+            Send_LoadTable(table);
+        }
         #endregion
         #region панелька Edit_datch_rasxoda_but
         private void Edit_datch_rasxoda_but_Click(object sender, EventArgs e)
@@ -430,6 +545,17 @@ namespace BelroRix.Forms
                 }
             }
 
+        }
+        private unsafe void Rasxoda_Click_OK(object sender, EventArgs e)
+        {
+            Structures.LoadTable table = Program.LoadTable;
+            int i = Datch_Rasxoda_View.SelectedItems[0].Index;
+
+            table.rasxod_Bimpulsa[i] = (float)Convert.ToDouble(global_text_box[0].Text);
+            table.rasxod_MinValue[i] = (float)Convert.ToDouble(global_text_box[1].Text);
+            table.rasxod_PerValue[i] = (float)Convert.ToDouble(global_text_box[2].Text);
+            table.rasxod_MaxValue[i] = (float)Convert.ToDouble(global_text_box[3].Text);
+            Send_LoadTable(table);
         }
         #endregion
     }
