@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Text;
 
 namespace BelroRix.Device
 {
@@ -219,7 +218,7 @@ namespace BelroRix.Device
         }
 
         // Archives: the times of their records (hourly for 7 days, daily for 60 days, monthly and accumulated for
-        // 12 months at start); records come as time passes and as the clock is set forward.
+        // 12 months at start); setting the clock forward appends the records up to it.
         private readonly List<DateTime> Chasovue = new List<DateTime>(), Sytochnue = new List<DateTime>(),
                                         Mesyachnue = new List<DateTime>(), Nakoplennue = new List<DateTime>();
         private DateTime nextChas, nextSytki, nextMesyac;
@@ -286,7 +285,7 @@ namespace BelroRix.Device
         private Structures.StatusTable Status()
         {
             Structures.StatusTable status = new Structures.StatusTable();
-            status.SwitchSaveButton = 1;
+            status.SwitchSaveButton = (byte)(protect ? 1 : 0);
             status.PowerAccumPercent = 87;
             status.PowerSource = 1;
             status.TemperaturaCore = 31.5f;

@@ -1,5 +1,6 @@
 // Stand-in for the "Аксиома-03" heat-metering device: its memory (tables, subsystems, archives, clock, modems)
-// and its answer to each request of the program (shared/DEVICE.md). Only the program's requests change the state.
+// and its answer to each request of the program (shared/DEVICE.md). Only the program's requests change the state;
+// the clock and the readings follow the time.
 using System;
 using System.Collections.Generic;
 using System.Runtime.InteropServices;
@@ -127,7 +128,6 @@ namespace BelroRix.Device
         {
             lock (Gate)
             {
-                CatchUpArchives();
                 switch (q.Command)
                 {
                     case 0x00:
