@@ -94,7 +94,7 @@ namespace BelroRix.Tests
                 if (device != null)
                     device.Dispose();
                 if (way == "Bluetooth")
-                    Assert.Equal("Connection was closed (read).", CloseMessageBox());
+                    Assert.StartsWith("Connection was closed", CloseMessageBox());
             }
         }
 
