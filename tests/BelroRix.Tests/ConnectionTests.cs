@@ -79,6 +79,7 @@ namespace BelroRix.Tests
                 Structures.IdentificationTable id = Program.IdentificationTable;
                 Assert.Equal("AKSIOMA-03", new Converts().GetStringFromFixedBytes(id.ID_name, Structures.ID_name_Len));
                 Assert.Equal(457, Program.LoadTable.Serial_number);
+                device.WaitForLog("-> 0x07");
                 string[] requests = device.Log.Where(l => l.StartsWith("<- ", StringComparison.Ordinal)).Select(l => l.Substring(3, 4)).ToArray();
                 Assert.Equal(LoadChain, requests.SkipWhile(c => c != "0x02").Take(LoadChain.Length));
             }

@@ -58,8 +58,7 @@ namespace BelroRix.Tests
                 string cycleLog = "AT+CGATT=1\nAT+CIPSTART=\"TCP\",\"127.0.0.1\",\"5000\"\nCONNECT OK 127.0.0.1:5000\nAT+CIPCLOSE CLOSE OK, AT+CIPSHUT SHUT OK\n";
                 Assert.Equal("AT OK, SIM ready, +CREG: 0,1 (registered), +CSQ: 22,0\n" + cycleLog + cycleLog,
                              App.Ui(() => t.Terminal_text.Text).Replace("\r\n", "\n"));
-                Assert.Contains(device.Log, l => Regex.IsMatch(l, @"^-> 0x5B opt 0 [1-9]"));
-                Assert.Equal(2, device.Log.Count(l => l == "GSM: connection stopped"));
+                App.WaitFor(() => device.Log.Count(l => l == "GSM: connection stopped") == 2 && device.Log.Any(l => Regex.IsMatch(l, @"^-> 0x5B opt 0 [1-9]")));
             }
         }
 
