@@ -169,5 +169,61 @@ namespace BelroRix.Tests
                 Assert.Empty(form.SummView.Items);
             });
         }
+    
+
+        private static unsafe void AddPodSystem(DeviceStandIn device, string name, byte chenals, byte deltaMassa, byte q)
+        {
+            Structures.PodSystemaYchetaTY podSystem = new Structures.PodSystemaYchetaTY();
+            CONVERTS.GetUniFixedBytesFromString(name, podSystem.NamePodSystem, 0, Structures.NamePodSystem_Len);
+            podSystem.CountChenals[0] = chenals;
+            podSystem.CountDeltaMassaPeremen[0] = deltaMassa;
+            podSystem.CountQperemen[0] = q;
+            byte[] data = CONVERTS.StructuraToByte(podSystem);
+            App.Ui(() =>
+            {
+                Program.MAINFORM.StatusLabel.Text = "";
+                Program.DATAMANAGER.DataSendManager(data, 0x0F, 0x00, 0x00, 0x00, 0x00);
+            });
+            App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Настройки загружены");
+        }
+
+        private static int Requests(DeviceStandIn device, string command)
+        {
+            return device.Log.Count(line => line.StartsWith("<- " + command + " "));
+        }
+
+        [Fact]
+        public void ContinuousReadingRepeatsTheChainUntilUncheckedAgainstTheDevice()
+        {
+            using (DeviceStandIn device = DeviceStandIn.Listen())
+            {
+                App.ConnectTcpClient(device.Port);
+                AddPodSystem(device, "Отопление", 1, 0, 0);
+                AddPodSystem(device, "ГВС", 2, 1, 1);
+                PokazaniyaForm form = Program.PokazaniyaForm;
+                App.Ui(() =>
+                {
+                    Assert.Equal(new[] { "Отопление", "ГВС" }, form.PodSystemComboBox.Items.Cast<string>());
+                    form.PodSystemComboBox.SelectedIndex = 1;
+                    form.ReadValuesCheckBox.Checked = true;
+                });
+                int start = Requests(device, "0x1E");
+                App.WaitFor(() => Requests(device, "0x06") >= start + 3 && !form.ReadPokazaniyaButton.Enabled);
+                App.Ui(() =>
+                {
+                    Assert.Equal(new[] { "t2", "P2", "V2", "M2", "Q2", "t3", "P3", "V3", "M3", "Q3", "dGm1", "Qa" },
+                                 form.TekyshieView.Items.Cast<ListViewItem>().Take(12).Select(i => i.Text));
+                    Assert.NotEqual("0.000", Row(form.TekyshieView, "V3")[1]);
+                    Assert.NotEqual("0.000", Row(form.SummView, "Qa")[1]);
+                    form.ReadValuesCheckBox.Checked = false;
+                    Assert.True(form.ReadPokazaniyaButton.Enabled);
+                });
+                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Показания загружены");
+                int stopped = Requests(device, "0x1E");
+                System.Threading.Thread.Sleep(1500);
+                Assert.Equal(stopped, Requests(device, "0x1E"));
+                App.Ui(() => Assert.True(form.ReadPokazaniyaButton.Enabled));
+            }
+        }
     }
 }
