@@ -142,7 +142,7 @@ namespace BelroRix.Tests
                 Assert.Equal("t1", form.TekyshieView.Items[0].Text);
 
                 // the archive window's way: its own view and label on a shown window
-                using (Form host = new Form())
+                using (Form host = new Form { ClientSize = new System.Drawing.Size(300, 100) })
                 {
                     ListView view = new ListView { Dock = DockStyle.Fill };
                     Label noData = new Label { Dock = DockStyle.Fill };
@@ -152,6 +152,10 @@ namespace BelroRix.Tests
                     Structures.PokazaniyaTable table = Program.TekyshieTable;
                     form.ShowPokazaniyaTable(view, 0, table, noData, null, null, null, null, null);
                     Assert.True(view.Visible && !noData.Visible && view.Items.Count > 0);
+                    // the same rows read again keep the view scrolled where the user left it
+                    view.EnsureVisible(view.Items.Count - 1);
+                    form.ShowPokazaniyaTable(view, 0, table, noData, null, null, null, null, null);
+                    Assert.True(view.Items[0].Bounds.Top < 0);
                     form.ShowPokazaniyaTable(view, -1, table, noData, null, null, null, null, null);
                     Assert.True(noData.Visible && !view.Visible && view.Items.Count == 0);
 

@@ -62,7 +62,8 @@ namespace BelroRix.Forms
             bool NetDannux = podSystem < 0 || podSystem >= PeremennuePodSystem.Count || PeremennuePodSystem[podSystem].Length == 0;
             noData.Visible = NetDannux;
             view.Visible = !NetDannux;
-            view.Items.Clear();
+            if (NetDannux)
+                view.Items.Clear();
             return NetDannux;
         }
 
@@ -71,12 +72,29 @@ namespace BelroRix.Forms
             return error == 0 ? "Норма" : "Ошибка (" + error + ")";
         }
 
-        void ADD_item(ListView view, ListViewGroup group, byte error, params string[] text)
+        void ADD_item(List<ListViewItem> Items, ListViewGroup group, byte error, params string[] text)
         {
             ListViewItem Item = new ListViewItem(text, group);
             if (error != 0)
                 Item.ForeColor = Color.Red;
-            view.Items.Add(Item);
+            Items.Add(Item);
+        }
+
+        /// <summary> при повторном чтении тех же строк таблица остается прокрученной туда же </summary>
+        void SHOW_items(ListView view, List<ListViewItem> Items)
+        {
+            int Niz = -1;
+            if (view.Items.Count == Items.Count)
+                foreach (ListViewItem Item in view.Items)
+                    if (Item.Bounds.Bottom <= view.ClientSize.Height)
+                        Niz = Item.Index;
+            view.BeginUpdate();
+            view.Items.Clear();
+            foreach (ListViewItem Item in Items)
+                view.Items.Add(Item);
+            view.EndUpdate();
+            if (Niz >= 0)
+                view.EnsureVisible(Niz);
         }
 
         string GET_string_from_datetime(Structures.datetime dt)
@@ -93,63 +111,63 @@ namespace BelroRix.Forms
         {
             if (ShowNoData(view, podSystem, noData))
                 return;
-            view.BeginUpdate();
+            List<ListViewItem> Items = new List<ListViewItem>();
             foreach (string Peremen in PeremennuePodSystem[podSystem])
             {
                 int i = GET_index_from_peremen(Peremen);
                 switch (Peremen[0])
                 {
                     case 't':
-                        ADD_item(view, t, table.errors_temperatura[i], Peremen, table.temperatura[i].ToString("0.00"), "'C", GET_state_from_error(table.errors_temperatura[i]));
+                        ADD_item(Items, t, table.errors_temperatura[i], Peremen, table.temperatura[i].ToString("0.00"), "'C", GET_state_from_error(table.errors_temperatura[i]));
                         break;
                     case 'P':
-                        ADD_item(view, P, table.errors_davlenie[i], Peremen, table.davlenie[i].ToString("0.000"), "МПа", GET_state_from_error(table.errors_davlenie[i]));
+                        ADD_item(Items, P, table.errors_davlenie[i], Peremen, table.davlenie[i].ToString("0.000"), "МПа", GET_state_from_error(table.errors_davlenie[i]));
                         break;
                     case 'V':
-                        ADD_item(view, V, table.errors_volume[i], Peremen, table.obemnui_rasxod[i].ToString("0.000"), "м3/ч", GET_state_from_error(table.errors_volume[i]));
+                        ADD_item(Items, V, table.errors_volume[i], Peremen, table.obemnui_rasxod[i].ToString("0.000"), "м3/ч", GET_state_from_error(table.errors_volume[i]));
                         break;
                     case 'M':
                     case 'd':
-                        ADD_item(view, M, table.errors_massa[i], Peremen, table.massovui_rasxod[i].ToString("0.000"), "т/ч", GET_state_from_error(table.errors_massa[i]));
+                        ADD_item(Items, M, table.errors_massa[i], Peremen, table.massovui_rasxod[i].ToString("0.000"), "т/ч", GET_state_from_error(table.errors_massa[i]));
                         break;
                     case 'Q':
-                        ADD_item(view, Q, table.errors_energi[i], Peremen, table.energi[i].ToString("0.000"), "Гкал/ч", GET_state_from_error(table.errors_energi[i]));
+                        ADD_item(Items, Q, table.errors_energi[i], Peremen, table.energi[i].ToString("0.000"), "Гкал/ч", GET_state_from_error(table.errors_energi[i]));
                         break;
                 }
             }
             ListViewGroup Vremya = view.Groups["Vremya"] ?? view.Groups.Add("Vremya", "Время");
-            ADD_item(view, Vremya, 0, "Время работы", table.timeWork[podSystem].ToString("0.00"), "ч");
-            ADD_item(view, Vremya, 0, "Время простоя", table.timeNotWork[podSystem].ToString("0.00"), "ч");
-            ADD_item(view, Vremya, 0, "Дата записи", GET_string_from_datetime(table.date_time));
-            view.EndUpdate();
+            ADD_item(Items, Vremya, 0, "Время работы", table.timeWork[podSystem].ToString("0.00"), "ч");
+            ADD_item(Items, Vremya, 0, "Время простоя", table.timeNotWork[podSystem].ToString("0.00"), "ч");
+            ADD_item(Items, Vremya, 0, "Дата записи", GET_string_from_datetime(table.date_time));
+            SHOW_items(view, Items);
         }
 
         public unsafe void ShowSummarnueTable(ListView view, int podSystem, Structures.SummarnueTable table, Label noData)
         {
             if (ShowNoData(view, podSystem, noData))
                 return;
-            view.BeginUpdate();
+            List<ListViewItem> Items = new List<ListViewItem>();
             foreach (string Peremen in PeremennuePodSystem[podSystem])
             {
                 int i = GET_index_from_peremen(Peremen);
                 switch (Peremen[0])
                 {
                     case 'V':
-                        ADD_item(view, null, 0, Peremen, table.volume[i].ToString("0.000"), "м3");
+                        ADD_item(Items, null, 0, Peremen, table.volume[i].ToString("0.000"), "м3");
                         break;
                     case 'M':
                     case 'd':
-                        ADD_item(view, null, 0, Peremen, table.massa[i].ToString("0.000"), "т");
+                        ADD_item(Items, null, 0, Peremen, table.massa[i].ToString("0.000"), "т");
                         break;
                     case 'Q':
-                        ADD_item(view, null, 0, Peremen, table.energi[i].ToString("0.000"), "Гкал");
+                        ADD_item(Items, null, 0, Peremen, table.energi[i].ToString("0.000"), "Гкал");
                         break;
                 }
             }
-            ADD_item(view, null, 0, "Время работы", table.timeWork[podSystem].ToString("0.00"), "ч");
-            ADD_item(view, null, 0, "Время простоя", table.timeNotWork[podSystem].ToString("0.00"), "ч");
-            ADD_item(view, null, 0, "Дата записи", GET_string_from_datetime(table.date_time));
-            view.EndUpdate();
+            ADD_item(Items, null, 0, "Время работы", table.timeWork[podSystem].ToString("0.00"), "ч");
+            ADD_item(Items, null, 0, "Время простоя", table.timeNotWork[podSystem].ToString("0.00"), "ч");
+            ADD_item(Items, null, 0, "Дата записи", GET_string_from_datetime(table.date_time));
+            SHOW_items(view, Items);
         }
 
         #endregion
@@ -158,28 +176,26 @@ namespace BelroRix.Forms
 
         public unsafe void ShowItemsAndGroupsForADSMeasurementPokaz(ListView view, Structures.ADSMeasurementdata data)
         {
-            view.BeginUpdate();
-            view.Items.Clear();
-            view.Groups.Clear();
-            ListViewGroup Pitanie = view.Groups.Add("Pitanie", "Питание");
-            ListViewGroup Soprotivleniya = view.Groups.Add("Soprotivleniya", "Сопротивления");
-            ListViewGroup Toki = view.Groups.Add("Toki", "Токи");
-            ListViewGroup Impulsu = view.Groups.Add("Impulsu", "Количество импульсов");
-            ListViewGroup StatusLine = view.Groups.Add("StatusLine", "Состояние линий температуры");
+            List<ListViewItem> Items = new List<ListViewItem>();
+            ListViewGroup Pitanie = view.Groups["Pitanie"] ?? view.Groups.Add("Pitanie", "Питание");
+            ListViewGroup Soprotivleniya = view.Groups["Soprotivleniya"] ?? view.Groups.Add("Soprotivleniya", "Сопротивления");
+            ListViewGroup Toki = view.Groups["Toki"] ?? view.Groups.Add("Toki", "Токи");
+            ListViewGroup Impulsu = view.Groups["Impulsu"] ?? view.Groups.Add("Impulsu", "Количество импульсов");
+            ListViewGroup StatusLine = view.Groups["StatusLine"] ?? view.Groups.Add("StatusLine", "Состояние линий температуры");
 
-            ADD_item(view, Pitanie, 0, "Питание АЦП", data.power_ADS.ToString("0.000"), "В");
-            ADD_item(view, Pitanie, 0, "Батарея 3,6 В", data.power_battery_3_6V.ToString("0.000"), "В");
-            ADD_item(view, Pitanie, 0, "Температура АЦП", data.temperatura_ADS.ToString("0.00"), "'C");
+            ADD_item(Items, Pitanie, 0, "Питание АЦП", data.power_ADS.ToString("0.000"), "В");
+            ADD_item(Items, Pitanie, 0, "Батарея 3,6 В", data.power_battery_3_6V.ToString("0.000"), "В");
+            ADD_item(Items, Pitanie, 0, "Температура АЦП", data.temperatura_ADS.ToString("0.00"), "'C");
             for (int i = 0; i < 8; i++)
-                ADD_item(view, Soprotivleniya, 0, "t" + (i + 1), data.canals_resistance[i].ToString("0.000"), "Ом");
-            ADD_item(view, Soprotivleniya, 0, "tокр", data.canals_resistance[8].ToString("0.000"), "Ом");
+                ADD_item(Items, Soprotivleniya, 0, "t" + (i + 1), data.canals_resistance[i].ToString("0.000"), "Ом");
+            ADD_item(Items, Soprotivleniya, 0, "tокр", data.canals_resistance[8].ToString("0.000"), "Ом");
             for (int i = 0; i < 8; i++)
-                ADD_item(view, Toki, 0, "P" + (i + 1), data.canals_current[i].ToString("0.000"), "мА");
+                ADD_item(Items, Toki, 0, "P" + (i + 1), data.canals_current[i].ToString("0.000"), "мА");
             for (int i = 0; i < 8; i++)
-                ADD_item(view, Impulsu, 0, "V" + (i + 1), data.CountImpuls[i].ToString(), "имп");
+                ADD_item(Items, Impulsu, 0, "V" + (i + 1), data.CountImpuls[i].ToString(), "имп");
             for (int i = 0; i < 8; i++)
-                ADD_item(view, StatusLine, data.temperatura_statusLine[i], "t" + (i + 1), GET_state_from_error(data.temperatura_statusLine[i]));
-            view.EndUpdate();
+                ADD_item(Items, StatusLine, data.temperatura_statusLine[i], "t" + (i + 1), GET_state_from_error(data.temperatura_statusLine[i]));
+            SHOW_items(view, Items);
         }
 
         #endregion
