@@ -43,6 +43,7 @@ namespace BelroRix.Device
             Load.CountUsedDeltaMassaPeremen += ps.CountDeltaMassaPeremen[0];
             Load.CountUsedQperemen += ps.CountQperemen[0];
             PodSystems.Add(ps);
+            SwitchSharedSensors();
             lastModification = Clock;
             DeviceProgram.Log("subsystem " + PodSystems.Count + " added: \"" + CONVERTS.GetUniStringFromFixedBytes(ps.NamePodSystem, Structures.NamePodSystem_Len).TrimEnd('\0')
                               + "\", " + ConfigurationLine(ps));
@@ -71,9 +72,28 @@ namespace BelroRix.Device
             Load.CountUsedQperemen -= ps.CountQperemen[0];
             for (int i = Load.CountUsedNumberChenal; i < Load.CountUsedNumberChenal + ps.CountChenals[0]; i++)
                 Load.switch_temperatura[i] = Load.switch_davlenie[i] = Load.switch_volume[i] = 0;
+            SwitchSharedSensors();
             lastModification = Clock;
             DeviceProgram.Log("subsystem " + (PodSystems.Count + 1) + " deleted");
             return 1;
+        }
+
+        // The outside temperature sensor (tokr) is on while a subsystem uses it; the cold water's temperature and
+        // pressure (hx) are set by hand while a subsystem uses them, until the program sets them otherwise.
+        private unsafe void SwitchSharedSensors()
+        {
+            bool okr = false, coldWater = false;
+            foreach (Structures.PodSystemaYchetaTY ps in PodSystems)
+            {
+                Structures.PodSystemaYchetaTY p = ps;
+                okr |= p.UseTemperatOkrSredu[0] == 1;
+                coldWater |= p.UseTemperatAndDavlenColdWater[0] == 1;
+            }
+            Load.switch_temperatura[8] = (byte)(okr ? 1 : 0);
+            if (!coldWater)
+                Load.switch_TemperaturaColdWater = Load.switch_DavlenieColdWater = 0;
+            else if (Load.switch_TemperaturaColdWater == 0 && Load.switch_DavlenieColdWater == 0)
+                Load.switch_TemperaturaColdWater = Load.switch_DavlenieColdWater = 2;
         }
 
         private string ConfigurationString()

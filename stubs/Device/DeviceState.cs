@@ -48,6 +48,7 @@ namespace BelroRix.Device
             for (int i = 0; i < 9; i++)
             {
                 Load.Ro_datchikov_temperatur[i] = 2;  // 100 Ohm
+                Load.type_datchikov_temperatur[i] = 1;
                 Load.temperatura_MaxValue[i] = 150;
             }
             for (int i = 0; i < 8; i++)
@@ -82,14 +83,14 @@ namespace BelroRix.Device
 
             Structures.NotSecurityOptionsTable options = new Structures.NotSecurityOptionsTable();
             options.switch_GSM_modul = 1;
-            options.GSM_wait = 10;
-            options.GSM_timeconnect = 60;
+            options.GSM_wait = 1;
+            options.GSM_timeconnect = 2;
             CONVERTS.GetFixedBytesFromAnsiString("127.0.0.1\0", options.INF_IP, Structures.INF_IP_MAXLen);
             CONVERTS.GetFixedBytesFromAnsiString("5000\0", options.INF_port, Structures.INF_port_MAXLen);
             CONVERTS.GetFixedBytesFromAnsiString("aksioma\0", options.INF_Login, Structures.INF_Login_MAXLen);
             CONVERTS.GetFixedBytesFromAnsiString("12345\0", options.INF_Password, Structures.INF_Password_MAXLen);
             options.switch_WiFi_modul = 1;
-            options.WiFi_timeconnect = 60;
+            options.WiFi_timeconnect = 2;
             CONVERTS.GetFixedBytesFromAnsiString("AKSIOMA-NET\0", options.WiFi_ssid, Structures.WiFi_ssid_MAXLen);
             CONVERTS.GetFixedBytesFromAnsiString("12345678\0", options.WiFi_Password, Structures.WiFi_Password_MAXLen);
             NotSecurityOptions = options;
