@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Text;
 
 namespace BelroRix.Device
 {
@@ -44,6 +43,7 @@ namespace BelroRix.Device
             Load.CountUsedDeltaMassaPeremen += ps.CountDeltaMassaPeremen[0];
             Load.CountUsedQperemen += ps.CountQperemen[0];
             PodSystems.Add(ps);
+            SwitchSharedSensors();
             lastModification = Clock;
             DeviceProgram.Log("subsystem " + PodSystems.Count + " added: \"" + CONVERTS.GetUniStringFromFixedBytes(ps.NamePodSystem, Structures.NamePodSystem_Len).TrimEnd('\0')
                               + "\", " + ConfigurationLine(ps));
@@ -72,9 +72,28 @@ namespace BelroRix.Device
             Load.CountUsedQperemen -= ps.CountQperemen[0];
             for (int i = Load.CountUsedNumberChenal; i < Load.CountUsedNumberChenal + ps.CountChenals[0]; i++)
                 Load.switch_temperatura[i] = Load.switch_davlenie[i] = Load.switch_volume[i] = 0;
+            SwitchSharedSensors();
             lastModification = Clock;
             DeviceProgram.Log("subsystem " + (PodSystems.Count + 1) + " deleted");
             return 1;
+        }
+
+        // The outside temperature sensor (tokr) is on while a subsystem uses it; the cold water's temperature and
+        // pressure (hx) are set by hand while a subsystem uses them, until the program sets them otherwise.
+        private unsafe void SwitchSharedSensors()
+        {
+            bool okr = false, coldWater = false;
+            foreach (Structures.PodSystemaYchetaTY ps in PodSystems)
+            {
+                Structures.PodSystemaYchetaTY p = ps;
+                okr |= p.UseTemperatOkrSredu[0] == 1;
+                coldWater |= p.UseTemperatAndDavlenColdWater[0] == 1;
+            }
+            Load.switch_temperatura[8] = (byte)(okr ? 1 : 0);
+            if (!coldWater)
+                Load.switch_TemperaturaColdWater = Load.switch_DavlenieColdWater = 0;
+            else if (Load.switch_TemperaturaColdWater == 0 && Load.switch_DavlenieColdWater == 0)
+                Load.switch_TemperaturaColdWater = Load.switch_DavlenieColdWater = 2;
         }
 
         private string ConfigurationString()
@@ -219,7 +238,7 @@ namespace BelroRix.Device
         }
 
         // Archives: the times of their records (hourly for 7 days, daily for 60 days, monthly and accumulated for
-        // 12 months at start); records come as time passes and as the clock is set forward.
+        // 12 months at start); setting the clock forward appends the records up to it.
         private readonly List<DateTime> Chasovue = new List<DateTime>(), Sytochnue = new List<DateTime>(),
                                         Mesyachnue = new List<DateTime>(), Nakoplennue = new List<DateTime>();
         private DateTime nextChas, nextSytki, nextMesyac;
@@ -286,7 +305,7 @@ namespace BelroRix.Device
         private Structures.StatusTable Status()
         {
             Structures.StatusTable status = new Structures.StatusTable();
-            status.SwitchSaveButton = 1;
+            status.SwitchSaveButton = (byte)(protect ? 1 : 0);
             status.PowerAccumPercent = 87;
             status.PowerSource = 1;
             status.TemperaturaCore = 31.5f;
