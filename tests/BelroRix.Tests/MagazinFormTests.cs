@@ -87,6 +87,8 @@ namespace BelroRix.Tests
 
                 App.Ui(() =>
                 {
+                    TabPage page = (TabPage)Program.MAINFORM.Controls.Find("MagazinTabPage", true)[0];
+                    ((TabControl)page.Parent).SelectedTab = page;
                     Form.ArxivStartDateTimePicker.Value = month;
                     Form.ArxivEndDateTimePicker.Value = month.AddDays(1).AddHours(23);
                     Click(Form.ReadArxivButton);
