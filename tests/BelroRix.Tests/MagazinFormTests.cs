@@ -106,6 +106,12 @@ namespace BelroRix.Tests
                 Assert.Equal(48, Form.ChasovueArxiv.Count);
                 Assert.True(Form.ReadArxivButton.Enabled);
 
+                ListView summView = (ListView)Form.Controls.Find("ArxivSummView", true)[0];
+                App.Ui(() => Node(0)[0].TreeView.SelectedNode = Node(3)[0]);
+                Assert.Equal(month.ToString("dd.MM.yyyy HH:mm:ss"), Value(summView, "Дата записи"));
+                Assert.NotEqual("0.000", Value(summView, "Q1"));
+                Assert.Equal(1, App.Ui(() => ((TabControl)Form.Controls.Find("ArxivTabControl", true)[0]).SelectedIndex));
+
                 ListView view = (ListView)Form.Controls.Find("ArxivPokazView", true)[0];
                 App.Ui(() => Node(0)[0].TreeView.SelectedNode = Node(0)[5]);
                 Assert.Equal(month.AddHours(5).ToString("dd.MM.yyyy HH:mm:ss"), Value(view, "Дата записи"));
@@ -113,11 +119,10 @@ namespace BelroRix.Tests
                 Assert.Equal(record.temperatura[0].ToString("0.00"), Value(view, "t1"));
                 Assert.NotEqual("0.000", Value(view, "V1"));
 
-                ListView summView = (ListView)Form.Controls.Find("ArxivSummView", true)[0];
-                App.Ui(() => Node(0)[0].TreeView.SelectedNode = Node(3)[0]);
-                Assert.Equal(month.ToString("dd.MM.yyyy HH:mm:ss"), Value(summView, "Дата записи"));
-                Assert.NotEqual("0.000", Value(summView, "Q1"));
-                Assert.Equal(1, App.Ui(() => ((TabControl)Form.Controls.Find("ArxivTabControl", true)[0]).SelectedIndex));
+                // a new load while a record is chosen
+                App.Ui(() => Click(Form.ReadArxivButton));
+                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Загрузка архива успешно завершена", 30000);
+                Assert.Equal(48, Dates(0).Length);
             }
         }
 

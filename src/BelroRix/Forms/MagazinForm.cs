@@ -65,6 +65,8 @@ namespace BelroRix.Forms
             SytochnueArxiv.Clear();
             MesyachnueArxiv.Clear();
             NacoplennueArxiv.Clear();
+            // иначе удаление выбранной записи выбирает соседнюю, которой в списках уже нет
+            ArxivTree.SelectedNode = null;
             foreach (TreeNode node in ArxivTree.Nodes)
                 node.Nodes.Clear();
             ArxivPokazView.Items.Clear();
