@@ -174,7 +174,8 @@ namespace BelroRix.Device
 
         private unsafe Structures.SummarnueTable Summarnue(DateTime time)
         {
-            Structures.PokazaniyaTable rates = Pokazaniya(time, 0);
+            // the day's mean rates (those at midnight), so that the amounts only grow with the hours
+            Structures.PokazaniyaTable rates = Pokazaniya(time.Date, 0);
             double hours = HoursCounted(time);
             Structures.SummarnueTable table = new Structures.SummarnueTable();
             table.date_time = ToDatetime(time);
@@ -231,7 +232,7 @@ namespace BelroRix.Device
                 float raw = current * (1 + 0.005f * (i + 1)) + 0.02f * (i + 1);
                 data.canals_current[i] = raw * Calibration.Calibrovka_current_K[i] + Calibration.Calibrovka_current_B[i];
                 float v, unused;
-                Flow(i, Clock, out unused, out unused, out v, out unused, out unused);
+                Flow(i, Clock.Date, out unused, out unused, out v, out unused, out unused);
                 data.CountImpuls[i] = (ushort)(v * seconds / 3.6 / Math.Max(0.001f, Load.rasxod_Bimpulsa[i]));
             }
             return data;
