@@ -79,7 +79,7 @@ namespace BelroRix
             Structures.StatusTable Status = Program.StatusTable;
             StatusView.Items[0].SubItems[1].Text = Status.PowerSource == 0 ? "Внешнее питание" : "Батарея";
             StatusView.Items[1].SubItems[1].Text = Status.PowerAccumPercent + " %";
-            StatusView.Items[2].SubItems[1].Text = Status.TemperaturaCore.ToString("0.0") + " °C";
+            StatusView.Items[2].SubItems[1].Text = Status.TemperaturaCore.ToString("0.0") + " 'C";
             StatusView.Items[3].SubItems[1].Text = Convert.ToString(Status.CountChasovueArxivZap);
             StatusView.Items[4].SubItems[1].Text = Convert.ToString(Status.CountSytochnueArxivZap);
             StatusView.Items[5].SubItems[1].Text = Convert.ToString(Status.CountMesyachnueArxivZap);
