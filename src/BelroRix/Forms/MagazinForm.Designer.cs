@@ -205,7 +205,6 @@ namespace BelroRix.Forms
             this.columnHeader4});
             this.ArxivPokazView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ArxivPokazView.FullRowSelect = true;
-            this.ArxivPokazView.GridLines = true;
             this.ArxivPokazView.Groups.AddRange(new System.Windows.Forms.ListViewGroup[] {
             this.ArxivTemperatura,
             this.ArxivDavlenie,
@@ -271,7 +270,6 @@ namespace BelroRix.Forms
             this.columnHeader7});
             this.ArxivSummView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ArxivSummView.FullRowSelect = true;
-            this.ArxivSummView.GridLines = true;
             this.ArxivSummView.HideSelection = false;
             this.ArxivSummView.MultiSelect = false;
             this.ArxivSummView.Location = new System.Drawing.Point(0, 0);
