@@ -125,12 +125,12 @@ namespace BelroRix.Device
             q = m * t / 1000;
         }
 
-        // Readings of the subsystems: rates (hours = 0, the current readings) or amounts over so many hours (archives).
+        // Readings of the subsystems: the rates at a time (the current readings, and an archive record's mean rates
+        // over its period, which the program shows in the same units); the working time: hours counted, or the period's.
         private unsafe Structures.PokazaniyaTable Pokazaniya(DateTime time, double hours)
         {
             Structures.PokazaniyaTable table = new Structures.PokazaniyaTable();
             table.date_time = ToDatetime(time);
-            float amount = hours == 0 ? 1 : (float)hours;
             for (int s = 0; s < PodSystems.Count; s++)
             {
                 Structures.PodSystemaYchetaTY ps = PodSystems[s];
@@ -142,18 +142,18 @@ namespace BelroRix.Device
                     Flow(i, time, out t, out p, out v, out m, out q);
                     table.temperatura[i] = t;
                     table.davlenie[i] = p;
-                    table.obemnui_rasxod[i] = v * amount;
-                    table.massovui_rasxod[i] = m * amount;
-                    table.energi[i] = q * amount;
+                    table.obemnui_rasxod[i] = v;
+                    table.massovui_rasxod[i] = m;
+                    table.energi[i] = q;
                     if (i == first)
                         firstM = m;
                     lastM = m;
                     sumQ = i == first ? q : sumQ - q;
                 }
                 for (int k = ps.FirstUsedDeltaMassaPeremen[0] + 1; k <= ps.FirstUsedDeltaMassaPeremen[0] + ps.CountDeltaMassaPeremen[0]; k++)
-                    table.massovui_rasxod[7 + k] = Math.Abs(firstM - lastM) * amount;
+                    table.massovui_rasxod[7 + k] = Math.Abs(firstM - lastM);
                 for (int c = ps.FirstUsedQperemen[0]; c < ps.FirstUsedQperemen[0] + ps.CountQperemen[0]; c++)
-                    table.energi[8 + c] = Math.Abs(sumQ) * amount;
+                    table.energi[8 + c] = Math.Abs(sumQ);
                 table.timeWork[s] = (float)(hours == 0 ? HoursCounted(time) : hours);
             }
             return table;
