@@ -4,7 +4,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.InteropServices;
-using System.Text;
 
 namespace BelroRix.Device
 {
@@ -44,6 +43,7 @@ namespace BelroRix.Device
             Load.CountUsedDeltaMassaPeremen += ps.CountDeltaMassaPeremen[0];
             Load.CountUsedQperemen += ps.CountQperemen[0];
             PodSystems.Add(ps);
+            SwitchSharedSensors();
             lastModification = Clock;
             DeviceProgram.Log("subsystem " + PodSystems.Count + " added: \"" + CONVERTS.GetUniStringFromFixedBytes(ps.NamePodSystem, Structures.NamePodSystem_Len).TrimEnd('\0')
                               + "\", " + ConfigurationLine(ps));
@@ -72,9 +72,28 @@ namespace BelroRix.Device
             Load.CountUsedQperemen -= ps.CountQperemen[0];
             for (int i = Load.CountUsedNumberChenal; i < Load.CountUsedNumberChenal + ps.CountChenals[0]; i++)
                 Load.switch_temperatura[i] = Load.switch_davlenie[i] = Load.switch_volume[i] = 0;
+            SwitchSharedSensors();
             lastModification = Clock;
             DeviceProgram.Log("subsystem " + (PodSystems.Count + 1) + " deleted");
             return 1;
+        }
+
+        // The outside temperature sensor (tokr) is on while a subsystem uses it; the cold water's temperature and
+        // pressure (hx) are set by hand while a subsystem uses them, until the program sets them otherwise.
+        private unsafe void SwitchSharedSensors()
+        {
+            bool okr = false, coldWater = false;
+            foreach (Structures.PodSystemaYchetaTY ps in PodSystems)
+            {
+                Structures.PodSystemaYchetaTY p = ps;
+                okr |= p.UseTemperatOkrSredu[0] == 1;
+                coldWater |= p.UseTemperatAndDavlenColdWater[0] == 1;
+            }
+            Load.switch_temperatura[8] = (byte)(okr ? 1 : 0);
+            if (!coldWater)
+                Load.switch_TemperaturaColdWater = Load.switch_DavlenieColdWater = 0;
+            else if (Load.switch_TemperaturaColdWater == 0 && Load.switch_DavlenieColdWater == 0)
+                Load.switch_TemperaturaColdWater = Load.switch_DavlenieColdWater = 2;
         }
 
         private string ConfigurationString()
@@ -106,12 +125,12 @@ namespace BelroRix.Device
             q = m * t / 1000;
         }
 
-        // Readings of the subsystems: rates (hours = 0, the current readings) or amounts over so many hours (archives).
+        // Readings of the subsystems: the rates at a time (the current readings, and an archive record's mean rates
+        // over its period, which the program shows in the same units); the working time: hours counted, or the period's.
         private unsafe Structures.PokazaniyaTable Pokazaniya(DateTime time, double hours)
         {
             Structures.PokazaniyaTable table = new Structures.PokazaniyaTable();
             table.date_time = ToDatetime(time);
-            float amount = hours == 0 ? 1 : (float)hours;
             for (int s = 0; s < PodSystems.Count; s++)
             {
                 Structures.PodSystemaYchetaTY ps = PodSystems[s];
@@ -123,18 +142,18 @@ namespace BelroRix.Device
                     Flow(i, time, out t, out p, out v, out m, out q);
                     table.temperatura[i] = t;
                     table.davlenie[i] = p;
-                    table.obemnui_rasxod[i] = v * amount;
-                    table.massovui_rasxod[i] = m * amount;
-                    table.energi[i] = q * amount;
+                    table.obemnui_rasxod[i] = v;
+                    table.massovui_rasxod[i] = m;
+                    table.energi[i] = q;
                     if (i == first)
                         firstM = m;
                     lastM = m;
                     sumQ = i == first ? q : sumQ - q;
                 }
                 for (int k = ps.FirstUsedDeltaMassaPeremen[0] + 1; k <= ps.FirstUsedDeltaMassaPeremen[0] + ps.CountDeltaMassaPeremen[0]; k++)
-                    table.massovui_rasxod[7 + k] = Math.Abs(firstM - lastM) * amount;
+                    table.massovui_rasxod[7 + k] = Math.Abs(firstM - lastM);
                 for (int c = ps.FirstUsedQperemen[0]; c < ps.FirstUsedQperemen[0] + ps.CountQperemen[0]; c++)
-                    table.energi[8 + c] = Math.Abs(sumQ) * amount;
+                    table.energi[8 + c] = Math.Abs(sumQ);
                 table.timeWork[s] = (float)(hours == 0 ? HoursCounted(time) : hours);
             }
             return table;
@@ -155,7 +174,8 @@ namespace BelroRix.Device
 
         private unsafe Structures.SummarnueTable Summarnue(DateTime time)
         {
-            Structures.PokazaniyaTable rates = Pokazaniya(time, 0);
+            // the day's mean rates (those at midnight), so that the amounts only grow with the hours
+            Structures.PokazaniyaTable rates = Pokazaniya(time.Date, 0);
             double hours = HoursCounted(time);
             Structures.SummarnueTable table = new Structures.SummarnueTable();
             table.date_time = ToDatetime(time);
@@ -212,14 +232,14 @@ namespace BelroRix.Device
                 float raw = current * (1 + 0.005f * (i + 1)) + 0.02f * (i + 1);
                 data.canals_current[i] = raw * Calibration.Calibrovka_current_K[i] + Calibration.Calibrovka_current_B[i];
                 float v, unused;
-                Flow(i, Clock, out unused, out unused, out v, out unused, out unused);
+                Flow(i, Clock.Date, out unused, out unused, out v, out unused, out unused);
                 data.CountImpuls[i] = (ushort)(v * seconds / 3.6 / Math.Max(0.001f, Load.rasxod_Bimpulsa[i]));
             }
             return data;
         }
 
         // Archives: the times of their records (hourly for 7 days, daily for 60 days, monthly and accumulated for
-        // 12 months at start); records come as time passes and as the clock is set forward.
+        // 12 months at start); setting the clock forward appends the records up to it.
         private readonly List<DateTime> Chasovue = new List<DateTime>(), Sytochnue = new List<DateTime>(),
                                         Mesyachnue = new List<DateTime>(), Nakoplennue = new List<DateTime>();
         private DateTime nextChas, nextSytki, nextMesyac;
@@ -286,7 +306,7 @@ namespace BelroRix.Device
         private Structures.StatusTable Status()
         {
             Structures.StatusTable status = new Structures.StatusTable();
-            status.SwitchSaveButton = 1;
+            status.SwitchSaveButton = (byte)(protect ? 1 : 0);
             status.PowerAccumPercent = 87;
             status.PowerSource = 1;
             status.TemperaturaCore = 31.5f;
