@@ -99,9 +99,9 @@ namespace BelroRix.Device
             InterfaceConfig.LCD_driver = 1;
             InterfaceConfig.LCD_TouchScreenConfig = 1;
             InterfaceConfig.LCD_TouchScreen_LEFT = 200;
-            InterfaceConfig.LCD_TouchScreen_RT = 3900;
+            InterfaceConfig.LCD_TouchScreen_RT = 1900;
             InterfaceConfig.LCD_TouchScreen_TOP = 250;
-            InterfaceConfig.LCD_TouchScreen_BOT = 3850;
+            InterfaceConfig.LCD_TouchScreen_BOT = 1850;
             InterfaceConfig.LCD_TouchScreen_PRESSURE = 400;
 
             StartArchives();
