@@ -59,7 +59,7 @@ namespace BelroRix.Forms
                 MessageBox.Show("Не верно задан период!");
                 return;
             }
-            FillPodSystemComboBox();
+            Program.PokazaniyaForm.FillPodSystemComboBox(PodSystemComboBox);
 
             ChasovueArxiv.Clear();
             SytochnueArxiv.Clear();
@@ -75,22 +75,6 @@ namespace BelroRix.Forms
             Program.MAINFORM.DisableAllButtonOnForms();
             Program.MAINFORM.StatusLabel.Text = "Загрузка часового архива...";
             ReadArxivData(3);
-        }
-
-        /// <summary> 
-        /// Список подсистем учета для показа записей архива
-        /// </summary> 
-        private unsafe void FillPodSystemComboBox()
-        {
-            int index = PodSystemComboBox.SelectedIndex;
-            PodSystemComboBox.Items.Clear();
-            for (int i = 0; i < Program.LoadTable.CountPodSystemsYchetaTY; i++)
-            {
-                Structures.PodSystemaYchetaTY PodSystema = Program.PodSystemaYchetaTY[i];
-                PodSystemComboBox.Items.Add(CONVERTS.GetUniStringFromFixedBytes(PodSystema.NamePodSystem, Structures.NamePodSystem_Len).TrimEnd('\0'));
-            }
-            if (PodSystemComboBox.Items.Count > 0)
-                PodSystemComboBox.SelectedIndex = (index >= 0 && index < PodSystemComboBox.Items.Count) ? index : 0;
         }
 
         private void ArxivTree_AfterSelect(object sender, TreeViewEventArgs e)

@@ -26,17 +26,25 @@ namespace BelroRix.Forms
             foreach (string Stroka in Configuration.Split('\n'))
                 PeremennuePodSystem.Add(Stroka.Split(new char[] { ' ', '\r' }, StringSplitOptions.RemoveEmptyEntries));
 
-            int VubranayaPodSystema = PodSystemComboBox.SelectedIndex;
-            PodSystemComboBox.Items.Clear();
+            FillPodSystemComboBox(PodSystemComboBox);
+            if (PodSystemComboBox.Items.Count == 0)
+                PodSystemComboBox_SelectedIndexChanged(PodSystemComboBox, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Список подсистем учета (для этого окна и окна архива), выбранная подсистема остается, пока она есть
+        /// </summary>
+        public unsafe void FillPodSystemComboBox(ComboBox ComboBox)
+        {
+            int VubranayaPodSystema = ComboBox.SelectedIndex;
+            ComboBox.Items.Clear();
             for (int i = 0; i < Program.LoadTable.CountPodSystemsYchetaTY; i++)
             {
                 Structures.PodSystemaYchetaTY PodSystema = Program.PodSystemaYchetaTY[i];
-                PodSystemComboBox.Items.Add(CONVERTS.GetUniStringFromFixedBytes(PodSystema.NamePodSystem, Structures.NamePodSystem_Len).TrimEnd('\0'));
+                ComboBox.Items.Add(CONVERTS.GetUniStringFromFixedBytes(PodSystema.NamePodSystem, Structures.NamePodSystem_Len).TrimEnd('\0'));
             }
-            if (PodSystemComboBox.Items.Count != 0)
-                PodSystemComboBox.SelectedIndex = VubranayaPodSystema >= 0 && VubranayaPodSystema < PodSystemComboBox.Items.Count ? VubranayaPodSystema : 0;
-            else
-                PodSystemComboBox_SelectedIndexChanged(PodSystemComboBox, EventArgs.Empty);
+            if (ComboBox.Items.Count != 0)
+                ComboBox.SelectedIndex = VubranayaPodSystema >= 0 && VubranayaPodSystema < ComboBox.Items.Count ? VubranayaPodSystema : 0;
         }
 
         private void PodSystemComboBox_SelectedIndexChanged(object sender, EventArgs e)
