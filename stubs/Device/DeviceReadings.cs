@@ -44,7 +44,6 @@ namespace BelroRix.Device
             Load.CountUsedQperemen += ps.CountQperemen[0];
             PodSystems.Add(ps);
             SwitchSharedSensors();
-            lastModification = Clock;
             DeviceProgram.Log("subsystem " + PodSystems.Count + " added: \"" + CONVERTS.GetUniStringFromFixedBytes(ps.NamePodSystem, Structures.NamePodSystem_Len).TrimEnd('\0')
                               + "\", " + ConfigurationLine(ps));
             return 1;
@@ -73,7 +72,6 @@ namespace BelroRix.Device
             for (int i = Load.CountUsedNumberChenal; i < Load.CountUsedNumberChenal + ps.CountChenals[0]; i++)
                 Load.switch_temperatura[i] = Load.switch_davlenie[i] = Load.switch_volume[i] = 0;
             SwitchSharedSensors();
-            lastModification = Clock;
             DeviceProgram.Log("subsystem " + (PodSystems.Count + 1) + " deleted");
             return 1;
         }
@@ -306,7 +304,6 @@ namespace BelroRix.Device
         private Structures.StatusTable Status()
         {
             Structures.StatusTable status = new Structures.StatusTable();
-            status.SwitchSaveButton = (byte)(protect ? 1 : 0);
             status.PowerAccumPercent = 87;
             status.PowerSource = 1;
             status.TemperaturaCore = 31.5f;
@@ -314,30 +311,6 @@ namespace BelroRix.Device
             status.CountSytochnueArxivZap = (ushort)Sytochnue.Count;
             status.CountMesyachnueArxivZap = (ushort)Mesyachnue.Count;
             status.CountSummarnueArxivZap = (ushort)Nakoplennue.Count;
-            status.LastModDateTime = ToDatetime(lastModification);
-            List<DateTime> all = Chasovue.Concat(Sytochnue).Concat(Mesyachnue).ToList();
-            if (all.Count > 0)
-                status.StartMagazinZapDateTime = ToDatetime(all.Min());
-            if (Chasovue.Count > 0)
-            {
-                status.StartChasovueMagazinZapDateTime = ToDatetime(Chasovue[0]);
-                status.EndChasovueMagazinZapDateTime = ToDatetime(Chasovue[Chasovue.Count - 1]);
-            }
-            if (Sytochnue.Count > 0)
-            {
-                status.StartSytochnueMagazinZapDateTime = ToDatetime(Sytochnue[0]);
-                status.EndSytochnueMagazinZapDateTime = ToDatetime(Sytochnue[Sytochnue.Count - 1]);
-            }
-            if (Mesyachnue.Count > 0)
-            {
-                status.StartMesyachnueMagazinZapDateTime = ToDatetime(Mesyachnue[0]);
-                status.EndMesyachnueMagazinZapDateTime = ToDatetime(Mesyachnue[Mesyachnue.Count - 1]);
-            }
-            if (Nakoplennue.Count > 0)
-            {
-                status.StartSummarnueMagazinZapDateTime = ToDatetime(Nakoplennue[0]);
-                status.EndSummarnueMagazinZapDateTime = ToDatetime(Nakoplennue[Nakoplennue.Count - 1]);
-            }
             return status;
         }
     }

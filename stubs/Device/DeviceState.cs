@@ -1,5 +1,6 @@
 // Stand-in for the "Аксиома-03" heat-metering device: its memory (tables, subsystems, archives, clock, modems)
-// and its answer to each request of the program (shared/DEVICE.md). Only the program's requests change the state;
+// and its answer to each request of the program (the command cases of DataManager.DataReceiveManager in
+// src/_______.03.____________/DataManager.cs). Only the program's requests change the state;
 // the clock and the readings follow the time.
 using System;
 using System.Collections.Generic;
@@ -25,7 +26,6 @@ namespace BelroRix.Device
         private Structures.interfaceConfigTable InterfaceConfig;
         private readonly List<Structures.PodSystemaYchetaTY> PodSystems = new List<Structures.PodSystemaYchetaTY>();
         private TimeSpan clockOffset;
-        private DateTime lastModification = DateTime.Now;
         private float resistance = 100, current = 12;
 
         public string LocalAddress = "";
@@ -40,7 +40,6 @@ namespace BelroRix.Device
             CONVERTS.GetFixedBytesFromAnsiString("2.1.4\0", id.VersionESP32, Structures.VersionESP32_Len);
             CONVERTS.GetFixedBytesFromAnsiString("1.3\0", id.VersionBootLoader, Structures.VersionBootLoader_Len);
             id.VersionProtocol = 3;
-            id.METROLOGcrc = 0x5A3C;
             Identification = id;
 
             Load.Serial_number = 457;
@@ -217,7 +216,6 @@ namespace BelroRix.Device
                 return (byte)(guarded ? 2 : 0);
             }
             table = (T)CONVERTS.ByteToStructura(q.Data, table);
-            lastModification = Clock;
             DeviceProgram.Log(name + " written");
             return 1;
         }
