@@ -61,19 +61,19 @@ namespace BelroRix.Tests
             }
         }
 
-        // Connects the program as its "TCP/IP client" connection way does, sends the login request and waits
-        // until DataManager's load chain has ended.
+        // Connects the program as the connection window's "TCP/IP client" page does (LoginForm.ConnectToDevice, which
+        // also sends the login request) and waits until DataManager's load chain has ended.
         public static void ConnectTcpClient(int port)
         {
             Start();
             Ui(() =>
             {
+                LoginForm login = Program.LOGINFORM;
                 Program.MAINFORM.StatusLabel.Text = "";
-                Program.NameOfConnectInterface = "TCP/IP client";
-                Program.TCPIPClientCLASS.TCPIPclient = new TcpClient();
-                Program.TCPIPClientCLASS.TCPIPclient.Connect("127.0.0.1", port);
-                Program.TCPIPClientCLASS.StartThread();
-                Program.DATAMANAGER.DataSendManager(null, 0x01, 0x00, 0x00, 0x00, 0x00);
+                login.ConnectTabControl.SelectedTab = login.TCPIPClientPage;
+                login.ClientIPTextBox.Text = "127.0.0.1";
+                login.ClientPortTextBox.Text = port.ToString();
+                Assert.Equal("", login.ConnectToDevice());
             });
             WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Показания загружены"
                        || Program.MAINFORM.StatusLabel.Text == "Настройки загружены");

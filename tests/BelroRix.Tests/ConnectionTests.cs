@@ -9,24 +9,24 @@ using Xunit;
 
 namespace BelroRix.Tests
 {
-    // The program's four connection ways, each through its own transport class and DataManager, reach the device
-    // stand-in and run the load chain to its end.
+    // The connection window's TCP/IP server, COM port and Bluetooth pages, each through LoginForm.ConnectToDevice as its
+    // button does, reach the device stand-in and run the load chain to its end (the TCP/IP client page: the login test).
     public class ConnectionTests
     {
         private static readonly string[] LoadChain = { "0x02", "0x1A", "0x03", "0x04", "0x09", "0x07" };
 
         [Theory]
-        [InlineData("TCP/IP client")]
         [InlineData("TCP/IP server")]
         [InlineData("COM port")]
         [InlineData("Bluetooth")]
-        public unsafe void EachWayRunsTheLoadChain(string way)
+        public void EachPageConnectsAndRunsTheLoadChain(string way)
         {
             App.Start();
+            LoginForm login = Program.LOGINFORM;
             App.Ui(() =>
             {
-                Program.IdentificationTable = new Structures.IdentificationTable();
-                Program.LoadTable = new Structures.LoadTable();
+                Program.NameOfConnectInterface = "";
+                Program.MAINFORM.InformationView.Items[1].SubItems[1].Text = "";
                 Program.MAINFORM.StatusLabel.Text = "";
             });
             DeviceStandIn device = null;
@@ -35,16 +35,13 @@ namespace BelroRix.Tests
             {
                 switch (way)
                 {
-                    case "TCP/IP client":
-                        device = DeviceStandIn.Listen();
-                        App.ConnectTcpClient(device.Port);
-                        break;
                     case "TCP/IP server":
                         int port = App.FreePort();
                         App.Ui(() =>
                         {
-                            Program.NameOfConnectInterface = way;
-                            Program.TCPIPServerCLASS.StarTCPIPServer(port);
+                            login.ConnectTabControl.SelectedTab = login.TCPIPServerPage;
+                            login.ServerPortTextBox.Text = port.ToString();
+                            Assert.Equal("", login.ConnectToDevice());
                         });
                         device = DeviceStandIn.Connect(port);
                         break;
@@ -57,34 +54,35 @@ namespace BelroRix.Tests
                         device.WaitForLog("connected");
                         App.Ui(() =>
                         {
-                            Program.NameOfConnectInterface = way;
-                            Assert.True(Program.COMPortCLASS.OpenPort(tty));
-                            Program.COMPortCLASS.StartThread();
-                            Program.DATAMANAGER.DataSendManager(null, 0x01, 0x00, 0x00, 0x00, 0x00);
+                            login.ConnectTabControl.SelectedTab = login.COMPortPage;
+                            login.ComPortComboBox.Text = tty;
+                            Assert.Equal("", login.ConnectToDevice());
                         });
                         break;
                     case "Bluetooth":
                         device = DeviceStandIn.Listen();
                         Environment.SetEnvironmentVariable("BELRORIX_BLUETOOTH_DEVICES", "Аксиома-03|001122334455|" + device.Port);
+                        App.Ui(() => login.ConnectTabControl.SelectedTab = login.BluetoothPage);
+                        App.WaitFor(() => login.BluetoothView.Items.Count == 1);
                         App.Ui(() =>
                         {
-                            Program.NameOfConnectInterface = way;
-                            Assert.Equal("", Program.BLUETOOTH.BluetoothConnect("001122334455"));
-                            Program.DATAMANAGER.DataSendManager(null, 0x01, 0x00, 0x00, 0x00, 0x00);
+                            Assert.Equal("Аксиома-03", login.BluetoothView.Items[0].SubItems[1].Text);
+                            login.BluetoothView.Items[0].Selected = true;
+                            Assert.Equal("", login.ConnectToDevice());
                         });
                         break;
                 }
                 App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Показания загружены" || Program.MAINFORM.StatusLabel.Text == "Настройки загружены");
 
-                Structures.IdentificationTable id = Program.IdentificationTable;
-                Assert.Equal("AKSIOMA-03", new Converts().GetStringFromFixedBytes(id.ID_name, Structures.ID_name_Len));
-                Assert.Equal(457, Program.LoadTable.Serial_number);
+                Assert.Equal(way, Program.NameOfConnectInterface);
+                App.Ui(() => Assert.Equal("457", Program.MAINFORM.InformationView.Items[1].SubItems[1].Text));
                 device.WaitForLog("-> 0x07");
                 string[] requests = device.Log.Where(l => l.StartsWith("<- ", StringComparison.Ordinal)).Select(l => l.Substring(3, 4)).ToArray();
                 Assert.Equal(LoadChain, requests.SkipWhile(c => c != "0x02").Take(LoadChain.Length));
             }
             finally
             {
+                App.Ui(() => login.ConnectTabControl.SelectedTab = login.TCPIPClientPage);
                 if (way == "TCP/IP server")
                     App.Ui(() => Program.TCPIPServerCLASS.StopTCPIPServer());
                 if (socat != null)

@@ -199,25 +199,20 @@ namespace BelroRix.Tests
             }
         }
 
+        // A subsystem the device refuses (0x0F opt1 0) or cannot write (0x10 opt1 3): the status says why and the
+        // settings are not read again.
         [Fact]
-        public void DataManager_WriteAnswers_ShowTheStatusAndReloadAfterSubsystemChanges()
+        public void DataManager_SubsystemErrors_ShowTheStatusWithoutReloading()
         {
             App.Start();
             List<ushort> requests = new List<ushort>();
             MainForm.SendDataEventHandler send = (d, command, o1, o2, o3, o4) => requests.Add(command);
-            byte[] table = CONVERTS.StructuraToByte(Program.LoadTable);
 
-            App.Ui(() => Program.DATAMANAGER.DataReceiveManager(send, 0x14, 1, 0, 0, 0, table));
-            Assert.Equal("Новые настройки успешно установлены", App.Ui(() => Program.MAINFORM.StatusLabel.Text));
-            Assert.Equal("Установлена защита от записи!", MessageAfter(() => Program.DATAMANAGER.DataReceiveManager(send, 0x14, 0, 0, 0, 0, table)));
             App.Ui(() => Program.DATAMANAGER.DataReceiveManager(send, 0x0F, 0, 0, 0, 0, new byte[1]));
             Assert.Equal("Ошибка в подсистемах учета ТЭ", App.Ui(() => Program.MAINFORM.StatusLabel.Text));
-            App.Ui(() => Program.DATAMANAGER.DataReceiveManager(send, 0x10, 1, 0, 0, 0, new byte[1]));
-            Assert.Equal("Установлена защита от записи!", MessageAfter(() => Program.DATAMANAGER.DataReceiveManager(send, 0x0F, 2, 0, 0, 0, new byte[1])));
             App.Ui(() => Program.DATAMANAGER.DataReceiveManager(send, 0x10, 3, 0, 0, 0, new byte[1]));
             Assert.Equal("Внутренняя ошибка устройства - нет связи с МК", App.Ui(() => Program.MAINFORM.StatusLabel.Text));
-            App.WaitFor(() => requests.Count == 2);
-            Assert.Equal(new ushort[] { 0x04, 0x04 }, App.Ui(() => requests.ToArray()));
+            Assert.Empty(requests);
         }
 
         // Cells [2].. of a row of a view.

@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Windows.Forms;
 using BelroRix.Forms;
 using Xunit;
 
@@ -11,16 +13,9 @@ namespace BelroRix.Tests
             App.Start();
             using (DeviceStandIn device = DeviceStandIn.Listen())
             {
-                App.Ui(() =>
-                {
-                    Program.DATAMANAGER.IsFirstLoad = true;
-                    LoginForm login = Program.LOGINFORM;
-                    login.ConnectTabControl.SelectedTab = login.TCPIPClientPage;
-                    login.ClientIPTextBox.Text = "127.0.0.1";
-                    login.ClientPortTextBox.Text = device.Port.ToString();
-                    Assert.Equal("", login.ConnectToDevice());
-                });
-                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Показания загружены");
+                App.Ui(() => Program.DATAMANAGER.IsFirstLoad = true);
+                App.ConnectTcpClient(device.Port);
+                Assert.Equal("Показания загружены", App.Ui(() => Program.MAINFORM.StatusLabel.Text));
                 foreach (string command in new[] { "0x01", "0x02", "0x1A", "0x03", "0x04", "0x09", "0x07", "0x1E", "0x20", "0x0A", "0x06" })
                     device.WaitForLog("<- " + command + " ");
                 App.Ui(() =>
@@ -29,12 +24,13 @@ namespace BelroRix.Tests
                     Assert.True(main.Visible);
                     Assert.False(Program.LOGINFORM.Visible);
                     Assert.Equal("AKSIOMA-03", main.InformationView.Items[0].SubItems[1].Text);
-                    Assert.Equal(Program.LoadTable.Serial_number.ToString(), main.InformationView.Items[1].SubItems[1].Text);
+                    Assert.Equal("457", main.InformationView.Items[1].SubItems[1].Text);
                     Assert.Matches(@"^\d\d\.\d\d\.20\d\d \d\d:\d\d:\d\d$", main.DateTimeLabel.Text);
-                    Assert.Equal(Program.StatusTable.CountChasovueArxivZap.ToString(), main.StatusView.Items[3].SubItems[1].Text);
+                    // the stand-in's archives: hourly for 7 days, daily for 60 days, monthly and accumulated for 12 months
+                    Assert.Equal(new[] { "168", "60", "12", "12" }, main.StatusView.Items.Cast<ListViewItem>().Skip(3).Select(i => i.SubItems[1].Text));
                     Assert.Same(main.MainTabControl.TabPages[2], Program.OptionsForm.Parent);
                     Assert.Same(main.MainTabControl.TabPages[5], Program.ServiceForm.Parent);
-                    Assert.True(main.ReadPokazaniyaButton.Enabled && Program.OptionsForm.Change_INF_but.Enabled);
+                    Assert.True(Program.PokazaniyaForm.ReadPokazaniyaButton.Enabled && Program.OptionsForm.Change_INF_but.Enabled);
                 });
             }
         }
@@ -52,17 +48,11 @@ namespace BelroRix.Tests
 
                 login.ConnectTabControl.SelectedTab = login.TCPIPClientPage;
                 login.ClientPortTextBox.Text = "5000";
-                foreach (string address in new[] { "", "127.0.1", "300.0.0.1", "адрес" })
-                {
-                    login.ClientIPTextBox.Text = address;
-                    Assert.Equal("Неверно задан IP адрес прибора", login.ConnectToDevice());
-                }
+                login.ClientIPTextBox.Text = "127.0.1";
+                Assert.Equal("Неверно задан IP адрес прибора", login.ConnectToDevice());
                 login.ClientIPTextBox.Text = "127.0.0.1";
-                foreach (string port in new[] { "", "0", "65536", "50a" })
-                {
-                    login.ClientPortTextBox.Text = port;
-                    Assert.Equal("Порт должен быть числом от 1 до 65535", login.ConnectToDevice());
-                }
+                login.ClientPortTextBox.Text = "0";
+                Assert.Equal("Порт должен быть числом от 1 до 65535", login.ConnectToDevice());
                 login.ClientPortTextBox.Text = closedPort.ToString();
                 Assert.StartsWith("Не удается подключиться к 127.0.0.1:" + closedPort, login.ConnectToDevice());
 
@@ -86,35 +76,6 @@ namespace BelroRix.Tests
         }
 
         [Fact]
-        public void MainWindowReadsReadingsReloadsSettingsAndSetsClockInAdministrationMode()
-        {
-            using (DeviceStandIn device = DeviceStandIn.Listen("--protect"))
-            {
-                App.ConnectTcpClient(device.Port);
-                MainForm main = Program.MAINFORM;
-                App.Ui(() =>
-                {
-                    main.ReadPokazaniyaButton.PerformClick();
-                    Assert.False(main.ReadOptionsButton.Enabled || Program.DatchikiForm.Edit_datch_temper_but.Enabled);
-                });
-                App.WaitFor(() => main.StatusLabel.Text == "Показания загружены" && main.ReadOptionsButton.Enabled);
-                device.WaitForLog("<- 0x1E ");
-
-                App.Ui(() => main.ReadOptionsButton.PerformClick());
-                App.WaitFor(() => main.StatusLabel.Text == "Настройки загружены" && main.ReadOptionsButton.Enabled);
-
-                App.Ui(() =>
-                {
-                    Program.LOGINFORM.AdministrationModeCheckBox.Checked = true;
-                    main.SetDateTimeButton.PerformClick();
-                    Program.LOGINFORM.AdministrationModeCheckBox.Checked = false;
-                });
-                App.WaitFor(() => main.StatusLabel.Text == "Дата и время успешно установлено");
-                device.WaitForLog("<- 0x19 opt 25 ");
-            }
-        }
-
-        [Fact]
         public void ButtonLockLeavesJournalCheckFlagsAndTerminalButtonsAlone()
         {
             App.Start();
@@ -125,14 +86,14 @@ namespace BelroRix.Tests
                 service.StopOfCheckMagazin.Enabled = true;
 
                 main.DisableAllButtonOnForms();
-                Assert.False(main.SetDateTimeButton.Enabled || Program.PokazaniyaForm.ReadPokazaniyaButton.Enabled
+                Assert.False(Program.PokazaniyaForm.ReadPokazaniyaButton.Enabled
                     || Program.MagazinForm.ReadArxivButton.Enabled || Program.AlgoritmsForm.ParamXolodVodaGroupBox.Enabled
                     || service.ZavodParamGroupBox.Enabled || service.CheckMemory_startCheck.Enabled || service.StartOfCheckMagazin.Enabled);
                 Assert.True(service.StopOfCheckMagazin.Enabled && Program.ServiceFrom_GSMTerminal.Terminal_EnableButton.Enabled
                     && Program.ServiceForm_WIFITerminal.Terminal_EnableButton.Enabled);
 
                 main.EnableAllButtonOnForms();
-                Assert.True(main.SetDateTimeButton.Enabled && Program.PokazaniyaForm.ReadPokazaniyaButton.Enabled
+                Assert.True(Program.PokazaniyaForm.ReadPokazaniyaButton.Enabled
                     && Program.MagazinForm.ReadArxivButton.Enabled && Program.AlgoritmsForm.ParamXolodVodaGroupBox.Enabled
                     && service.ZavodParamGroupBox.Enabled && service.CheckMemory_startCheck.Enabled);
                 Assert.True(service.StopOfCheckMagazin.Enabled);

@@ -235,7 +235,7 @@ namespace BelroRix.Tests
                 device.Input("R 120");
                 device.Input("I 12");
                 device.WaitForLog("current on every channel: 12 mA");
-                App.Ui(() => { Program.MAINFORM.StatusLabel.Text = ""; Click(Program.MAINFORM.ReadPokazaniyaButton); });
+                App.Ui(() => { Program.MAINFORM.StatusLabel.Text = ""; Click(Program.PokazaniyaForm.ReadPokazaniyaButton); });
                 App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Показания загружены");
                 Structures.ADSMeasurementdata measured = Program.ADSMeasurementTable;
                 for (int i = 0; i < 9; i++)
@@ -292,35 +292,19 @@ namespace BelroRix.Tests
             }
         }
 
-        [Theory]
-        [InlineData(false)]
-        [InlineData(true)]
-        public void ServiceCommandsAnswerAsDataManagerSays(bool protect)
+        [Fact]
+        public void ServiceCommandsAnswerAsDataManagerSays()
         {
-            using (DeviceStandIn device = protect ? DeviceStandIn.Listen("--protect") : DeviceStandIn.Listen())
+            using (DeviceStandIn device = DeviceStandIn.Listen())
             {
                 App.ConnectTcpClient(device.Port);
                 ServiceForm form = Program.ServiceForm;
                 Func<string> status = () => App.Ui(() => Program.MAINFORM.StatusLabel.Text);
                 Func<string, Control> named = name => form.Controls.Find(name, true)[0];
-                string written = protect ? "Установлена защита от записи!" : null;
 
                 Edit(() => Click(named("Change_serial_number_but")), "4321");
-                if (protect)
-                    Assert.Equal(written, AnswerMessageBox(DialogResult.OK));
-                App.WaitFor(() => form.Current_serial_number.Text == (protect ? "457" : "4321"));
-                Assert.Equal(written ?? "Новые настройки успешно установлены", status());
-
-                App.Ui(() =>
-                {
-                    Program.MAINFORM.MainTabControl.SelectedTab = (TabPage)form.Parent;
-                    form.Calib_soprotiv_view.Items[0].Selected = true;
-                });
-                Edit(() => Click(form.Calibrovat_temperat_but), "2", null, null, null, null, null, null, null);
-                device.WaitForLog(protect ? "CalibrationTable not written" : "CalibrationTable written");
-                App.WaitFor(() => status() != "Новые настройки успешно установлены");
-                App.Ui(() => Assert.Equal(protect ? "1" : "2", form.Calib_soprotiv_view.Items[0].SubItems[2].Text));
-                Assert.Equal(written ?? "Новые калибровочные коэффициенты успешно установлены", status());
+                App.WaitFor(() => form.Current_serial_number.Text == "4321");
+                Assert.Equal("Новые настройки успешно установлены", status());
 
                 App.Ui(() => Click(form.ReadZavodConfigBut));
                 App.WaitFor(() => form.ZavodConfig_listView.Items[0].SubItems[2].Text == "v3.0.X");
@@ -331,22 +315,54 @@ namespace BelroRix.Tests
                 App.Ui(() => Click(named("CalibrationLCDbutton")));
                 device.WaitForLog("LCD calibration started");
                 App.Ui(() => Click(named("ResetMKButton")));
-                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Перезапуск МК произведен успешно");
+                App.WaitFor(() => status() == "Перезапуск МК произведен успешно");
+
+                Assert.Equal("Вы действительно хотите очистить журнал?", ClickAndAnswer(form.ClearArxivDeviceButton, DialogResult.Yes));
+                App.WaitFor(() => status() == "Журнал с МК успешно очищен");
+                Assert.Equal("Вы действительно хотите сбросить накопленные значения?", ClickAndAnswer(form.ClearNacoplenPokazButton, DialogResult.Yes));
+                App.WaitFor(() => status() == "Накопленные показания успешно очищены");
+                device.WaitForLog("<- 0x2A opt 0 ");
+            }
+        }
+
+        // A write-protected device refuses the calibration (0x15: the status says so, the device's table stays shown)
+        // and, outside administrator mode, the clearing of the journal and of the accumulated readings (a message too);
+        // in administrator mode these carry its code and go through.
+        [Fact]
+        public void WriteProtectedDeviceRefusesServiceWritesWithoutTheAdministratorsCode()
+        {
+            using (DeviceStandIn device = DeviceStandIn.Listen("--protect"))
+            {
+                App.ConnectTcpClient(device.Port);
+                ServiceForm form = Program.ServiceForm;
+                Func<string> status = () => App.Ui(() => Program.MAINFORM.StatusLabel.Text);
+                const string written = "Установлена защита от записи!";
+
+                App.Ui(() =>
+                {
+                    Program.MAINFORM.MainTabControl.SelectedTab = (TabPage)form.Parent;
+                    form.Calib_soprotiv_view.Items[0].Selected = true;
+                });
+                Edit(() => Click(form.Calibrovat_temperat_but), "2", null, null, null, null, null, null, null);
+                device.WaitForLog("CalibrationTable not written");
+                App.WaitFor(() => status() == written);
+                App.Ui(() => Assert.Equal("1", form.Calib_soprotiv_view.Items[0].SubItems[2].Text));
 
                 foreach (bool admin in new[] { false, true })
                 {
                     Program.IsAdministrationMode = admin;
                     Assert.Equal("Вы действительно хотите очистить журнал?", ClickAndAnswer(form.ClearArxivDeviceButton, DialogResult.Yes));
-                    if (protect && !admin)
+                    if (!admin)
                         Assert.Equal(written, AnswerMessageBox(DialogResult.OK));
-                    App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == (protect && !admin ? written : "Журнал с МК успешно очищен"));
+                    App.WaitFor(() => status() == (admin ? "Журнал с МК успешно очищен" : written));
                     Assert.Equal("Вы действительно хотите сбросить накопленные значения?", ClickAndAnswer(form.ClearNacoplenPokazButton, DialogResult.Yes));
-                    if (protect && !admin)
+                    if (!admin)
                         Assert.Equal(written, AnswerMessageBox(DialogResult.OK));
-                    App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == (protect && !admin ? written : "Накопленные показания успешно очищены"));
-                    device.WaitForLog("<- 0x2A opt " + (admin ? 25 : 0) + " ");
+                    App.WaitFor(() => status() == (admin ? "Накопленные показания успешно очищены" : written));
                 }
                 Program.IsAdministrationMode = false;
+                device.WaitForLog("<- 0x29 opt 25 ");
+                device.WaitForLog("<- 0x2A opt 25 ");
             }
         }
 

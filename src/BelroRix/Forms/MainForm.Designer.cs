@@ -39,10 +39,7 @@ namespace BelroRix
             this.ActionsGroupBox = new System.Windows.Forms.GroupBox();
             this.TXstat = new System.Windows.Forms.CheckBox();
             this.RXstat = new System.Windows.Forms.CheckBox();
-            this.ReadOptionsButton = new System.Windows.Forms.Button();
-            this.ReadPokazaniyaButton = new System.Windows.Forms.Button();
             this.DateTimeGroupBox = new System.Windows.Forms.GroupBox();
-            this.SetDateTimeButton = new System.Windows.Forms.Button();
             this.DateTimeLabel = new System.Windows.Forms.Label();
             this.StatusGroupBox = new System.Windows.Forms.GroupBox();
             this.StatusView = new System.Windows.Forms.ListView();
@@ -110,8 +107,6 @@ namespace BelroRix
             // 
             this.ActionsGroupBox.Controls.Add(this.TXstat);
             this.ActionsGroupBox.Controls.Add(this.RXstat);
-            this.ActionsGroupBox.Controls.Add(this.ReadOptionsButton);
-            this.ActionsGroupBox.Controls.Add(this.ReadPokazaniyaButton);
             this.ActionsGroupBox.Dock = System.Windows.Forms.DockStyle.Fill;
             this.ActionsGroupBox.Location = new System.Drawing.Point(793, 3);
             this.ActionsGroupBox.Name = "ActionsGroupBox";
@@ -144,29 +139,8 @@ namespace BelroRix
             this.RXstat.Text = "Прием";
             this.RXstat.UseVisualStyleBackColor = true;
             // 
-            // ReadOptionsButton
-            // 
-            this.ReadOptionsButton.Location = new System.Drawing.Point(16, 64);
-            this.ReadOptionsButton.Name = "ReadOptionsButton";
-            this.ReadOptionsButton.Size = new System.Drawing.Size(190, 30);
-            this.ReadOptionsButton.TabIndex = 1;
-            this.ReadOptionsButton.Text = "Считать настройки";
-            this.ReadOptionsButton.UseVisualStyleBackColor = true;
-            this.ReadOptionsButton.Click += new System.EventHandler(this.ReadOptionsButton_Click);
-            // 
-            // ReadPokazaniyaButton
-            // 
-            this.ReadPokazaniyaButton.Location = new System.Drawing.Point(16, 26);
-            this.ReadPokazaniyaButton.Name = "ReadPokazaniyaButton";
-            this.ReadPokazaniyaButton.Size = new System.Drawing.Size(190, 30);
-            this.ReadPokazaniyaButton.TabIndex = 0;
-            this.ReadPokazaniyaButton.Text = "Считать показания";
-            this.ReadPokazaniyaButton.UseVisualStyleBackColor = true;
-            this.ReadPokazaniyaButton.Click += new System.EventHandler(this.ReadPokazaniyaButton_Click);
-            // 
             // DateTimeGroupBox
             // 
-            this.DateTimeGroupBox.Controls.Add(this.SetDateTimeButton);
             this.DateTimeGroupBox.Controls.Add(this.DateTimeLabel);
             this.DateTimeGroupBox.Dock = System.Windows.Forms.DockStyle.Left;
             this.DateTimeGroupBox.Location = new System.Drawing.Point(603, 3);
@@ -176,17 +150,6 @@ namespace BelroRix
             this.DateTimeGroupBox.TabIndex = 2;
             this.DateTimeGroupBox.TabStop = false;
             this.DateTimeGroupBox.Text = "Дата и время прибора";
-            // 
-            // SetDateTimeButton
-            // 
-            this.SetDateTimeButton.Dock = System.Windows.Forms.DockStyle.Bottom;
-            this.SetDateTimeButton.Location = new System.Drawing.Point(8, 130);
-            this.SetDateTimeButton.Name = "SetDateTimeButton";
-            this.SetDateTimeButton.Size = new System.Drawing.Size(174, 30);
-            this.SetDateTimeButton.TabIndex = 1;
-            this.SetDateTimeButton.Text = "Установить время ПК";
-            this.SetDateTimeButton.UseVisualStyleBackColor = true;
-            this.SetDateTimeButton.Click += new System.EventHandler(this.SetDateTimeButton_Click);
             // 
             // DateTimeLabel
             // 
@@ -422,10 +385,7 @@ namespace BelroRix
         private System.Windows.Forms.ColumnHeader columnHeader4;
         private System.Windows.Forms.GroupBox DateTimeGroupBox;
         public System.Windows.Forms.Label DateTimeLabel;
-        public System.Windows.Forms.Button SetDateTimeButton;
         private System.Windows.Forms.GroupBox ActionsGroupBox;
-        public System.Windows.Forms.Button ReadPokazaniyaButton;
-        public System.Windows.Forms.Button ReadOptionsButton;
         public System.Windows.Forms.CheckBox RXstat;
         public System.Windows.Forms.CheckBox TXstat;
         public System.Windows.Forms.TabControl MainTabControl;

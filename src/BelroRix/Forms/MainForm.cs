@@ -108,7 +108,6 @@ namespace BelroRix
         private void SetEnabledAllButtonOnForms(bool Enabled)
         {
             Control[] Buttons = {
-                ReadPokazaniyaButton, ReadOptionsButton, SetDateTimeButton,
                 Program.PokazaniyaForm.ReadPokazaniyaButton,
                 Program.MagazinForm.ReadArxivButton,
                 Program.OptionsForm.Change_INF_but, Program.OptionsForm.Change_GSM_but,
@@ -130,40 +129,6 @@ namespace BelroRix
             // кнопки "стоп" проверок журнала - признаки идущей проверки, их не трогаем
             Program.ServiceForm.StartOfCheckMagazin.Enabled = Enabled && !Program.ServiceForm.StopOfCheckMagazin.Enabled;
             Program.ServiceForm.CheckMemory_startCheck.Enabled = Enabled && !Program.ServiceForm.CheckMemory_stopCheck.Enabled;
-        }
-
-        #endregion
-
-        #region Действия главного окна
-
-        private void ReadPokazaniyaButton_Click(object sender, EventArgs e)
-        {
-            DisableAllButtonOnForms();
-            StatusLabel.Text = "Загрузка показаний...";
-            Program.DATAMANAGER.DataSendManager(null, 0x1E, 0x00, 0x00, 0x00, 0x00);
-        }
-
-        private void ReadOptionsButton_Click(object sender, EventArgs e)
-        {
-            DisableAllButtonOnForms();
-            StatusLabel.Text = "Загрузка настроек...";
-            Program.DATAMANAGER.DataSendManager(null, 0x04, 0x00, 0x00, 0x00, 0x00);
-        }
-
-        private void SetDateTimeButton_Click(object sender, EventArgs e)
-        {
-            DateTime Now = DateTime.Now;
-            Structures.datetime TimeSet = new Structures.datetime();
-            TimeSet.Year = (byte)(Now.Year - 2000);
-            TimeSet.Month = (byte)Now.Month;
-            TimeSet.Day = (byte)Now.Day;
-            TimeSet.Hour = (byte)Now.Hour;
-            TimeSet.Minute = (byte)Now.Minute;
-            TimeSet.Second = (byte)Now.Second;
-
-            StatusLabel.Text = "Установка даты и времени...";
-            Program.DATAMANAGER.DataSendManager(CONVERTS.StructuraToByte(TimeSet), Structures.DetailsRegister.WriteDateTime,
-                Program.IsAdministrationMode ? Program.SecretCode : (byte)0);
         }
 
         #endregion
