@@ -64,7 +64,7 @@ namespace BelroRix.Tests
                 CONVERTS.GetUniFixedBytesFromString("Отопление", podSystem.NamePodSystem, 0, Structures.NamePodSystem_Len);
                 podSystem.CountChenals[0] = 1;
                 byte[] podSystemData = CONVERTS.StructuraToByte(podSystem);
-                App.Ui(() => Program.DATAMANAGER.DataSendManager(podSystemData, 0x0F, 0, 0, 0, 0));
+                App.Ui(() => { Program.MAINFORM.StatusLabel.Text = ""; Program.DATAMANAGER.DataSendManager(podSystemData, 0x0F, 0, 0, 0, 0); });
                 App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Настройки загружены");
                 // the device's clock a month and a day on: its archives then have records of the period, the monthly ones too
                 App.Ui(() => Program.DATAMANAGER.DataSendManager(CONVERTS.StructuraToByte(Date(month.AddMonths(1).AddDays(1))), 0x19, 0, 0, 0, 0));
