@@ -54,18 +54,13 @@ namespace BelroRix.Tests
         // Each archive is walked from the period's start, record to next record (opt1 0x02), until a record lies past the
         // period's end or the device has no next one; a chosen record's values show.
         [Fact]
-        public unsafe void ATwoDayPeriodLoadsEveryArchiveOfTheDeviceAndShowsAChosenRecord()
+        public void ATwoDayPeriodLoadsEveryArchiveOfTheDeviceAndShowsAChosenRecord()
         {
             DateTime month = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1).AddMonths(1);
             using (DeviceStandIn device = DeviceStandIn.Listen())
             {
                 App.ConnectTcpClient(device.Port);
-                Structures.PodSystemaYchetaTY podSystem = new Structures.PodSystemaYchetaTY();
-                CONVERTS.GetUniFixedBytesFromString("Отопление", podSystem.NamePodSystem, 0, Structures.NamePodSystem_Len);
-                podSystem.CountChenals[0] = 1;
-                byte[] podSystemData = CONVERTS.StructuraToByte(podSystem);
-                App.Ui(() => { Program.MAINFORM.StatusLabel.Text = ""; Program.DATAMANAGER.DataSendManager(podSystemData, 0x0F, 0, 0, 0, 0); });
-                App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Настройки загружены");
+                PokazaniyaFormTests.AddPodSystem(device, "Отопление", 1, 0, 0);
                 // the device's clock a month and a day on: its archives then have records of the period, the monthly ones too
                 App.Ui(() => Program.DATAMANAGER.DataSendManager(CONVERTS.StructuraToByte(Date(month.AddMonths(1).AddDays(1))), 0x19, 0, 0, 0, 0));
                 App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Дата и время успешно установлено");

@@ -175,7 +175,7 @@ namespace BelroRix.Tests
         }
     
 
-        private static unsafe void AddPodSystem(DeviceStandIn device, string name, byte chenals, byte deltaMassa, byte q)
+        internal static unsafe void AddPodSystem(DeviceStandIn device, string name, byte chenals, byte deltaMassa, byte q)
         {
             Structures.PodSystemaYchetaTY podSystem = new Structures.PodSystemaYchetaTY();
             CONVERTS.GetUniFixedBytesFromString(name, podSystem.NamePodSystem, 0, Structures.NamePodSystem_Len);
