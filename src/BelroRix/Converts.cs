@@ -16,7 +16,7 @@ namespace BelroRix
             byte[] data = new byte[size];
 
             IntPtr ptr = Marshal.AllocHGlobal(size);
-            Marshal.StructureToPtr(structura, ptr, true);
+            Marshal.StructureToPtr(structura, ptr, false);
             Marshal.Copy(ptr, data, 0, size);
             Marshal.FreeHGlobal(ptr);
 
@@ -163,7 +163,7 @@ namespace BelroRix
             {
                 Array[i] = buffer[i];
             }
-            return Encode.GetString(Array);
+            return Encode.GetString(Array).TrimEnd('\0');
         }
         public unsafe void GetUniFixedBytesFromString(string str, byte* data, int StartDataIndex, int MaxLenData)
         {

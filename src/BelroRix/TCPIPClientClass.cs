@@ -147,8 +147,6 @@ namespace BelroRix
                 if (NumberOfBytes == 0)
                     break;
 
-                bool CrcError = false;
-
                 for (int i = 0; i < NumberOfBytes; i++)
                 {
                     switch (this.DataMemoryCount)
@@ -256,18 +254,12 @@ namespace BelroRix
 
                         if (CRC.ComputeChecksum(DataMemory.Data, DataMemory.Data.Length) != DataMemory.CRC)
                         {
-                            CrcError = true;
-                            break;
+                            continue;//Пакет с ошибкой CRC отбрасываем, прием продолжаем
                         }
 
                         Program.MAINFORM.Invoke(this.DataReceive, SendDataEventHandler, DataMemory.Command, DataMemory.Option1, DataMemory.Option2, DataMemory.Option3, DataMemory.Option4, DataMemory.Data);
                     }
                 }
-                if (CrcError)
-                    break;
-
-                if (NumberOfBytes > 4000)
-                    break;
             }
         }
     }

@@ -146,11 +146,13 @@ namespace BelroRix
         /// <summary>
         /// Перевод hex файла прошивки в файл из строк по 128 слов (адрес строки и по 3 байта на слово) для загрузки в прибор.
         /// В файл попадают только строки, в которых есть код программы.
+        /// Возвращает false, если hex файл некорректен; тогда файл для загрузки не создается.
         /// </summary>
-        public unsafe void OpenAndPripareFileMicroprograms(string hexPath, string binPath, Structures.DeviceComponents component)
+        public unsafe bool OpenAndPripareFileMicroprograms(string hexPath, string binPath, Structures.DeviceComponents component)
         {
             UInt32[] ProgramMemory;
-            ImportHexFile(hexPath, out ProgramMemory);
+            if (!ImportHexFile(hexPath, out ProgramMemory))
+                return false;
 
             ProgramsStackS = new List<ProgramsStack>();
             for (int row = 0; row < ProgramMemory.Length / 128; row++)
@@ -180,6 +182,7 @@ namespace BelroRix
                     TargetStream.Write(Data, 0, Data.Length);
                 }
             }
+            return true;
         }
 
 

@@ -79,6 +79,7 @@ namespace BelroRix
                     crc = (UInt16)((crc << 8) ^ table[(crc >> 8) ^ ((0xff) & (b))]);
                 }
             }
+            pinnedPacket.Free();
             return crc;
         }
 

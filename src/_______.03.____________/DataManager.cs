@@ -350,7 +350,8 @@ namespace BelroRix
                         {
                             Program.ReadArxivPokazaniyaTable = (Structures.PokazaniyaTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivPokazaniyaTable);
                             Structures.PokazaniyaTable ses = Program.ReadArxivPokazaniyaTable;
-                            if (ses.date_time.Month == 0 || ses.date_time.Month > 12)
+                            if (ses.date_time.Month == 0 || ses.date_time.Month > 12 || ses.date_time.Day == 0
+                                || ses.date_time.Day > DateTime.DaysInMonth(ses.date_time.Year + 2000, ses.date_time.Month) || ses.date_time.Hour > 23)
                             {
                                 MessageBox.Show("Ошибка в базе данных. Данные не корректны");
                                 break;
@@ -383,6 +384,12 @@ namespace BelroRix
                     {
                         Program.ReadArxivPokazaniyaTable = (Structures.PokazaniyaTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivPokazaniyaTable);
                         Structures.PokazaniyaTable ses = Program.ReadArxivPokazaniyaTable;
+                        if (ses.date_time.Month == 0 || ses.date_time.Month > 12 || ses.date_time.Day == 0
+                            || ses.date_time.Day > DateTime.DaysInMonth(ses.date_time.Year + 2000, ses.date_time.Month) || ses.date_time.Hour > 23)
+                        {
+                            MessageBox.Show("Ошибка в базе данных. Данные не корректны");
+                            break;
+                        }
                         DateTime dattime = new DateTime(ses.date_time.Year + 2000, ses.date_time.Month, ses.date_time.Day, ses.date_time.Hour, 0, 0);
                         if (dattime <= Program.MagazinForm.ArxivEndDateTimePicker.Value)
                         {
@@ -410,6 +417,12 @@ namespace BelroRix
                     {
                         Program.ReadArxivPokazaniyaTable = (Structures.PokazaniyaTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivPokazaniyaTable);
                         Structures.PokazaniyaTable ses = Program.ReadArxivPokazaniyaTable;
+                        if (ses.date_time.Month == 0 || ses.date_time.Month > 12 || ses.date_time.Day == 0
+                            || ses.date_time.Day > DateTime.DaysInMonth(ses.date_time.Year + 2000, ses.date_time.Month) || ses.date_time.Hour > 23)
+                        {
+                            MessageBox.Show("Ошибка в базе данных. Данные не корректны");
+                            break;
+                        }
                         DateTime dattime = new DateTime(ses.date_time.Year + 2000, ses.date_time.Month, ses.date_time.Day, ses.date_time.Hour, 0, 0);
                         if (dattime <= Program.MagazinForm.ArxivEndDateTimePicker.Value)
                         {
@@ -437,6 +450,12 @@ namespace BelroRix
                     {
                         Program.ReadArxivSummarnueTable = (Structures.SummarnueTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivSummarnueTable);
                         Structures.SummarnueTable ses = Program.ReadArxivSummarnueTable;
+                        if (ses.date_time.Month == 0 || ses.date_time.Month > 12 || ses.date_time.Day == 0
+                            || ses.date_time.Day > DateTime.DaysInMonth(ses.date_time.Year + 2000, ses.date_time.Month) || ses.date_time.Hour > 23)
+                        {
+                            MessageBox.Show("Ошибка в базе данных. Данные не корректны");
+                            break;
+                        }
                         DateTime dattime = new DateTime(ses.date_time.Year + 2000, ses.date_time.Month, ses.date_time.Day, ses.date_time.Hour, 0, 0);
                         if (dattime <= Program.MagazinForm.ArxivEndDateTimePicker.Value)
                         {

@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Windows.Forms;
 using BelroRix;
@@ -94,6 +97,129 @@ namespace BelroRix.Tests
                     device.Dispose();
                 if (way == "Bluetooth")
                     Assert.StartsWith("Connection was closed", CloseMessageBox());
+            }
+        }
+
+        // Each way's receive loop, with the test in the device's place: a frame with a wrong checksum is dropped, frames that
+        // share a read (more than 4000 bytes of them) are all taken (each login answer, 0x01, brings a 0x02), and the loop reads on.
+        [Theory]
+        [InlineData("TCP/IP client")]
+        [InlineData("TCP/IP server")]
+        [InlineData("COM port")]
+        [InlineData("Bluetooth")]
+        public void EachWayDropsABadFrameAndTakesFramesThatShareARead(string way)
+        {
+            App.Start();
+            LoginForm login = Program.LOGINFORM;
+            TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+            listener.Start();
+            int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            TcpClient device = null;
+            Process socat = null;
+            try
+            {
+                switch (way)
+                {
+                    case "TCP/IP client":
+                        App.Ui(() =>
+                        {
+                            login.ConnectTabControl.SelectedTab = login.TCPIPClientPage;
+                            login.ClientIPTextBox.Text = "127.0.0.1";
+                            login.ClientPortTextBox.Text = port.ToString();
+                            Assert.Equal("", login.ConnectToDevice());
+                        });
+                        break;
+                    case "TCP/IP server":
+                        listener.Stop();
+                        App.Ui(() =>
+                        {
+                            login.ConnectTabControl.SelectedTab = login.TCPIPServerPage;
+                            login.ServerPortTextBox.Text = port.ToString();
+                            Assert.Equal("", login.ConnectToDevice());
+                        });
+                        device = new TcpClient("127.0.0.1", port);
+                        break;
+                    case "COM port":
+                        string tty = Path.Combine(Path.GetTempPath(), "ttyBelroRixFrames" + port);
+                        socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + tty + " tcp:127.0.0.1:" + port) { UseShellExecute = false });
+                        device = listener.AcceptTcpClient();
+                        App.Ui(() =>
+                        {
+                            login.ConnectTabControl.SelectedTab = login.COMPortPage;
+                            login.ComPortComboBox.Text = tty;
+                            Assert.Equal("", login.ConnectToDevice());
+                        });
+                        break;
+                    case "Bluetooth":
+                        Environment.SetEnvironmentVariable("BELRORIX_BLUETOOTH_DEVICES", "Аксиома-03|001122334455|" + port);
+                        App.Ui(() => login.ConnectTabControl.SelectedTab = login.BluetoothPage);
+                        App.WaitFor(() => login.BluetoothView.Items.Count == 1);
+                        App.Ui(() =>
+                        {
+                            login.BluetoothView.Items[0].Selected = true;
+                            Assert.Equal("", login.ConnectToDevice());
+                        });
+                        break;
+                }
+                if (device == null)
+                    device = listener.AcceptTcpClient();
+                NetworkStream stream = device.GetStream();
+                stream.ReadTimeout = 15000;
+                List<ushort> requests = new List<ushort>();
+                if (way != "TCP/IP server")
+                    ReadRequests(stream, requests, 1);
+
+                byte[] burst = Frame(0x01, new byte[2], false).Concat(Frame(0x01, new byte[4000], true)).Concat(Frame(0x01, new byte[2], true)).ToArray();
+                stream.Write(burst, 0, burst.Length);
+                ReadRequests(stream, requests, requests.Count + 2);
+                byte[] next = Frame(0x01, new byte[2], true);
+                stream.Write(next, 0, next.Length);
+                ReadRequests(stream, requests, requests.Count + 1);
+                Assert.Equal(new ushort[] { 0x02, 0x02, 0x02 }, requests.Skip(requests.Count - 3));
+            }
+            finally
+            {
+                listener.Stop();
+                if (device != null)
+                    device.Close();
+                if (way == "TCP/IP server")
+                    App.Ui(() => Program.TCPIPServerCLASS.StopTCPIPServer());
+                if (socat != null)
+                {
+                    socat.Kill();
+                    socat.Dispose();
+                }
+                App.Ui(() => login.ConnectTabControl.SelectedTab = login.TCPIPClientPage);
+                if (way == "Bluetooth")
+                    Assert.StartsWith("Connection was closed", CloseMessageBox());
+            }
+        }
+
+        // A packet as the device sends it (TCPIPClientClass.SendData): 0xEF, length, command, four options, data, CRC, 0xEE.
+        private static byte[] Frame(ushort command, byte[] data, bool rightCrc)
+        {
+            ushort crc = new CRC(CRC.InitialCrcValue.Zeros).ComputeChecksum(data, data.Length);
+            if (!rightCrc)
+                crc ^= 0xFFFF;
+            return new byte[] { 0xEF, (byte)data.Length, (byte)(data.Length >> 8), (byte)command, (byte)(command >> 8), 0, 0, 0, 0 }
+                .Concat(data).Concat(new byte[] { (byte)crc, (byte)(crc >> 8), 0xEE }).ToArray();
+        }
+
+        // Reads the program's packets until there are count of them; adds their commands.
+        private static void ReadRequests(NetworkStream stream, List<ushort> requests, int count)
+        {
+            List<byte> bytes = new List<byte>();
+            byte[] buffer = new byte[4096];
+            while (requests.Count < count)
+            {
+                int read = stream.Read(buffer, 0, buffer.Length);
+                Assert.NotEqual(0, read);
+                bytes.AddRange(buffer.Take(read));
+                while (bytes.Count >= 12 && bytes.Count >= 12 + bytes[1] + 256 * bytes[2])
+                {
+                    requests.Add((ushort)(bytes[3] + 256 * bytes[4]));
+                    bytes.RemoveRange(0, 12 + bytes[1] + 256 * bytes[2]);
+                }
             }
         }
 

@@ -64,6 +64,12 @@ namespace BelroRix.Tests
                 Edit(form.Datch_Temperatyra_View, 8, form.Edit_datch_temper_but, "Никелевый", "500", "-20", "60");
                 Assert.Equal(new[] { "Никелевый", "500", "---", "-20", "60" }, Cells(form.Datch_Temperatyra_View, 8).Skip(1));
                 Assert.Equal(new float[] { 4, 3, -20, 60 }, new float[] { Program.LoadTable.type_datchikov_temperatur[8], Program.LoadTable.Ro_datchikov_temperatur[8], Program.LoadTable.temperatura_MinValue[8], Program.LoadTable.temperatura_MaxValue[8] });
+                // while t1's dialog is open, tokr's edit button leaves it and its fields as they are
+                App.Ui(() => { form.Datch_Temperatyra_View.Items[0].Selected = true; form.Edit_datch_temper_but.PerformClick(); });
+                EditDataFrom open = App.Ui(() => Program.EditDataFrom);
+                App.Ui(() => { form.Datch_Temperatyra_View.Items[8].Selected = true; form.Edit_datch_temper_but.PerformClick(); });
+                Assert.Same(open, App.Ui(() => Program.EditDataFrom));
+                App.Ui(() => ((Button)open.Controls.Find("Cancel_but", true)[0]).PerformClick());
 
                 Edit(form.Datch_Davleniya_View, 0, form.Edit_datch_davleniya_but, "Задан вручную", null, null, null, "0.8");
                 Assert.Equal(new[] { "Задан вручную", "---", "---", "---", "0.8", "---" }, Cells(form.Datch_Davleniya_View, 0));
@@ -169,6 +175,12 @@ namespace BelroRix.Tests
                 Assert.Equal(300, Program.LoadTable.time_integrirov);
                 Edit(form.Change_GSM_but, "Включен", "Выключен", "Каждый час");
                 Assert.Equal(new[] { "Включен", "Выключен", "Каждый час" }, Column(form.OptionGSMView));
+                // while the GSM dialog is open, the Wi-Fi button leaves it and its fields as they are
+                App.Ui(() => form.Change_GSM_but.PerformClick());
+                EditDataFrom open = App.Ui(() => Program.EditDataFrom);
+                App.Ui(() => form.Change_WiFi_but.PerformClick());
+                Assert.Same(open, App.Ui(() => Program.EditDataFrom));
+                App.Ui(() => ((Button)open.Controls.Find("Cancel_but", true)[0]).PerformClick());
                 Edit(form.Change_INF_but, "localhost", "4001", "user1", "pass1");
                 Assert.Equal(new[] { "localhost", "4001", "user1", "**********" }, Column(form.Option_Connection_View));
                 Edit(form.Change_WiFi_but, "Включен", "От внешнего питания", "В 24:00", "Home", "secret1");

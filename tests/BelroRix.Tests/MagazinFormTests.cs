@@ -100,6 +100,16 @@ namespace BelroRix.Tests
                 Assert.Equal(new[] { next.ToString("dd.MM.yyyy HH:00") }, Dates(1));
                 Assert.Empty(Dates(2));
                 Assert.Empty(Dates(3));
+
+                // a record of a day that does not exist (30 February) in any archive: a message instead of the record
+                Structures.datetime wrong = new Structures.datetime { Year = 26, Month = 2, Day = 30 };
+                foreach (ushort command in new ushort[] { 0x32, 0x34, 0x36, 0x38 })
+                {
+                    byte[] record = command == 0x38 ? CONVERTS.StructuraToByte(new Structures.SummarnueTable { date_time = wrong })
+                                                    : CONVERTS.StructuraToByte(new Structures.PokazaniyaTable { date_time = wrong });
+                    Program.MAINFORM.BeginInvoke((Action)(() => Program.DATAMANAGER.DataReceiveManager((d, c, o1, o2, o3, o4) => { }, command, 1, 0, 0, 0, record)));
+                    Assert.Equal("Ошибка в базе данных. Данные не корректны", ConnectionTests.CloseMessageBox());
+                }
             }
         }
 

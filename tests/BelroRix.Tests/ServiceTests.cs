@@ -92,6 +92,12 @@ namespace BelroRix.Tests
             Assert.Equal(new byte[] { 0x11, 0x22, 0x33, 0x44, 0x55, 0x66, 0xFF }, file.Skip(row + 4).Take(7));
             Assert.Equal(new byte[] { 0xAA, 0xBB, 0xCC, 0xFF }, file.Skip(2 * row + 4).Take(4));
             Assert.All(file.Skip(2 * row + 4 + 3), b => Assert.Equal(0xFF, b));
+
+            // a data record past program memory: the file is refused and nothing is written for the upload
+            File.Delete(bin);
+            File.WriteAllLines(hex, new[] { Record(4, 0, 0x00, 0x06), Record(0, 0x0000, 0xAA, 0xBB, 0xCC, 0x00), Record(1, 0) });
+            Assert.False(new UpdateFirmWare().OpenAndPripareFileMicroprograms(hex, bin, Structures.DeviceComponents.Technologic));
+            Assert.False(File.Exists(bin));
         }
 
         // The wizard against answers given straight to DataManager: a device whose error differs per channel and range
@@ -231,6 +237,15 @@ namespace BelroRix.Tests
                 }
                 Assert.Equal("50 80 100 160 500 800 1000 1600 4 20", string.Join(" ", steps));
                 App.Ui(() => Click(wizard.NextButton));
+
+                // a wizard cancelled once it has set K = 1, B = 0 gives the device back the calibration it had
+                int written = device.Log.Count(l => l == "CalibrationTable written");
+                App.Ui(() => Click(Program.ServiceForm.CalibrationChenalButton));
+                wizard = Program.ManualCalibrationChenalsForm;
+                App.Ui(() => Click(wizard.NextButton));
+                App.WaitFor(() => wizard.CancelButton.Enabled);
+                App.Ui(() => Click(wizard.CancelButton));
+                App.WaitFor(() => device.Log.Count(l => l == "CalibrationTable written") == written + 2);
 
                 device.Input("R 120");
                 device.Input("I 12");
@@ -404,6 +419,15 @@ namespace BelroRix.Tests
                     Assert.Equal("Не найдено", rows[0][1]);
                     Assert.Equal(new[] { 2, 1 }.Select(h => hour.AddHours(h).ToString("dd.MM.yyyy HH")), rows.Skip(2).Select(r => r[1]));
                     Assert.Equal(4, device.Log.Count(l => l.StartsWith("<- 0x32 opt 3 0 0 0 len 6")));
+
+                    // a record of a day that does not exist (30 February) is marked as an error
+                    Structures.PokazaniyaTable record = new Structures.PokazaniyaTable { date_time = new Structures.datetime { Year = 26, Month = 2, Day = 30 } };
+                    App.Ui(() =>
+                    {
+                        form.StopOfCheckMagazin.Enabled = true;
+                        Program.DATAMANAGER.DataReceiveManager((d, c, o1, o2, o3, o4) => { }, 0x32, 1, 0, 0, 0, new Converts().StructuraToByte(record));
+                    });
+                    Assert.Equal("ERROR", App.Ui(() => form.Magazin_CheckList.Items[4].SubItems[2].Text));
                 }
                 finally
                 {

@@ -21,6 +21,8 @@ namespace BelroRix.Forms
 
         static public Structures.LoadTable SaveLoadTable;
 
+        static public Structures.CalibrationTable SaveCalibrationTable;
+
         private int StateOfCalibration = 0;
 
         private bool IsResistanceT1T8Check = false;
@@ -579,6 +581,7 @@ namespace BelroRix.Forms
             }
 
             Program.CalibrationTable = CalibrationTable;
+            SaveCalibrationTable = CalibrationTable;//Рассчитанная калибровка остается и после закрытия
             SendNewCalibration();
         }
 
@@ -714,15 +717,23 @@ namespace BelroRix.Forms
         private void ManualCalibrationChenalsForm_Load(object sender, EventArgs e)
         {
             SaveLoadTable = Program.LoadTable;//Сохраняем импульную последовательность на случай ОТМЕНА
+            SaveCalibrationTable = Program.CalibrationTable;//И калибровку, которую мастер заменяет на K = 1, B = 0
         }
 
         /// <summary>
-        /// При закрытие формы принудительно востонавливаем состояние узла нагрева.
+        /// При закрытие формы принудительно востонавливаем состояние узла нагрева
+        /// и калибровку, если мастер оставил в приборе K = 1, B = 0.
         /// </summary>
         private void ManualCalibrationChenalsForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             Program.LoadTable = SaveLoadTable;//Востонавливаем
             SendNewOptions();//Отправляем команду настоек БОЛОМЕТРА.
+            StateOfCalibration = 25;//Ответы прибора больше не ведут мастер
+            if (!CONVERTS.StructuraToByte(Program.CalibrationTable).SequenceEqual(CONVERTS.StructuraToByte(SaveCalibrationTable)))
+            {
+                Program.CalibrationTable = SaveCalibrationTable;
+                SendNewCalibration();
+            }
         }
 
         private void CheckedALL_Click(object sender, EventArgs e)

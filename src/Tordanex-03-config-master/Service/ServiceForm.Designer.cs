@@ -205,7 +205,11 @@ namespace BelroRix.Forms
             {
                 string path = openFileDialog1.FileName;
                 string path2 = path.Replace(".hex", ".bin");
-                Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.Technologic);
+                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.Technologic))
+                {
+                    System.Windows.Forms.MessageBox.Show("Некорректный файл прошивки!");
+                    return;
+                }
 
                 Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.Technologic;
                 Program.STORAGEFiles.LoadOffsetFile = 0;
@@ -229,7 +233,11 @@ namespace BelroRix.Forms
             {
                 string path = openFileDialog1.FileName;
                 string path2 = path.Replace(".hex", ".bin");
-                Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.Electrotechnical);
+                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.Electrotechnical))
+                {
+                    System.Windows.Forms.MessageBox.Show("Некорректный файл прошивки!");
+                    return;
+                }
 
                 Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.Electrotechnical;
                 Program.STORAGEFiles.LoadOffsetFile = 0;
@@ -376,7 +384,9 @@ namespace BelroRix.Forms
             Magazin_CheckList.Items[Magazin_CheckList.Items.Count - 1].SubItems.Add(CheckMagazin_ChasovueLabel.Text);
             if (Option1 == 1)
             {
-                if ((PokazaniyaTable.date_time.Month == 0) || (PokazaniyaTable.date_time.Month >12)|| (PokazaniyaTable.date_time.Day == 0))
+                if ((PokazaniyaTable.date_time.Month == 0) || (PokazaniyaTable.date_time.Month >12)|| (PokazaniyaTable.date_time.Day == 0)
+                    || (PokazaniyaTable.date_time.Day > System.DateTime.DaysInMonth(PokazaniyaTable.date_time.Year + 2000, PokazaniyaTable.date_time.Month))
+                    || (PokazaniyaTable.date_time.Hour > 23) || (PokazaniyaTable.date_time.Minute > 59) || (PokazaniyaTable.date_time.Second > 59))
                 {
                     Magazin_CheckList.Items[Magazin_CheckList.Items.Count - 1].SubItems.Add("ERROR");
                 }

@@ -352,6 +352,8 @@ namespace BelroRix.Forms
         {
             string[] ITEMS = new string[4];             
 
+            if (Program.EditDataFrom != null && !Program.EditDataFrom.IsDisposed)
+                return;//Уже открыто окно редактирования - его поля не перезаписываем
             Program.EditDataFrom = new EditDataFrom();
 
             Program.EditDataFrom.ADD_label(List_View.Columns[3].Text);

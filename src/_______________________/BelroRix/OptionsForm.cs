@@ -172,6 +172,8 @@ namespace BelroRix.Forms
         {
             string[] ltest = new string[7];
 
+            if (Program.EditDataFrom != null && !Program.EditDataFrom.IsDisposed)
+                return;//Уже открыто окно редактирования - его поля не перезаписываем
             Program.EditDataFrom = new EditDataFrom();
 
             Program.EditDataFrom.ADD_label(OptionGSMView.Items[0].SubItems[1].Text);
@@ -273,6 +275,8 @@ namespace BelroRix.Forms
 
             string[] ltest = new string[20];
 
+            if (Program.EditDataFrom != null && !Program.EditDataFrom.IsDisposed)
+                return;//Уже открыто окно редактирования - его поля не перезаписываем
             Program.EditDataFrom = new EditDataFrom();
 
             Program.EditDataFrom.ADD_label(Option_TV_View.Items[0].SubItems[1].Text);
@@ -392,6 +396,8 @@ namespace BelroRix.Forms
 
         private void Change_INF_but_Click(object sender, EventArgs e)
         {
+            if (Program.EditDataFrom != null && !Program.EditDataFrom.IsDisposed)
+                return;//Уже открыто окно редактирования - его поля не перезаписываем
             Program.EditDataFrom = new EditDataFrom();
 
             Program.EditDataFrom.ADD_label(Option_Connection_View.Items[0].SubItems[1].Text);
@@ -429,6 +435,8 @@ namespace BelroRix.Forms
         {
             string[] ltest = new string[7];
 
+            if (Program.EditDataFrom != null && !Program.EditDataFrom.IsDisposed)
+                return;//Уже открыто окно редактирования - его поля не перезаписываем
             Program.EditDataFrom = new EditDataFrom();
 
             Program.EditDataFrom.ADD_label(OptionWiFiView.Items[0].SubItems[1].Text);

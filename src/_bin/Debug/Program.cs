@@ -191,25 +191,19 @@ namespace BelroRix
                             break;
                     }
 
-                }
-
-                if (ReceiveCount > (4000))
-                {
-                    break;
-                }
-
-                if (DataMemory.End == 0xEE)
-                {
-                    DataMemoryCount = 0;
-                    DataInPacketCount = 0;
-                    DataMemory.Preamble = 0; DataMemory.DataLen = 0; DataMemory.End = 0;
-                    UInt16 CheckSum = CRC.ComputeChecksum(DataMemory.Data, DataMemory.Data.Length);
-                    if (CheckSum != DataMemory.CRC)
+                    if (DataMemory.End == 0xEE)
                     {
-                        break;
-                    }
+                        DataMemoryCount = 0;
+                        DataInPacketCount = 0;
+                        DataMemory.Preamble = 0; DataMemory.DataLen = 0; DataMemory.End = 0;
+                        UInt16 CheckSum = CRC.ComputeChecksum(DataMemory.Data, DataMemory.Data.Length);
+                        if (CheckSum != DataMemory.CRC)
+                        {
+                            continue;//Пакет с ошибкой CRC отбрасываем, прием продолжаем
+                        }
 
-                    Program.MAINFORM.Invoke(DataReceive, new object[] { SendDataEventHandler, DataMemory.Command, DataMemory.Option1, DataMemory.Option2, DataMemory.Option3, DataMemory.Option4, DataMemory.Data });                  
+                        Program.MAINFORM.Invoke(DataReceive, new object[] { SendDataEventHandler, DataMemory.Command, DataMemory.Option1, DataMemory.Option2, DataMemory.Option3, DataMemory.Option4, DataMemory.Data });                  
+                    }
                 }
             }
         }
@@ -467,25 +461,19 @@ namespace BelroRix
                             break;
                     }
 
-                }
-
-                if (ReceiveCount > (4000))
-                {
-                    break;
-                }
-
-                if (DataMemory.End == 0xEE)
-                {
-                    DataMemoryCount = 0;
-                    DataInPacketCount = 0;
-                    DataMemory.Preamble = 0; DataMemory.DataLen = 0; DataMemory.End = 0;
-                    UInt16 CheckSum = CRC.ComputeChecksum(DataMemory.Data, DataMemory.Data.Length);
-                    if (CheckSum != DataMemory.CRC)
+                    if (DataMemory.End == 0xEE)
                     {
-                        break;
-                    }
+                        DataMemoryCount = 0;
+                        DataInPacketCount = 0;
+                        DataMemory.Preamble = 0; DataMemory.DataLen = 0; DataMemory.End = 0;
+                        UInt16 CheckSum = CRC.ComputeChecksum(DataMemory.Data, DataMemory.Data.Length);
+                        if (CheckSum != DataMemory.CRC)
+                        {
+                            continue;//Пакет с ошибкой CRC отбрасываем, прием продолжаем
+                        }
 
-                    Program.MAINFORM.Invoke(DataReceive, new object[] { SendDataEventHandler, DataMemory.Command, DataMemory.Option1, DataMemory.Option2, DataMemory.Option3, DataMemory.Option4, DataMemory.Data });
+                        Program.MAINFORM.Invoke(DataReceive, new object[] { SendDataEventHandler, DataMemory.Command, DataMemory.Option1, DataMemory.Option2, DataMemory.Option3, DataMemory.Option4, DataMemory.Data });
+                    }
                 }
             }
         }
