@@ -350,8 +350,7 @@ namespace BelroRix
                         {
                             Program.ReadArxivPokazaniyaTable = (Structures.PokazaniyaTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivPokazaniyaTable);
                             Structures.PokazaniyaTable ses = Program.ReadArxivPokazaniyaTable;
-                            if (ses.date_time.Month == 0 || ses.date_time.Month > 12 || ses.date_time.Day == 0
-                                || ses.date_time.Day > DateTime.DaysInMonth(ses.date_time.Year + 2000, ses.date_time.Month) || ses.date_time.Hour > 23)
+                            if (!IsCorrectArxivDate(ses.date_time))
                             {
                                 MessageBox.Show("Ошибка в базе данных. Данные не корректны");
                                 break;
@@ -384,8 +383,7 @@ namespace BelroRix
                     {
                         Program.ReadArxivPokazaniyaTable = (Structures.PokazaniyaTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivPokazaniyaTable);
                         Structures.PokazaniyaTable ses = Program.ReadArxivPokazaniyaTable;
-                        if (ses.date_time.Month == 0 || ses.date_time.Month > 12 || ses.date_time.Day == 0
-                            || ses.date_time.Day > DateTime.DaysInMonth(ses.date_time.Year + 2000, ses.date_time.Month) || ses.date_time.Hour > 23)
+                        if (!IsCorrectArxivDate(ses.date_time))
                         {
                             MessageBox.Show("Ошибка в базе данных. Данные не корректны");
                             break;
@@ -417,8 +415,7 @@ namespace BelroRix
                     {
                         Program.ReadArxivPokazaniyaTable = (Structures.PokazaniyaTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivPokazaniyaTable);
                         Structures.PokazaniyaTable ses = Program.ReadArxivPokazaniyaTable;
-                        if (ses.date_time.Month == 0 || ses.date_time.Month > 12 || ses.date_time.Day == 0
-                            || ses.date_time.Day > DateTime.DaysInMonth(ses.date_time.Year + 2000, ses.date_time.Month) || ses.date_time.Hour > 23)
+                        if (!IsCorrectArxivDate(ses.date_time))
                         {
                             MessageBox.Show("Ошибка в базе данных. Данные не корректны");
                             break;
@@ -450,8 +447,7 @@ namespace BelroRix
                     {
                         Program.ReadArxivSummarnueTable = (Structures.SummarnueTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivSummarnueTable);
                         Structures.SummarnueTable ses = Program.ReadArxivSummarnueTable;
-                        if (ses.date_time.Month == 0 || ses.date_time.Month > 12 || ses.date_time.Day == 0
-                            || ses.date_time.Day > DateTime.DaysInMonth(ses.date_time.Year + 2000, ses.date_time.Month) || ses.date_time.Hour > 23)
+                        if (!IsCorrectArxivDate(ses.date_time))
                         {
                             MessageBox.Show("Ошибка в базе данных. Данные не корректны");
                             break;
@@ -660,6 +656,15 @@ namespace BelroRix
                     break;
                     #endregion
             }
+        }
+
+        /// <summary>
+        /// Дата записи архива, из которой можно получить DateTime (год, месяц, день, час).
+        /// </summary>
+        private static bool IsCorrectArxivDate(Structures.datetime date)
+        {
+            return date.Month != 0 && date.Month <= 12 && date.Day != 0
+                && date.Day <= DateTime.DaysInMonth(date.Year + 2000, date.Month) && date.Hour <= 23;
         }
 
         #endregion

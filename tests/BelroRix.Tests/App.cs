@@ -66,17 +66,47 @@ namespace BelroRix.Tests
         public static void ConnectTcpClient(int port)
         {
             Start();
-            Ui(() =>
-            {
-                LoginForm login = Program.LOGINFORM;
-                Program.MAINFORM.StatusLabel.Text = "";
-                login.ConnectTabControl.SelectedTab = login.TCPIPClientPage;
-                login.ClientIPTextBox.Text = "127.0.0.1";
-                login.ClientPortTextBox.Text = port.ToString();
-                Assert.Equal("", login.ConnectToDevice());
-            });
+            Ui(() => Program.MAINFORM.StatusLabel.Text = "");
+            ConnectOnPage("TCP/IP client", port.ToString());
             WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Показания загружены"
                        || Program.MAINFORM.StatusLabel.Text == "Настройки загружены");
+        }
+
+        // Fills the way's page of the connection window as a user does and presses its button (LoginForm.ConnectToDevice):
+        // target is the port (TCP/IP client on 127.0.0.1, TCP/IP server) or the port's name (COM port); on the Bluetooth
+        // page the one device the search finds is chosen.
+        public static void ConnectOnPage(string way, string target)
+        {
+            LoginForm login = Program.LOGINFORM;
+            if (way == "Bluetooth")
+            {
+                Ui(() => login.ConnectTabControl.SelectedTab = login.BluetoothPage);
+                WaitFor(() => login.BluetoothView.Items.Count == 1);
+            }
+            Ui(() =>
+            {
+                switch (way)
+                {
+                    case "TCP/IP client":
+                        login.ConnectTabControl.SelectedTab = login.TCPIPClientPage;
+                        login.ClientIPTextBox.Text = "127.0.0.1";
+                        login.ClientPortTextBox.Text = target;
+                        break;
+                    case "TCP/IP server":
+                        login.ConnectTabControl.SelectedTab = login.TCPIPServerPage;
+                        login.ServerPortTextBox.Text = target;
+                        break;
+                    case "COM port":
+                        login.ConnectTabControl.SelectedTab = login.COMPortPage;
+                        login.ComPortComboBox.Text = target;
+                        break;
+                    default:
+                        Assert.Equal("Аксиома-03", login.BluetoothView.Items[0].SubItems[1].Text);
+                        login.BluetoothView.Items[0].Selected = true;
+                        break;
+                }
+                Assert.Equal("", login.ConnectToDevice());
+            });
         }
 
         public static int FreePort()

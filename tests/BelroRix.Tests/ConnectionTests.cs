@@ -40,12 +40,7 @@ namespace BelroRix.Tests
                 {
                     case "TCP/IP server":
                         int port = App.FreePort();
-                        App.Ui(() =>
-                        {
-                            login.ConnectTabControl.SelectedTab = login.TCPIPServerPage;
-                            login.ServerPortTextBox.Text = port.ToString();
-                            Assert.Equal("", login.ConnectToDevice());
-                        });
+                        App.ConnectOnPage(way, port.ToString());
                         device = DeviceStandIn.Connect(port);
                         break;
                     case "COM port":
@@ -55,24 +50,12 @@ namespace BelroRix.Tests
                         string tty = Path.Combine(Path.GetTempPath(), "ttyBelroRix" + device.Port);
                         socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + tty + " tcp:127.0.0.1:" + device.Port) { UseShellExecute = false });
                         device.WaitForLog("connected");
-                        App.Ui(() =>
-                        {
-                            login.ConnectTabControl.SelectedTab = login.COMPortPage;
-                            login.ComPortComboBox.Text = tty;
-                            Assert.Equal("", login.ConnectToDevice());
-                        });
+                        App.ConnectOnPage(way, tty);
                         break;
                     case "Bluetooth":
                         device = DeviceStandIn.Listen();
                         Environment.SetEnvironmentVariable("BELRORIX_BLUETOOTH_DEVICES", "Аксиома-03|001122334455|" + device.Port);
-                        App.Ui(() => login.ConnectTabControl.SelectedTab = login.BluetoothPage);
-                        App.WaitFor(() => login.BluetoothView.Items.Count == 1);
-                        App.Ui(() =>
-                        {
-                            Assert.Equal("Аксиома-03", login.BluetoothView.Items[0].SubItems[1].Text);
-                            login.BluetoothView.Items[0].Selected = true;
-                            Assert.Equal("", login.ConnectToDevice());
-                        });
+                        App.ConnectOnPage(way, null);
                         break;
                 }
                 App.WaitFor(() => Program.MAINFORM.StatusLabel.Text == "Показания загружены" || Program.MAINFORM.StatusLabel.Text == "Настройки загружены");
@@ -118,49 +101,24 @@ namespace BelroRix.Tests
             Process socat = null;
             try
             {
+                string target = port.ToString();
                 switch (way)
                 {
-                    case "TCP/IP client":
-                        App.Ui(() =>
-                        {
-                            login.ConnectTabControl.SelectedTab = login.TCPIPClientPage;
-                            login.ClientIPTextBox.Text = "127.0.0.1";
-                            login.ClientPortTextBox.Text = port.ToString();
-                            Assert.Equal("", login.ConnectToDevice());
-                        });
-                        break;
                     case "TCP/IP server":
                         listener.Stop();
-                        App.Ui(() =>
-                        {
-                            login.ConnectTabControl.SelectedTab = login.TCPIPServerPage;
-                            login.ServerPortTextBox.Text = port.ToString();
-                            Assert.Equal("", login.ConnectToDevice());
-                        });
-                        device = new TcpClient("127.0.0.1", port);
                         break;
                     case "COM port":
-                        string tty = Path.Combine(Path.GetTempPath(), "ttyBelroRixFrames" + port);
-                        socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + tty + " tcp:127.0.0.1:" + port) { UseShellExecute = false });
+                        target = Path.Combine(Path.GetTempPath(), "ttyBelroRixFrames" + port);
+                        socat = Process.Start(new ProcessStartInfo("socat", "pty,raw,echo=0,link=" + target + " tcp:127.0.0.1:" + port) { UseShellExecute = false });
                         device = listener.AcceptTcpClient();
-                        App.Ui(() =>
-                        {
-                            login.ConnectTabControl.SelectedTab = login.COMPortPage;
-                            login.ComPortComboBox.Text = tty;
-                            Assert.Equal("", login.ConnectToDevice());
-                        });
                         break;
                     case "Bluetooth":
                         Environment.SetEnvironmentVariable("BELRORIX_BLUETOOTH_DEVICES", "Аксиома-03|001122334455|" + port);
-                        App.Ui(() => login.ConnectTabControl.SelectedTab = login.BluetoothPage);
-                        App.WaitFor(() => login.BluetoothView.Items.Count == 1);
-                        App.Ui(() =>
-                        {
-                            login.BluetoothView.Items[0].Selected = true;
-                            Assert.Equal("", login.ConnectToDevice());
-                        });
                         break;
                 }
+                App.ConnectOnPage(way, target);
+                if (way == "TCP/IP server")
+                    device = new TcpClient("127.0.0.1", port);
                 if (device == null)
                     device = listener.AcceptTcpClient();
                 NetworkStream stream = device.GetStream();
