@@ -1,6 +1,6 @@
 // Stand-in for the "Аксиома-03" heat-metering device (no such device can be had here): a console program that
 // plays the device's side of the protocol (the command cases of DataManager.DataReceiveManager in
-// src/_______.03.____________/DataManager.cs) over TCP on 127.0.0.1, directly for the program's
+// src/BelroRix/DataManager.cs) over TCP on 127.0.0.1, directly for the program's
 // "TCP/IP client" and "TCP/IP server" ways and, through stubs/SerialLine + socat and stubs/InTheHand, for the
 // "COM port" and "Bluetooth" ways.
 //   mono Device.exe --listen PORT [--protect]            waits for the program (one connection after another)

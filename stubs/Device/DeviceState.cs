@@ -1,6 +1,6 @@
 // Stand-in for the "Аксиома-03" heat-metering device: its memory (tables, subsystems, archives, clock, modems)
 // and its answer to each request of the program (the command cases of DataManager.DataReceiveManager in
-// src/_______.03.____________/DataManager.cs). Only the program's requests change the state;
+// src/BelroRix/DataManager.cs). Only the program's requests change the state;
 // the clock and the readings follow the time.
 using System;
 using System.Collections.Generic;
