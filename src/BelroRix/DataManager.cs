@@ -522,13 +522,13 @@ namespace BelroRix
                         Program.MAINFORM.StatusLabel.Text = "Файл на устройства успешно загружен";
                         switch (Program.STORAGEFiles.LoadTypeFile)
                         {
-                            case 0x01:
+                            case (int)Structures.DeviceComponents.ESP32:
                                 SendData(Data, 0x55, 0x00, 0x00, 0x00, 0x00);
                                 break;
-                            case 0x02:
+                            case (int)Structures.DeviceComponents.BootLoader:
                                 SendData(Data, 0x56, 0x00, 0x00, 0x00, 0x00);
                                 break;
-                            case 0x03:
+                            case (int)Structures.DeviceComponents.FirmWare:
                                 SendData(Data, 0x57, 0x00, 0x00, 0x00, 0x00);
                                 break;
                         }

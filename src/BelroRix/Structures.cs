@@ -230,15 +230,15 @@ namespace BelroRix
 
         public enum DetailsRegister : ushort
         {
-            SetpPointControlPrms = 0x14,
-            SetCalibrovat_tokr_K_B = 0x15,
+            WriteLoadTable = 0x14,
+            WriteCalibrationTable = 0x15,
             WriteZavodParam = 0x17,
             ReadZavodParam = 0x18,
             WriteDateTime = 0x19,
-            ClearLogFirst = 0x29,
-            GeneralResetPrm = 0x2A,
+            ClearMagazinOnMK = 0x29,
+            ClearPokazaniya = 0x2A,
             FindPokazaniyaDevice = 0x32,
-            FactoryMode = 0x50,
+            OpenFileForLoading = 0x50,
             RebootMK = 0x64,
             RebootESP = 0x65,
             CalibrationLCD = 0x66
@@ -246,9 +246,9 @@ namespace BelroRix
 
         public enum DeviceComponents
         {
-            Inet = 1,
-            Electrotechnical = 2,
-            Technologic = 3
+            ESP32 = 1,
+            BootLoader = 2,
+            FirmWare = 3
         }
 
         public enum FindPokazaniyaConsts : byte

@@ -81,7 +81,7 @@ namespace BelroRix.Tests
                 Record(1, 0)
             });
 
-            new UpdateFirmWare().OpenAndPripareFileMicroprograms(hex, bin, Structures.DeviceComponents.Technologic);
+            new UpdateFirmWare().OpenAndPripareFileMicroprograms(hex, bin, Structures.DeviceComponents.FirmWare);
 
             byte[] file = File.ReadAllBytes(bin);
             const int row = 4 + 128 * 3;
@@ -96,7 +96,7 @@ namespace BelroRix.Tests
             // a data record past program memory: the file is refused and nothing is written for the upload
             File.Delete(bin);
             File.WriteAllLines(hex, new[] { Record(4, 0, 0x00, 0x06), Record(0, 0x0000, 0xAA, 0xBB, 0xCC, 0x00), Record(1, 0) });
-            Assert.False(new UpdateFirmWare().OpenAndPripareFileMicroprograms(hex, bin, Structures.DeviceComponents.Technologic));
+            Assert.False(new UpdateFirmWare().OpenAndPripareFileMicroprograms(hex, bin, Structures.DeviceComponents.FirmWare));
             Assert.False(File.Exists(bin));
         }
 
@@ -262,13 +262,13 @@ namespace BelroRix.Tests
 
         // The code the firmware buttons run once their file is chosen (their OpenFileDialog blocks under tests).
         [Theory]
-        [InlineData(Structures.DeviceComponents.Technologic, "MCU main firmware", "Основная прошивка МК успешно установлена")]
-        [InlineData(Structures.DeviceComponents.Electrotechnical, "MCU boot loader", "BootLoader успешно установлен")]
-        [InlineData(Structures.DeviceComponents.Inet, "ESP32 firmware", "Прошивка на ESP32 успешно установлена")]
+        [InlineData(Structures.DeviceComponents.FirmWare, "MCU main firmware", "Основная прошивка МК успешно установлена")]
+        [InlineData(Structures.DeviceComponents.BootLoader, "MCU boot loader", "BootLoader успешно установлен")]
+        [InlineData(Structures.DeviceComponents.ESP32, "ESP32 firmware", "Прошивка на ESP32 успешно установлена")]
         public void FirmwareFileIsUploadedWithProgressAndInstalled(Structures.DeviceComponents component, string installed, string message)
         {
             string path = Path.Combine(Path.GetTempPath(), "service_test_" + component);
-            if (component == Structures.DeviceComponents.Inet)
+            if (component == Structures.DeviceComponents.ESP32)
                 File.WriteAllBytes(path += ".bin", Enumerable.Range(0, 2000).Select(i => (byte)(i * 7)).ToArray());
             else
             {
@@ -285,16 +285,16 @@ namespace BelroRix.Tests
                 {
                     Program.MAINFORM.StatusLabel.TextChanged += record;
                     string file = path;
-                    if (component != Structures.DeviceComponents.Inet)
+                    if (component != Structures.DeviceComponents.ESP32)
                         Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, file = path.Replace(".hex", ".bin"), component);
                     Program.STORAGEFiles.LoadTypeFile = (int)component;
                     Program.STORAGEFiles.LoadOffsetFile = 0;
                     Program.STORAGEFiles.LoadFilePathName = file;
                     Program.STORAGEFiles.LoadSizeFile = Program.STORAGEFiles.GetSizeOfFile(file);
                     Program.STORAGEFiles.LoadMD5File = new CRC(CRC.InitialCrcValue.Zeros).ComputeMD5Checksum(file);
-                    Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.FactoryMode);
+                    Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.OpenFileForLoading);
                 });
-                long size = component == Structures.DeviceComponents.Inet ? 2000 : 3 * 388;
+                long size = component == Structures.DeviceComponents.ESP32 ? 2000 : 3 * 388;
                 device.WaitForLog(installed + " installed (" + size + " bytes)");
                 App.WaitFor(() => texts.Contains(message));
                 App.Ui(() => Program.MAINFORM.StatusLabel.TextChanged -= record);
@@ -302,7 +302,7 @@ namespace BelroRix.Tests
                     texts.Where(t => t.StartsWith("Идет загрузка")).Take(2));
                 Assert.Contains("Файл на устройства успешно загружен", texts);
                 App.Ui(() => Assert.Equal(size, Program.MAINFORM.StatusProgressBar.Maximum));
-                if (component != Structures.DeviceComponents.Inet)
+                if (component != Structures.DeviceComponents.ESP32)
                     device.WaitForLog("<- 0x02 ");
             }
         }

@@ -407,7 +407,7 @@ namespace BelroRix.Forms {
             }
 
             byte[] ByteData = CONVERTS.StructuraToByte(PSU);
-            byte adr = Program.IsAdministrationMode ? (byte) 25 : (byte) 0;
+            byte adr = Program.IsAdministrationMode ? Program.SecretCode : (byte) 0;
             Program.DATAMANAGER.DataSendManager(ByteData, 15, adr, 0, 0, 0);
         }
 
@@ -415,7 +415,7 @@ namespace BelroRix.Forms {
 
         private void AlgoritmsDeleteButton_Click(object sender, EventArgs e) {
             byte[] ByteData = new byte[2];
-            byte adr = Program.IsAdministrationMode ? (byte) 25 : (byte) 0;
+            byte adr = Program.IsAdministrationMode ? Program.SecretCode : (byte) 0;
             Program.DATAMANAGER.DataSendManager(ByteData, 16, adr, 0, 0, 0);
         }
 
@@ -508,8 +508,8 @@ namespace BelroRix.Forms {
             Program.LoadTable = table;
 
             byte[] ByteData = CONVERTS.StructuraToByte(table);
-            byte adr = Program.IsAdministrationMode ? (byte) 25 : (byte) 0;
-            Program.DATAMANAGER.DataSendManager(ByteData, 20, adr, 0, 0, 0);
+            byte adr = Program.IsAdministrationMode ? Program.SecretCode : (byte) 0;
+            Program.DATAMANAGER.DataSendManager(ByteData, Structures.DetailsRegister.WriteLoadTable, adr);
         }
 
 
@@ -601,8 +601,8 @@ namespace BelroRix.Forms {
             Program.LoadTable = table;
 
             byte[] ByteData = CONVERTS.StructuraToByte(table);
-            byte adr = Program.IsAdministrationMode ? (byte) 25 : (byte) 0;
-            Program.DATAMANAGER.DataSendManager(ByteData, 20, adr, 0, 0, 0);
+            byte adr = Program.IsAdministrationMode ? Program.SecretCode : (byte) 0;
+            Program.DATAMANAGER.DataSendManager(ByteData, Structures.DetailsRegister.WriteLoadTable, adr);
         }
 
 

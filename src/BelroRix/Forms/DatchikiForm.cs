@@ -209,7 +209,7 @@ namespace BelroRix.Forms
 
             byte[] ByteData = CONVERTS.StructuraToByte(table);
             byte adr = Program.IsAdministrationMode ? Program.SecretCode : (byte)0;
-            Program.DATAMANAGER.DataSendManager(ByteData, 20, adr, 0, 0, 0);
+            Program.DATAMANAGER.DataSendManager(ByteData, Structures.DetailsRegister.WriteLoadTable, adr);
         }
 
     #region панелька Edit_datch_temper_but

@@ -447,7 +447,7 @@ namespace BelroRix.Forms
             CancelButton.Enabled = false;
 
             byte[] OptionsOfMCUDATA = CONVERTS.StructuraToByte(Program.LoadTable);
-            Program.DATAMANAGER.DataSendManager(OptionsOfMCUDATA, 0X14, 0, 0, 0, 0);
+            Program.DATAMANAGER.DataSendManager(OptionsOfMCUDATA, Structures.DetailsRegister.WriteLoadTable);
 
         }
 
@@ -459,7 +459,7 @@ namespace BelroRix.Forms
 
             byte[] CalibrationDATA = CONVERTS.StructuraToByte(Program.CalibrationTable);
 
-            Program.DATAMANAGER.DataSendManager(CalibrationDATA, 0X15, 0, 0, 0, 0);
+            Program.DATAMANAGER.DataSendManager(CalibrationDATA, Structures.DetailsRegister.WriteCalibrationTable);
         }
 
         /// <summary>

@@ -390,8 +390,8 @@ namespace BelroRix.Forms
 
             byte[] Buf = CONVERTS.StructuraToByte(load_table);
 
-            byte aes_enc = (Program.IsAdministrationMode == true) ? (byte)25 : (byte)0;
-            Program.DATAMANAGER.DataSendManager(Buf, 20, aes_enc, 0, 0, 0);
+            byte adr = Program.IsAdministrationMode ? Program.SecretCode : (byte)0;
+            Program.DATAMANAGER.DataSendManager(Buf, Structures.DetailsRegister.WriteLoadTable, adr);
         }
 
         private void Change_INF_but_Click(object sender, EventArgs e)

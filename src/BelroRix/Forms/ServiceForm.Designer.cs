@@ -76,7 +76,7 @@ namespace BelroRix.Forms
             Program.LoadTable = LoadTable;
 
             byte[] Data = CONVERTS.StructuraToByte(LoadTable);
-            Program.DATAMANAGER.DataSendManager(Data, Structures.DetailsRegister.SetpPointControlPrms);
+            Program.DATAMANAGER.DataSendManager(Data, Structures.DetailsRegister.WriteLoadTable);
         }
 
         private void ServiceForm_Load(object sender, EventArgs e)
@@ -138,7 +138,7 @@ namespace BelroRix.Forms
             Program.CalibrationTable = CalibrationTable;
 
             byte[] Data = CONVERTS.StructuraToByte(CalibrationTable);
-            Program.DATAMANAGER.DataSendManager(Data, Structures.DetailsRegister.SetCalibrovat_tokr_K_B);
+            Program.DATAMANAGER.DataSendManager(Data, Structures.DetailsRegister.WriteCalibrationTable);
         }
 
         private void Calibrovat_davlenie_but_Click(object sender, EventArgs e)
@@ -173,9 +173,9 @@ namespace BelroRix.Forms
                 "Очистка журнала", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
 
-                byte Option = (byte)(Program.IsAdministrationMode == true ? 0x19 : 0);
+                byte Option = (byte)(Program.IsAdministrationMode ? Program.SecretCode : 0);
 
-                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.ClearLogFirst, Option);
+                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.ClearMagazinOnMK, Option);
             }
         }
 
@@ -184,8 +184,8 @@ namespace BelroRix.Forms
             if (System.Windows.Forms.MessageBox.Show("Вы действительно хотите сбросить накопленные значения?",
                 "Сброс накопленных значений", System.Windows.Forms.MessageBoxButtons.YesNo) == System.Windows.Forms.DialogResult.Yes)
             {
-                byte Option = (byte)(Program.IsAdministrationMode == true ? 0x19 : 0);
-                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.GeneralResetPrm, Option);
+                byte Option = (byte)(Program.IsAdministrationMode ? Program.SecretCode : 0);
+                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.ClearPokazaniya, Option);
             }
         }
 
@@ -205,20 +205,20 @@ namespace BelroRix.Forms
             {
                 string path = openFileDialog1.FileName;
                 string path2 = path.Replace(".hex", ".bin");
-                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.Technologic))
+                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.FirmWare))
                 {
                     System.Windows.Forms.MessageBox.Show("Некорректный файл прошивки!");
                     return;
                 }
 
-                Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.Technologic;
+                Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.FirmWare;
                 Program.STORAGEFiles.LoadOffsetFile = 0;
                 Program.STORAGEFiles.LoadFilePathName = path2;
                 Program.STORAGEFiles.LoadSizeFile = Program.STORAGEFiles.GetSizeOfFile(Program.STORAGEFiles.LoadFilePathName);
                 Program.STORAGEFiles.LoadMD5File = this.CRC.ComputeMD5Checksum(Program.STORAGEFiles.LoadFilePathName);
 
                 Program.MAINFORM.StatusLabel.Text = "Идет отправка прошивки для МК...";
-                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.FactoryMode);
+                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.OpenFileForLoading);
             }
         }
 
@@ -233,20 +233,20 @@ namespace BelroRix.Forms
             {
                 string path = openFileDialog1.FileName;
                 string path2 = path.Replace(".hex", ".bin");
-                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.Electrotechnical))
+                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.BootLoader))
                 {
                     System.Windows.Forms.MessageBox.Show("Некорректный файл прошивки!");
                     return;
                 }
 
-                Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.Electrotechnical;
+                Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.BootLoader;
                 Program.STORAGEFiles.LoadOffsetFile = 0;
                 Program.STORAGEFiles.LoadFilePathName = path2;
                 Program.STORAGEFiles.LoadSizeFile = Program.STORAGEFiles.GetSizeOfFile(Program.STORAGEFiles.LoadFilePathName);
                 Program.STORAGEFiles.LoadMD5File = this.CRC.ComputeMD5Checksum(Program.STORAGEFiles.LoadFilePathName);
 
                 Program.MAINFORM.StatusLabel.Text = "Идет отправка BOOT прошивки для МК...";
-                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.FactoryMode);
+                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.OpenFileForLoading);
 
             }
         }
@@ -260,14 +260,14 @@ namespace BelroRix.Forms
 
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
-                Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.Inet;
+                Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.ESP32;
                 Program.STORAGEFiles.LoadOffsetFile = 0;
                 Program.STORAGEFiles.LoadFilePathName = openFileDialog1.FileName;
                 Program.STORAGEFiles.LoadSizeFile = Program.STORAGEFiles.GetSizeOfFile(Program.STORAGEFiles.LoadFilePathName);
                 Program.STORAGEFiles.LoadMD5File = this.CRC.ComputeMD5Checksum(Program.STORAGEFiles.LoadFilePathName);
 
                 Program.MAINFORM.StatusLabel.Text = "Идет отправка файла прошивки для ESP32...";
-                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.FactoryMode);
+                Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.OpenFileForLoading);
 
             }
         }
@@ -499,7 +499,7 @@ namespace BelroRix.Forms
 
             byte[] Data = CONVERTS.StructuraToByte(InterfaceConfigTable);
 
-            byte Option = (byte)(Program.IsAdministrationMode == true ? 0x19 : 0);
+            byte Option = (byte)(Program.IsAdministrationMode ? Program.SecretCode : 0);
 
             Program.DATAMANAGER.DataSendManager(Data, Structures.DetailsRegister.WriteZavodParam, Option);
         }
@@ -536,7 +536,7 @@ namespace BelroRix.Forms
 
         private void ReadZavodConfigBut_Click(object sender, EventArgs e)
         {
-            byte Option = (byte)(Program.IsAdministrationMode == true ? 0x19 : 0);
+            byte Option = (byte)(Program.IsAdministrationMode ? Program.SecretCode : 0);
 
             Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.ReadZavodParam, Option);
         }

@@ -70,7 +70,7 @@ namespace BelroRix.Forms
             Program.CalibrationTable = CalibrationTable;
 
             byte[] Data = CONVERTS.StructuraToByte(CalibrationTable);
-            Program.DATAMANAGER.DataSendManager(Data, Structures.DetailsRegister.SetCalibrovat_tokr_K_B);
+            Program.DATAMANAGER.DataSendManager(Data, Structures.DetailsRegister.WriteCalibrationTable);
         }
 
         public unsafe void Edit_Calibrovat_Datchiki_davleniya(ListView List_View, object sender, EventArgs e)
@@ -99,7 +99,7 @@ namespace BelroRix.Forms
             Program.CalibrationTable = CalibrationTable;
 
             byte[] Data = CONVERTS.StructuraToByte(CalibrationTable);
-            Program.DATAMANAGER.DataSendManager(Data, Structures.DetailsRegister.SetCalibrovat_tokr_K_B);
+            Program.DATAMANAGER.DataSendManager(Data, Structures.DetailsRegister.WriteCalibrationTable);
         }
     }
 }
