@@ -72,11 +72,11 @@ namespace BelroRix
         [StructLayout(LayoutKind.Sequential, Pack = 2)]
         public unsafe struct IdentificationTable
         {
-            public fixed sbyte ID_name[0x10];
-            public fixed sbyte ID_METRO_serial_number[6];
-            public fixed sbyte ID_ITERF_serial_number[10];
-            public fixed sbyte VersionESP32[10];
-            public fixed sbyte VersionBootLoader[10];
+            public fixed sbyte ID_name[ID_name_Len];
+            public fixed sbyte ID_METRO_serial_number[ID_METRO_serial_number_Len];
+            public fixed sbyte ID_ITERF_serial_number[ID_ITERF_serial_number_Len];
+            public fixed sbyte VersionESP32[VersionESP32_Len];
+            public fixed sbyte VersionBootLoader[VersionBootLoader_Len];
             public ushort VersionProtocol;
             public ushort METROLOGcrc;
         }
@@ -131,22 +131,22 @@ namespace BelroRix
             public byte GSM_wait;
             public byte GSM_timeconnect;
             public byte GSM_temp;
-            public fixed sbyte INF_IP[28];
-            public fixed sbyte INF_port[6];
-            public fixed sbyte INF_Login[12];
-            public fixed sbyte INF_Password[12];
+            public fixed sbyte INF_IP[INF_IP_MAXLen];
+            public fixed sbyte INF_port[INF_port_MAXLen];
+            public fixed sbyte INF_Login[INF_Login_MAXLen];
+            public fixed sbyte INF_Password[INF_Password_MAXLen];
             public byte switch_WiFi_modul;
             public byte WiFi_powermode;
             public byte WiFi_timeconnect;
             public byte WiFi_temp;
-            public fixed sbyte WiFi_ssid[28];
-            public fixed sbyte WiFi_Password[12];
+            public fixed sbyte WiFi_ssid[WiFi_ssid_MAXLen];
+            public fixed sbyte WiFi_Password[WiFi_Password_MAXLen];
         }
 
         [StructLayout(LayoutKind.Sequential, Pack = 2, CharSet = CharSet.Unicode)]
         public unsafe struct PodSystemaYchetaTY
         {
-            public fixed byte NamePodSystem[0x12];
+            public fixed byte NamePodSystem[NamePodSystem_Len];
             public fixed byte FirstUsedNumberChenal[1];
             public fixed byte FirstUsedTemperaturaDavleniePeremen[1];
             public fixed byte FirstUsedDeltaMassaPeremen[1];
@@ -225,7 +225,7 @@ namespace BelroRix
             public fixed byte IsConnectedToSSID[1];
             public fixed byte IsConnectedToServer[1];
             public int RSSI;
-            public fixed sbyte IP[0x10];
+            public fixed sbyte IP[WIFIStatus_MAXIPLEN];
         }
 
         public enum DetailsRegister : ushort

@@ -110,9 +110,9 @@ namespace BelroRix.Forms
                 OptionGSMView.Items[2].SubItems[2].Text = GET_timeconnect_from_num(ConfigFileFunction.GSM_timeconnect);
             }
 
-            Option_Connection_View.Items[0].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_IP, 28);
-            Option_Connection_View.Items[1].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_port, 6);
-            Option_Connection_View.Items[2].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_Login, 12);
+            Option_Connection_View.Items[0].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_IP, Structures.INF_IP_MAXLen);
+            Option_Connection_View.Items[1].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_port, Structures.INF_port_MAXLen);
+            Option_Connection_View.Items[2].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_Login, Structures.INF_Login_MAXLen);
             Option_Connection_View.Items[3].SubItems[2].Text = "**********";
 
             if (ConfigFileFunction.switch_WiFi_modul == 1)
@@ -126,7 +126,7 @@ namespace BelroRix.Forms
                     default: OptionWiFiView.Items[1].SubItems[2].Text = "Не определено"; break;
                 }
                 OptionWiFiView.Items[2].SubItems[2].Text = GET_timeconnect_from_num(ConfigFileFunction.WiFi_timeconnect);
-                OptionWiFiView.Items[3].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.WiFi_ssid, 28);
+                OptionWiFiView.Items[3].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.WiFi_ssid, Structures.WiFi_ssid_MAXLen);
                 OptionWiFiView.Items[4].SubItems[2].Text = "**********";
             }
             else
@@ -420,10 +420,10 @@ namespace BelroRix.Forms
         {
             Structures.NotSecurityOptionsTable ConfigFileFunction = Program.NotSecurityOptionsTable;
 
-            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, ConfigFileFunction.INF_IP, 28);
-            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, ConfigFileFunction.INF_port, 6);
-            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[2].Text, ConfigFileFunction.INF_Login, 12);
-            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[3].Text, ConfigFileFunction.INF_Password, 12);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, ConfigFileFunction.INF_IP, Structures.INF_IP_MAXLen);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, ConfigFileFunction.INF_port, Structures.INF_port_MAXLen);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[2].Text, ConfigFileFunction.INF_Login, Structures.INF_Login_MAXLen);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[3].Text, ConfigFileFunction.INF_Password, Structures.INF_Password_MAXLen);
 
             Program.NotSecurityOptionsTable = ConfigFileFunction;
 
@@ -509,8 +509,8 @@ namespace BelroRix.Forms
             {
                 ConfigFileFunction.WiFi_powermode = (byte)this.global_combo_box[1].SelectedIndex;
                 ConfigFileFunction.WiFi_timeconnect = (byte)this.global_combo_box[2].SelectedIndex;
-                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, ConfigFileFunction.WiFi_ssid, 28);
-                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, ConfigFileFunction.WiFi_Password, 12);
+                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, ConfigFileFunction.WiFi_ssid, Structures.WiFi_ssid_MAXLen);
+                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, ConfigFileFunction.WiFi_Password, Structures.WiFi_Password_MAXLen);
             }
 
             Program.NotSecurityOptionsTable = ConfigFileFunction;

@@ -171,7 +171,7 @@ namespace BelroRix.Forms
             }
             else
             {
-                WIFI_IP_label.Text = "IP адрес: " + CONVERTS.GetStringFromFixedBytes(ST.IP, 16);
+                WIFI_IP_label.Text = "IP адрес: " + CONVERTS.GetStringFromFixedBytes(ST.IP, Structures.WIFIStatus_MAXIPLEN);
             }
 
             // индикация текстового сообщения статуса модуля WIFI
