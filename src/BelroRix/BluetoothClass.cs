@@ -64,7 +64,7 @@ namespace BelroRix
                     InTheHand.Net.Sockets.BluetoothClient blt = new InTheHand.Net.Sockets.BluetoothClient();
                     InTheHand.Net.Sockets.BluetoothDeviceInfo[] Devices = blt.DiscoverDevices();
 
-                    Program.LOGINFORM.Invoke(this.BluetoothSearchEndHandler, new object[] { (int)1, Devices });
+                    Program.LOGINFORM.Invoke(this.BluetoothSearchEndHandler, new object[] { 1, Devices });
                 }
 
                 catch
@@ -160,7 +160,7 @@ namespace BelroRix
                             break;
                         case 2:
                             DataMemory.DataLen += (ushort)(DatMemory[i] << 8);
-                            DataMemory.Data = new byte[(int)DataMemory.DataLen]; DataMemoryCount++;
+                            DataMemory.Data = new byte[DataMemory.DataLen]; DataMemoryCount++;
                             break;
                         case 3:
                             DataMemory.Command = DatMemory[i]; DataMemoryCount++;

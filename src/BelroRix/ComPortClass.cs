@@ -161,7 +161,7 @@ namespace BelroRix
                             break;
                         case 2:
                             DataMemory.DataLen += (ushort)(DataMemoryIN[i] << 8);
-                            DataMemory.Data = new byte[(int)DataMemory.DataLen]; DataMemoryCount++;
+                            DataMemory.Data = new byte[DataMemory.DataLen]; DataMemoryCount++;
                             break;
                         case 3:
                             DataMemory.Command = DataMemoryIN[i]; DataMemoryCount++;

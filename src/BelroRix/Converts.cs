@@ -111,14 +111,14 @@ namespace BelroRix
             bool EndStrFind = false;
             for (int i = 0; i < bufferMAXLen; i++)
             {
-                if ((buffer[i] == '\r') || (buffer[i] == '\0') || (buffer[i] == 0))
+                if ((buffer[i] == '\r') || (buffer[i] == '\0'))
                 {
                     EndStrFind = true;
                     break;
                 }
                 str += ((char)buffer[i]).ToString();
             }
-            if (EndStrFind == true)
+            if (EndStrFind)
                 return str;
             return "";
         }
@@ -150,7 +150,7 @@ namespace BelroRix
             }
             for (; i < MaxLenData; i++)
             {
-                data[i] = (sbyte)0;
+                data[i] = 0;
             }
         }
 

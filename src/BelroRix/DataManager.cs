@@ -103,10 +103,10 @@ namespace BelroRix
                 case 0x05:
                     try
                     {
-                        Program.PodSystemaYchetaTY[(int)Option1] = (Structures.PodSystemaYchetaTY)CONVERTS.ByteToStructura(DataReceive, Program.PodSystemaYchetaTY[(int)Option1]);
+                        Program.PodSystemaYchetaTY[Option1] = (Structures.PodSystemaYchetaTY)CONVERTS.ByteToStructura(DataReceive, Program.PodSystemaYchetaTY[Option1]);
                         Program.AlgoritmsForm.AlgoritmsCountLoadedSystemTY++;
                         if (Program.LoadTable.CountPodSystemsYchetaTY != Program.AlgoritmsForm.AlgoritmsCountLoadedSystemTY)
-                            SendData(Data, 0x05, (Byte)Program.AlgoritmsForm.AlgoritmsCountLoadedSystemTY, 0x00, 0x00, 0x00);
+                            SendData(Data, 0x05, Program.AlgoritmsForm.AlgoritmsCountLoadedSystemTY, 0x00, 0x00, 0x00);
                         else
                             SendData(Data, 0x07, 0x00, 0x00, 0x00, 0x00);
                     }
@@ -137,10 +137,9 @@ namespace BelroRix
                 case 0x09:
                     Program.NotSecurityOptionsTable = (Structures.NotSecurityOptionsTable)CONVERTS.ByteToStructura(DataReceive, Program.NotSecurityOptionsTable);
                     Program.OptionsForm.ShowNotSecurityOptions();
-                    Structures.LoadTable DBLOAD = Program.LoadTable;
                     Program.AlgoritmsForm.AlgoritmsCountLoadedSystemTY = 0;
-                    if (DBLOAD.CountPodSystemsYchetaTY != Program.AlgoritmsForm.AlgoritmsCountLoadedSystemTY)
-                        SendData(Data, 0x05, (Byte)Program.AlgoritmsForm.AlgoritmsCountLoadedSystemTY, 0x00, 0x00, 0x00);
+                    if (Program.LoadTable.CountPodSystemsYchetaTY != Program.AlgoritmsForm.AlgoritmsCountLoadedSystemTY)
+                        SendData(Data, 0x05, Program.AlgoritmsForm.AlgoritmsCountLoadedSystemTY, 0x00, 0x00, 0x00);
                     else
                         SendData(Data, 0x07, 0x00, 0x00, 0x00, 0x00);
                     break;

@@ -162,26 +162,26 @@ namespace BelroRix
                             }
                         case 1:
                             {
-                                DataMemory.DataLen = (ushort)DATA[i];
+                                DataMemory.DataLen = DATA[i];
                                 DataMemoryCount++;
                                 break;
                             }
                         case 2:
                             {
-                                DataMemory.DataLen += (ushort)(((UInt16)DATA[i]) << 8);
+                                DataMemory.DataLen += (ushort)(DATA[i] << 8);
                                 DataMemory.Data = new byte[DataMemory.DataLen];
                                 DataMemoryCount++;
                                 break;
                             }
                         case 3:
                             {
-                                DataMemory.Command = (ushort)DATA[i];
+                                DataMemory.Command = DATA[i];
                                 DataMemoryCount++;
                                 break;
                             }
                         case 4:
                             {
-                                DataMemory.Command += (ushort)(((UInt16)DATA[i]) << 8);
+                                DataMemory.Command += (ushort)(DATA[i] << 8);
                                 DataMemoryCount++;
                                 break;
                             }
@@ -213,12 +213,12 @@ namespace BelroRix
                             {
                                 if (DataMemoryCount == DataMemory.DataLen + 9)
                                 {
-                                    DataMemory.CRC = (ushort)DATA[i];
+                                    DataMemory.CRC = DATA[i];
                                     DataMemoryCount++;
                                 }
                                 else if (DataMemoryCount == DataMemory.DataLen + 10)
                                 {
-                                    DataMemory.CRC += (ushort)(((UInt16)DATA[i]) << 8);
+                                    DataMemory.CRC += (ushort)(DATA[i] << 8);
                                     DataMemoryCount++;
                                 }
                                 else if (DataMemoryCount == DataMemory.DataLen + 11)

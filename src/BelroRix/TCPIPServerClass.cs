@@ -137,7 +137,7 @@ namespace BelroRix
                             break;
                         case 2:
                             DataMemory.DataLen += (ushort)(DatMemory[i] << 8);
-                            DataMemory.Data = new byte[(int)DataMemory.DataLen]; DataMemoryCount++;
+                            DataMemory.Data = new byte[DataMemory.DataLen]; DataMemoryCount++;
                             break;
                         case 3:
                             DataMemory.Command = DatMemory[i]; DataMemoryCount++;

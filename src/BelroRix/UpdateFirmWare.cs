@@ -138,7 +138,7 @@ namespace BelroRix
                 str = tr.ReadLine();
             }
             tr.Close();
-            if (IncorrectProgramFile == true)
+            if (IncorrectProgramFile)
                 return false;
             return true;
         }

@@ -21,7 +21,7 @@ namespace BelroRix.Forms {
         }
 //-----------------------------------------------------------------------------------
         public void ShowColdWaterOptions() {
-            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            Structures.LoadTable table = Program.LoadTable;
 
             switch (table.switch_TemperaturaColdWater) {
                 case 0://не используется
@@ -81,7 +81,7 @@ namespace BelroRix.Forms {
 //-----------------------------------------------------------------------------------
         public void AlgoritmsLoadCountNotUsedChenals() {
 
-            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            Structures.LoadTable table = Program.LoadTable;
 
             AlgoritmUseTemperatOkrSredu.SelectedIndex = 0;
             AlgoritmCountChenalsBox.Items.Clear();
@@ -111,14 +111,14 @@ namespace BelroRix.Forms {
 //-----------------------------------------------------------------------------------
         public unsafe void AlgoritmsLoadAllPodsystemsTY() {
 
-            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            Structures.LoadTable table = Program.LoadTable;
             string[] Peremennue = new string[0];
             if (Program.ConfigurationVaribleString != null)
                 Peremennue = CONVERTS.GetStringFromBytes(Program.ConfigurationVaribleString).Split('\n');
 
             AlgoritmsListView.Items.Clear();
             for (int i = 0; i < table.CountPodSystemsYchetaTY; i++) {
-                Structures.PodSystemaYchetaTY PSU = (Structures.PodSystemaYchetaTY) Program.PodSystemaYchetaTY[i];
+                Structures.PodSystemaYchetaTY PSU = Program.PodSystemaYchetaTY[i];
                 string Name = CONVERTS.GetUniStringFromFixedBytes(PSU.NamePodSystem, Structures.NamePodSystem_Len).TrimEnd('\0');
                 ListViewItem item = AlgoritmsListView.Items.Add("" + (i + 1));
                 item.SubItems.Add(Name + ": " + (i < Peremennue.Length ? Peremennue[i].Trim('\0', ' ') : ""));
@@ -133,7 +133,7 @@ namespace BelroRix.Forms {
 
         private void AlgoritmCountChenalsBox_SelectedIndexChanged(object sender, EventArgs e) {
 
-            Structures.LoadTable LoadTable = (Structures.LoadTable) Program.LoadTable;
+            Structures.LoadTable LoadTable = Program.LoadTable;
 
             int CountUsedQperemen = LoadTable.CountUsedQperemen;
             int CountUsedDeltaMassaPeremen = LoadTable.CountUsedDeltaMassaPeremen + 1;
@@ -376,7 +376,7 @@ namespace BelroRix.Forms {
 //-----------------------------------------------------------------------------------
 
         private unsafe void AlgoritmsAddSystemButton_Click(object sender, EventArgs e) {
-            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            Structures.LoadTable table = Program.LoadTable;
             Structures.PodSystemaYchetaTY PSU = new Structures.PodSystemaYchetaTY();
             CheckBox[] QCheckBox = { AlgoritmQCheckBox1, AlgoritmQCheckBox2, AlgoritmQCheckBox3, AlgoritmQCheckBox4 };
             ComboBox[] QComboBox = { AlgoritmQComboBox1, AlgoritmQComboBox2, AlgoritmQComboBox3, AlgoritmQComboBox4 };
@@ -447,7 +447,7 @@ namespace BelroRix.Forms {
 //-----------------------------------------------------------------------------------
 
         public unsafe void Edit_Davl_ColdWater(ListView List_View, object sender, EventArgs e) {
-            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            Structures.LoadTable table = Program.LoadTable;
             if (Program.EditDataFrom == null && List_View.SelectedItems.Count != 0) {
 
                 string[] s = new string[8];
@@ -457,7 +457,7 @@ namespace BelroRix.Forms {
 
                 int count = 0;
                 for (int i = 0; i < table.CountPodSystemsYchetaTY; i++) {
-                    Structures.PodSystemaYchetaTY PSU = (Structures.PodSystemaYchetaTY) Program.PodSystemaYchetaTY[i];
+                    Structures.PodSystemaYchetaTY PSU = Program.PodSystemaYchetaTY[i];
                     if (PSU.CountChenals[0] == 1) {
                         s[count++] = "= P" + (PSU.FirstUsedNumberChenal[0] + 1);
                     }
@@ -492,7 +492,7 @@ namespace BelroRix.Forms {
         }
 
         private void Davl_ColdWater_Click_OK(object sender, EventArgs e) {
-            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            Structures.LoadTable table = Program.LoadTable;
 
         
             if (global_combo_box[0].Text == "Задан вручную") {
@@ -518,7 +518,7 @@ namespace BelroRix.Forms {
 //-----------------------------------------------------------------------------------
 
         public unsafe void Edit_Temp_ColdWater(ListView List_View, object sender, EventArgs e) {
-            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            Structures.LoadTable table = Program.LoadTable;
             if (Program.EditDataFrom == null && List_View.SelectedItems.Count != 0) {
 
                 string[] s = new string[8];
@@ -528,7 +528,7 @@ namespace BelroRix.Forms {
 
                 int count = 0;
                 for (int i = 0; i < table.CountPodSystemsYchetaTY; i++) {
-                    Structures.PodSystemaYchetaTY PSU = (Structures.PodSystemaYchetaTY) Program.PodSystemaYchetaTY[i];
+                    Structures.PodSystemaYchetaTY PSU = Program.PodSystemaYchetaTY[i];
                     if (PSU.CountChenals[0] == 1) {
                         s[count++] = "= t" + (PSU.FirstUsedNumberChenal[0] + 1);
                     }
@@ -585,7 +585,7 @@ namespace BelroRix.Forms {
         }
 
         private void Temp_ColdWater_Click_OK(object sender, EventArgs e) {
-            Structures.LoadTable table = (Structures.LoadTable) Program.LoadTable;
+            Structures.LoadTable table = Program.LoadTable;
 
         
             if (global_combo_box[0].Text == "Задан вручную") {

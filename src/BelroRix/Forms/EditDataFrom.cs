@@ -36,7 +36,7 @@ namespace BelroRix.Forms
             this.ST_Combo_Boxes = new Combo_boxes[count_strok];
             this.ST_Date_time = new Date_time[count_strok];
             this.ST_Sub_Labels = new Labels[count_strok];
-            this.Top_labels = 0x19;
+            this.Top_labels = 25;
             this.Top_TextBox_and_ComboBox = 20;
             this.InitializeComponent();
         }
@@ -48,7 +48,7 @@ namespace BelroRix.Forms
             this.ST_Date_time[this.Datetime_Count].Datetime.Height = 13;
             this.Group_Box.Controls.Add(this.ST_Date_time[this.Datetime_Count].Datetime);
             this.Datetime_Count++;
-            this.Top_TextBox_and_ComboBox += 0x17;
+            this.Top_TextBox_and_ComboBox += 23;
             return this.ST_Date_time[this.Datetime_Count - 1].Datetime;
         }
 
@@ -84,7 +84,7 @@ namespace BelroRix.Forms
             this.Group_Box.Controls.Add(this.ST_Combo_Boxes[this.Combo_boxes_Count].boxes);
             this.ST_Combo_Boxes[this.Combo_boxes_Count].boxes.Text = text;
             this.Combo_boxes_Count++;
-            this.Top_TextBox_and_ComboBox += 0x17;
+            this.Top_TextBox_and_ComboBox += 23;
             return this.ST_Combo_Boxes[this.Combo_boxes_Count - 1].boxes;
         }
 
@@ -98,7 +98,7 @@ namespace BelroRix.Forms
             this.ST_Labels[this.Labels_Count].labels.Text = text;
             this.Group_Box.Controls.Add(this.ST_Labels[this.Labels_Count].labels);
             this.Labels_Count++;
-            this.Top_labels += 0x17;
+            this.Top_labels += 23;
             return labels;
         }
 
@@ -110,7 +110,7 @@ namespace BelroRix.Forms
             this.ST_Sub_Labels[this.Sub_Label_Count].labels.Text = text;
             this.Group_Box.Controls.Add(this.ST_Sub_Labels[this.Sub_Label_Count].labels);
             this.Sub_Label_Count++;
-            this.Top_TextBox_and_ComboBox += 0x17;
+            this.Top_TextBox_and_ComboBox += 23;
             return this.ST_Sub_Labels[this.Sub_Label_Count - 1].labels;
         }
 
@@ -183,7 +183,7 @@ namespace BelroRix.Forms
             this.ST_Text_Boxes[this.Text_boxes_Count].texts.Text = text;
             this.Group_Box.Controls.Add(this.ST_Text_Boxes[this.Text_boxes_Count].texts);
             this.Text_boxes_Count++;
-            this.Top_TextBox_and_ComboBox += 0x17;
+            this.Top_TextBox_and_ComboBox += 23;
             return this.ST_Text_Boxes[this.Text_boxes_Count - 1].texts;
         }
 
@@ -224,7 +224,7 @@ namespace BelroRix.Forms
                                 float value = (float)Convert.ToDouble(this.ST_Text_Boxes[i].texts.Text);
                                 if ((value > this.ST_Text_Boxes[i].max) || (value < this.ST_Text_Boxes[i].min))
                                 {
-                                    MessageBox.Show(string.Concat(new object[] { "Введенное значение '", this.ST_Text_Boxes[i].texts.Text, "' находиться вне диапазона (", this.ST_Text_Boxes[i].min, ", ", this.ST_Text_Boxes[i].max, ")" }));
+                                    MessageBox.Show("Введенное значение '" + this.ST_Text_Boxes[i].texts.Text + "' находиться вне диапазона (" + this.ST_Text_Boxes[i].min + ", " + this.ST_Text_Boxes[i].max + ")");
                                     return false;
                                 }
                             }
@@ -238,7 +238,7 @@ namespace BelroRix.Forms
                         case 3:
                             if ((this.ST_Text_Boxes[i].texts.Text.Length > this.ST_Text_Boxes[i].max) || (this.ST_Text_Boxes[i].texts.Text.Length < this.ST_Text_Boxes[i].min))
                             {
-                                MessageBox.Show(string.Concat(new object[] { "Старый пароль состоит не менее ", this.ST_Text_Boxes[i].min, " и не более ", this.ST_Text_Boxes[i].max, " символов" }));
+                                MessageBox.Show("Старый пароль состоит не менее " + this.ST_Text_Boxes[i].min + " и не более " + this.ST_Text_Boxes[i].max + " символов");
                                 return false;
                             }
                             break;
@@ -247,7 +247,7 @@ namespace BelroRix.Forms
                             name = this.ST_Text_Boxes[i].texts.Text;
                             if ((name.Length > this.ST_Text_Boxes[i].max) || (name.Length < this.ST_Text_Boxes[i].min))
                             {
-                                MessageBox.Show(string.Concat(new object[] { "Новый пароль должен состоять не менее ", this.ST_Text_Boxes[i].min, " и не более ", this.ST_Text_Boxes[i].max, " символов" }));
+                                MessageBox.Show("Новый пароль должен состоять не менее " + this.ST_Text_Boxes[i].min + " и не более " + this.ST_Text_Boxes[i].max + " символов");
                                 return false;
                             }
                             break;
@@ -272,7 +272,7 @@ namespace BelroRix.Forms
                         case 7:
                             if ((this.ST_Text_Boxes[i].texts.Text.Length > this.ST_Text_Boxes[i].max) || (this.ST_Text_Boxes[i].texts.Text.Length < this.ST_Text_Boxes[i].min))
                             {
-                                MessageBox.Show(string.Concat(new object[] { "Новый логин должен состоять не менее ", this.ST_Text_Boxes[i].min, " и не более ", this.ST_Text_Boxes[i].max, " символов" }));
+                                MessageBox.Show("Новый логин должен состоять не менее " + this.ST_Text_Boxes[i].min + " и не более " + this.ST_Text_Boxes[i].max + " символов");
                                 return false;
                             }
                             break;
@@ -280,7 +280,7 @@ namespace BelroRix.Forms
                         case 8:
                             if ((this.ST_Text_Boxes[i].texts.Text.Length > this.ST_Text_Boxes[i].max) || (this.ST_Text_Boxes[i].texts.Text.Length < this.ST_Text_Boxes[i].min))
                             {
-                                MessageBox.Show(string.Concat(new object[] { "Домен должен состоять не менее ", this.ST_Text_Boxes[i].min, " и не более ", this.ST_Text_Boxes[i].max, " символов" }));
+                                MessageBox.Show("Домен должен состоять не менее " + this.ST_Text_Boxes[i].min + " и не более " + this.ST_Text_Boxes[i].max + " символов");
                                 return false;
                             }
                             break;
@@ -288,7 +288,7 @@ namespace BelroRix.Forms
                         case 9:
                             if ((this.ST_Text_Boxes[i].texts.Text.Length > this.ST_Text_Boxes[i].max) || (this.ST_Text_Boxes[i].texts.Text.Length < this.ST_Text_Boxes[i].min))
                             {
-                                MessageBox.Show(string.Concat(new object[] { "Значение должно состоять не менее ", this.ST_Text_Boxes[i].min, " и не более ", this.ST_Text_Boxes[i].max, " символов" }));
+                                MessageBox.Show("Значение должно состоять не менее " + this.ST_Text_Boxes[i].min + " и не более " + this.ST_Text_Boxes[i].max + " символов");
                                 return false;
                             }
                             break;
@@ -333,7 +333,7 @@ namespace BelroRix.Forms
         {
             if (this.button1_Click(sender, e))
             {
-                new MyDelegate(this.MAke_but_OK.Invoke).Invoke(sender, e);
+                this.MAke_but_OK(sender, e);
                 Program.EditDataFrom = null;
                 base.Dispose();
             }
@@ -396,12 +396,12 @@ namespace BelroRix.Forms
             this.panel1.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panel1.Location = new System.Drawing.Point(0, 233);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new System.Drawing.Size(0x181, 0x22);
+            this.panel1.Size = new System.Drawing.Size(385, 34);
             this.panel1.TabIndex = 3;
             // 
             // Cancel_but
             // 
-            this.Cancel_but.Location = new System.Drawing.Point(0xe4, 6);
+            this.Cancel_but.Location = new System.Drawing.Point(228, 6);
             this.Cancel_but.Name = "Cancel_but";
             this.Cancel_but.Size = new System.Drawing.Size(116, 23);
             this.Cancel_but.TabIndex = 2;
@@ -414,7 +414,7 @@ namespace BelroRix.Forms
             this.Group_Box.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Group_Box.Location = new System.Drawing.Point(0, 6);
             this.Group_Box.Name = "Group_Box";
-            this.Group_Box.Size = new System.Drawing.Size(0x181, 0xe3);
+            this.Group_Box.Size = new System.Drawing.Size(385, 227);
             this.Group_Box.TabIndex = 4;
             this.Group_Box.TabStop = false;
             this.Group_Box.Text = "groupBox1";
@@ -423,7 +423,7 @@ namespace BelroRix.Forms
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6f, 13f);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(0x181, 267);
+            this.ClientSize = new System.Drawing.Size(385, 267);
             this.Controls.Add(this.Group_Box);
             this.Controls.Add(this.panel1);
             this.MaximizeBox = false;
@@ -440,7 +440,7 @@ namespace BelroRix.Forms
         public void SHOW_form(string name_form, EventHandler Event_but_OK)
         {
             this.Group_Box.Text = name_form;
-            base.Height = this.Top_labels + 0x4b;
+            base.Height = this.Top_labels + 75;
             int width = 0;
             for (int i = 0; i < this.Labels_Count; i++)
             {
@@ -470,8 +470,8 @@ namespace BelroRix.Forms
                 this.ST_Date_time[k].Datetime.Left = (width + 5) + 10;
                 this.ST_Date_time[k].Datetime.Width = (base.Width - this.ST_Date_time[k].Datetime.Left) - 15;
             }
-            this.Save_but.Left = (int) (((((double) (base.Width - 6)) / 2.0) - ((double) this.Save_but.Width)) / 2.0);
-            this.Cancel_but.Left = (int) ((((double) (base.Width - 6)) / 2.0) + (((double) ((base.Width - 6) - ((((double) (base.Width - 6)) / 2.0) + ((double) this.Cancel_but.Width)))) / 2.0));
+            this.Save_but.Left = (int) (((base.Width - 6) / 2.0 - this.Save_but.Width) / 2.0);
+            this.Cancel_but.Left = (int) ((base.Width - 6) / 2.0 + ((base.Width - 6) - ((base.Width - 6) / 2.0 + this.Cancel_but.Width)) / 2.0);
             base.Width += 10;
             Program.EditDataFrom.Show();
             this.MAke_but_OK = Event_but_OK;
@@ -507,7 +507,5 @@ namespace BelroRix.Forms
         {
             public DateTimePicker Datetime;
         }
-
-        private delegate void MyDelegate(object sender, EventArgs e);
     }
 }

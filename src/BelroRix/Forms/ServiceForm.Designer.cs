@@ -30,8 +30,7 @@ namespace BelroRix.Forms
 
         public void ShowZavodOptions()
         {
-            var InterfaceConfigTable  = Program.LoadTable;
-            Current_serial_number.Text = Convert.ToString(InterfaceConfigTable.Serial_number);
+            Current_serial_number.Text = Convert.ToString(Program.LoadTable.Serial_number);
         }
 
         public string[] HardwareVersion = {"----",
@@ -59,7 +58,6 @@ namespace BelroRix.Forms
             {
                 Program.EditDataFrom = new EditDataFrom();
 
-                var InterfaceConfigTable = Program.LoadTable;
                 Program.EditDataFrom.ADD_label("Cерийный номер:");
                 global_text_box[0] = Program.EditDataFrom.ADD_textbox(Convert.ToString(Current_serial_number.Text), 0, 65535);
 
@@ -444,8 +442,6 @@ namespace BelroRix.Forms
             if (Program.EditDataFrom == null)
             {
                 Program.EditDataFrom = new EditDataFrom();
-
-                var InterfaceConfigTable = Program.InterfaceConfigTable;
 
                 string[] texts1 = new string[5];
                 Program.EditDataFrom.ADD_label("HardwareVersion");

@@ -71,7 +71,7 @@ namespace BelroRix.Forms
             TimerReadLog.Enabled = false;
 
             byte[] DataMain = new byte[2] { 0x00, 0x00 };
-            if (ISTerminal_MakeConnectionToServer == true)
+            if (ISTerminal_MakeConnectionToServer)
             {
                 ISTerminal_MakeConnectionToServer = false;
                 Program.MAINFORM.StatusLabel.Text = "Установка соединения с сервером ...";
@@ -79,7 +79,7 @@ namespace BelroRix.Forms
                 Program.DATAMANAGER.DataSendManager(DataMain, 112, 0x00, 0x00, 0x00, 0x00);
                 return;
             }
-            else if (ISTerminal_MakeStopConnectionToServer == true)
+            else if (ISTerminal_MakeStopConnectionToServer)
             {
                 ISTerminal_MakeStopConnectionToServer = false;
                 Program.MAINFORM.StatusLabel.Text = "Остановка Wi-Fi ...";
@@ -114,7 +114,7 @@ namespace BelroRix.Forms
                     else
                     {
                         // проводится ручная передача команд
-                        if ((ISTerminal_MakeConnectionToServer == false) && (ISTerminal_MakeStopConnectionToServer == false))
+                        if (!ISTerminal_MakeConnectionToServer && !ISTerminal_MakeStopConnectionToServer)
                         {
                             // терминал активизирован - разрешаем установку соединения
                             Terminal_MakeConnectionToServer.Enabled = true;
@@ -166,7 +166,7 @@ namespace BelroRix.Forms
             // индикация IP адреса
             if (ST.IP[0] == 0)
             {
-                WIFI_IP_label.Text = "IP адрес: не определен"; ;
+                WIFI_IP_label.Text = "IP адрес: не определен";
 
             }
             else

@@ -351,46 +351,44 @@ namespace BelroRix.Forms
 
         public unsafe void ShowGSMStatus()
         {
-            Structures.GSMStatus gSMStatus = Program.GSMStatus;
-            byte b = gSMStatus.GSM_NowMode[0];
-            switch (b)
+            Structures.GSMStatus GSMStatus = Program.GSMStatus;
+            switch (GSMStatus.GSM_NowMode[0])
             {
-                case 0:
+                case GSM_mode_OFF:
                     {
                         this.GSM_Mode_label.Text = "Режим работы: отключен";
                         this.GSM_state_switch.Checked = false;
                         break;
                     }
-                case 1:
+                case GSM_mode_ON:
                     {
                         this.GSM_Mode_label.Text = "Режим работы: включение модема";
                         this.GSM_state_switch.Checked = true;
                         break;
                     }
-                case 2:
+                case GSM_mode_CONNECTION:
                     {
                         this.GSM_Mode_label.Text = "Режим работы: соединение с сервером";
                         this.GSM_state_switch.Checked = true;
                         break;
                     }
-                case 3:
+                case GSM_mode_TCPIP:
                     {
                         this.GSM_Mode_label.Text = "Режим работы: передача по TCP/IP";
                         this.GSM_state_switch.Checked = true;
                         break;
                     }
-                case 4:
+                case GSM_mode_WAIT:
                     {
                         this.GSM_Mode_label.Text = "Режим работы: ожидание";
                         this.GSM_state_switch.Checked = true;
                         break;
                     }
             }
-            b = gSMStatus.GSM_NowMode[0];
-            switch (b)
+            switch (GSMStatus.GSM_NowMode[0])
             {
-                case 0:
-                case 4:
+                case GSM_mode_OFF:
+                case GSM_mode_WAIT:
                     {
                         if (this.Terminal_EnableButton.Text == "Активировать терминал")
                         {
@@ -398,7 +396,7 @@ namespace BelroRix.Forms
                             this.Terminal_MakeStopConnectionToServer.Enabled = false;
                             this.Terminal_SendSMS.Enabled = false;
                         }
-                        else if (!this.ISTerminal_MakeConnectionToServer & !this.ISTerminal_MakeStopConnectionToServer)
+                        else if (!this.ISTerminal_MakeConnectionToServer && !this.ISTerminal_MakeStopConnectionToServer)
                         {
                             this.Terminal_MakeConnectionToServer.Enabled = true;
                             this.Terminal_MakeStopConnectionToServer.Enabled = false;
@@ -406,15 +404,15 @@ namespace BelroRix.Forms
                         }
                         break;
                     }
-                case 1:
+                case GSM_mode_ON:
                     {
                         this.Terminal_SendSMS.Enabled = false;
                         this.Terminal_MakeConnectionToServer.Enabled = false;
                         this.Terminal_MakeStopConnectionToServer.Enabled = false;
                         break;
                     }
-                case 2:
-                case 3:
+                case GSM_mode_CONNECTION:
+                case GSM_mode_TCPIP:
                     {
                         if (this.Terminal_EnableButton.Text == "Активировать терминал")
                         {
@@ -422,7 +420,7 @@ namespace BelroRix.Forms
                             this.Terminal_MakeStopConnectionToServer.Enabled = false;
                             this.Terminal_SendSMS.Enabled = false;
                         }
-                        else if (!this.ISTerminal_MakeConnectionToServer & !this.ISTerminal_MakeStopConnectionToServer)
+                        else if (!this.ISTerminal_MakeConnectionToServer && !this.ISTerminal_MakeStopConnectionToServer)
                         {
                             this.Terminal_MakeConnectionToServer.Enabled = false;
                             this.Terminal_MakeStopConnectionToServer.Enabled = true;
@@ -431,7 +429,7 @@ namespace BelroRix.Forms
                         break;
                     }
             }
-            if (gSMStatus.GSM_ATOK[0] == 1)
+            if (GSMStatus.GSM_ATOK[0] == 1)
             {
                 this.GSM_state_at_ok.Checked = true;
             }
@@ -439,7 +437,7 @@ namespace BelroRix.Forms
             {
                 this.GSM_state_at_ok.Checked = false;
             }
-            if (gSMStatus.AT_CSMINS[0] == 1)
+            if (GSMStatus.AT_CSMINS[0] == 1)
             {
                 this.GSM_state_simcard.Checked = true;
             }
@@ -447,7 +445,7 @@ namespace BelroRix.Forms
             {
                 this.GSM_state_simcard.Checked = false;
             }
-            if (gSMStatus.AT_CREG[0] == 1)
+            if (GSMStatus.AT_CREG[0] == 1)
             {
                 this.GSM_state_CREG.Checked = true;
             }
@@ -455,7 +453,7 @@ namespace BelroRix.Forms
             {
                 this.GSM_state_CREG.Checked = false;
             }
-            if (gSMStatus.IsConnectedToServer[0] == 1)
+            if (GSMStatus.IsConnectedToServer[0] == 1)
             {
                 this.GSM_state_Server_connect.Checked = true;
             }
@@ -463,28 +461,28 @@ namespace BelroRix.Forms
             {
                 this.GSM_state_Server_connect.Checked = false;
             }
-            if (gSMStatus.AT_CBC[0] == 0)
+            if (GSMStatus.AT_CBC[0] == 0)
             {
                 this.GSM_cbc_lab.Text = "Напряжение GSM модема: не определено";
             }
             else
             {
-                this.GSM_cbc_lab.Text = "Напряжение GSM модема: " + (int)gSMStatus.AT_CBC[0] + " %";
+                this.GSM_cbc_lab.Text = "Напряжение GSM модема: " + (int)GSMStatus.AT_CBC[0] + " %";
             }
-            if (gSMStatus.AT_CSQ[0] == 0)
+            if (GSMStatus.AT_CSQ[0] == 0)
             {
                 this.GSM_csq_lab.Text = "Уровень сигнала: не определен";
             }
             else
             {
-                this.GSM_csq_lab.Text = "Уровень сигнала: " + (int)gSMStatus.AT_CSQ[0] + " %";
+                this.GSM_csq_lab.Text = "Уровень сигнала: " + (int)GSMStatus.AT_CSQ[0] + " %";
             }
-            if (gSMStatus.AT_BALANCE[0] == 0f)
+            if (GSMStatus.AT_BALANCE[0] == 0f)
             {
                 this.GSM_balance_lab.Text = "Баланс: не определен";
                 return;
             }
-            this.GSM_balance_lab.Text = "Баланс: " + Math.Round((double)gSMStatus.AT_BALANCE[0], 2) + " руб";
+            this.GSM_balance_lab.Text = "Баланс: " + Math.Round(GSMStatus.AT_BALANCE[0], 2) + " руб";
         }
 
         public void ShowTerminalLog(byte[] LogData, byte LogStart)
