@@ -26,13 +26,13 @@ namespace BelroRix
 
         public unsafe object ByteToStructura(byte[] data, object structura)
         {
-            GCHandle hh = GCHandle.Alloc(structura, GCHandleType.Pinned);
-            IntPtr ptr = hh.AddrOfPinnedObject();
+            GCHandle handle = GCHandle.Alloc(structura, GCHandleType.Pinned);
+            IntPtr ptr = handle.AddrOfPinnedObject();
             for (int i = 0; i < data.Length; i++)
             {
                 ((byte*)(ptr.ToPointer()))[i] = data[i];
             }
-            hh.Free();
+            handle.Free();
             return structura;
         }
 

@@ -348,18 +348,18 @@ namespace BelroRix
                         if (Option1 == 0x01)
                         {
                             Program.ReadArxivPokazaniyaTable = (Structures.PokazaniyaTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivPokazaniyaTable);
-                            Structures.PokazaniyaTable ses = Program.ReadArxivPokazaniyaTable;
-                            if (!IsCorrectArxivDate(ses.date_time))
+                            Structures.PokazaniyaTable ArxivZapis = Program.ReadArxivPokazaniyaTable;
+                            if (!IsCorrectArxivDate(ArxivZapis.date_time))
                             {
                                 MessageBox.Show("Ошибка в базе данных. Данные не корректны");
                                 break;
                             }
-                            DateTime dattime = new DateTime(ses.date_time.Year + 2000, ses.date_time.Month, ses.date_time.Day, ses.date_time.Hour, 0, 0);
+                            DateTime dattime = new DateTime(ArxivZapis.date_time.Year + 2000, ArxivZapis.date_time.Month, ArxivZapis.date_time.Day, ArxivZapis.date_time.Hour, 0, 0);
                             if (dattime <= Program.MagazinForm.ArxivEndDateTimePicker.Value)
                             {
                                 Program.MagazinForm.ChasovueArxiv.Add(Program.ReadArxivPokazaniyaTable);
                                 Program.MagazinForm.TreePutDate(3, dattime);
-                                Data = CONVERTS.StructuraToByte(ses.date_time);
+                                Data = CONVERTS.StructuraToByte(ArxivZapis.date_time);
                                 SendData(Data, 0x32, 0x02, 0x00, 0x00, 0x00);    // Read_pokaz_arxiv_sytochny
                             }
                             else
@@ -381,18 +381,18 @@ namespace BelroRix
                     if (Option1 == 0x01)
                     {
                         Program.ReadArxivPokazaniyaTable = (Structures.PokazaniyaTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivPokazaniyaTable);
-                        Structures.PokazaniyaTable ses = Program.ReadArxivPokazaniyaTable;
-                        if (!IsCorrectArxivDate(ses.date_time))
+                        Structures.PokazaniyaTable ArxivZapis = Program.ReadArxivPokazaniyaTable;
+                        if (!IsCorrectArxivDate(ArxivZapis.date_time))
                         {
                             MessageBox.Show("Ошибка в базе данных. Данные не корректны");
                             break;
                         }
-                        DateTime dattime = new DateTime(ses.date_time.Year + 2000, ses.date_time.Month, ses.date_time.Day, ses.date_time.Hour, 0, 0);
+                        DateTime dattime = new DateTime(ArxivZapis.date_time.Year + 2000, ArxivZapis.date_time.Month, ArxivZapis.date_time.Day, ArxivZapis.date_time.Hour, 0, 0);
                         if (dattime <= Program.MagazinForm.ArxivEndDateTimePicker.Value)
                         {
                             Program.MagazinForm.SytochnueArxiv.Add(Program.ReadArxivPokazaniyaTable);
                             Program.MagazinForm.TreePutDate(0x02, dattime);
-                            Data = CONVERTS.StructuraToByte(ses.date_time);
+                            Data = CONVERTS.StructuraToByte(ArxivZapis.date_time);
                             SendData(Data, 0x34, 0x02, 0x00, 0x00, 0x00);    // Read_pokaz_arxiv_mesyachny
                         }
                         else
@@ -413,18 +413,18 @@ namespace BelroRix
                     if (Option1 == 0x01)
                     {
                         Program.ReadArxivPokazaniyaTable = (Structures.PokazaniyaTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivPokazaniyaTable);
-                        Structures.PokazaniyaTable ses = Program.ReadArxivPokazaniyaTable;
-                        if (!IsCorrectArxivDate(ses.date_time))
+                        Structures.PokazaniyaTable ArxivZapis = Program.ReadArxivPokazaniyaTable;
+                        if (!IsCorrectArxivDate(ArxivZapis.date_time))
                         {
                             MessageBox.Show("Ошибка в базе данных. Данные не корректны");
                             break;
                         }
-                        DateTime dattime = new DateTime(ses.date_time.Year + 2000, ses.date_time.Month, ses.date_time.Day, ses.date_time.Hour, 0, 0);
+                        DateTime dattime = new DateTime(ArxivZapis.date_time.Year + 2000, ArxivZapis.date_time.Month, ArxivZapis.date_time.Day, ArxivZapis.date_time.Hour, 0, 0);
                         if (dattime <= Program.MagazinForm.ArxivEndDateTimePicker.Value)
                         {
                             Program.MagazinForm.MesyachnueArxiv.Add(Program.ReadArxivPokazaniyaTable);
                             Program.MagazinForm.TreePutDate(0x01, dattime);
-                            Data = CONVERTS.StructuraToByte(ses.date_time);
+                            Data = CONVERTS.StructuraToByte(ArxivZapis.date_time);
                             SendData(Data, 0x36, 0x02, 0x00, 0x00, 0x00);    // Read_pokaz_arxiv_nakoplenny
                         }
                         else
@@ -445,18 +445,18 @@ namespace BelroRix
                     if (Option1 == 0x01)
                     {
                         Program.ReadArxivSummarnueTable = (Structures.SummarnueTable)CONVERTS.ByteToStructura(DataReceive, Program.ReadArxivSummarnueTable);
-                        Structures.SummarnueTable ses = Program.ReadArxivSummarnueTable;
-                        if (!IsCorrectArxivDate(ses.date_time))
+                        Structures.SummarnueTable ArxivZapis = Program.ReadArxivSummarnueTable;
+                        if (!IsCorrectArxivDate(ArxivZapis.date_time))
                         {
                             MessageBox.Show("Ошибка в базе данных. Данные не корректны");
                             break;
                         }
-                        DateTime dattime = new DateTime(ses.date_time.Year + 2000, ses.date_time.Month, ses.date_time.Day, ses.date_time.Hour, 0, 0);
+                        DateTime dattime = new DateTime(ArxivZapis.date_time.Year + 2000, ArxivZapis.date_time.Month, ArxivZapis.date_time.Day, ArxivZapis.date_time.Hour, 0, 0);
                         if (dattime <= Program.MagazinForm.ArxivEndDateTimePicker.Value)
                         {
                             Program.MagazinForm.NacoplennueArxiv.Add(Program.ReadArxivSummarnueTable);
                             Program.MagazinForm.TreePutDate(0x04, dattime);
-                            Data = CONVERTS.StructuraToByte(ses.date_time);
+                            Data = CONVERTS.StructuraToByte(ArxivZapis.date_time);
                             SendData(Data, 0x38, 0x02, 0x00, 0x00, 0x00);    // Read_pokazaniya_arxiv_nakoplenny_summarnue
                         }
                         else

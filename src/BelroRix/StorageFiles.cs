@@ -104,9 +104,9 @@ namespace BelroRix
                 {
                     using (FileStream DeCompressedFileStream = File.Create(OutPathFileName))
                     {
-                        using (GZipStream Compressor = new GZipStream(OriginalFileStream, CompressionMode.Decompress))
+                        using (GZipStream Decompressor = new GZipStream(OriginalFileStream, CompressionMode.Decompress))
                         {
-                            Compressor.CopyTo(DeCompressedFileStream);
+                            Decompressor.CopyTo(DeCompressedFileStream);
                         }
                     }
                 }

@@ -109,14 +109,14 @@ namespace BelroRix
             this.client.SendBufferSize = 4096;
 
             NetworkStream clientStream = client.GetStream();
-            byte[] DatMemory = new byte[4096];
+            byte[] DataMemoryIN = new byte[4096];
 
             while (true)
             {
                 int ReceiveCount = 0;
                 try
                 {
-                    ReceiveCount = clientStream.Read(DatMemory, 0, DatMemory.Length);
+                    ReceiveCount = clientStream.Read(DataMemoryIN, 0, DataMemoryIN.Length);
                 }
                 catch { break; }
                 if (ReceiveCount == 0) { break; }
@@ -126,53 +126,53 @@ namespace BelroRix
                     switch (DataMemoryCount)
                     {
                         case 0:
-                            if (DatMemory[i] == 0xef)
+                            if (DataMemoryIN[i] == 0xef)
                             {
                                 DataMemory.Preamble = 0xEF;
                                 DataMemoryCount++;
                             }
                             break;
                         case 1:
-                            DataMemory.DataLen = DatMemory[i]; DataMemoryCount++;
+                            DataMemory.DataLen = DataMemoryIN[i]; DataMemoryCount++;
                             break;
                         case 2:
-                            DataMemory.DataLen += (ushort)(DatMemory[i] << 8);
+                            DataMemory.DataLen += (ushort)(DataMemoryIN[i] << 8);
                             DataMemory.Data = new byte[DataMemory.DataLen]; DataMemoryCount++;
                             break;
                         case 3:
-                            DataMemory.Command = DatMemory[i]; DataMemoryCount++;
+                            DataMemory.Command = DataMemoryIN[i]; DataMemoryCount++;
                             break;
                         case 4:
-                            DataMemory.Command += (ushort)(DatMemory[i] << 8); DataMemoryCount++;
+                            DataMemory.Command += (ushort)(DataMemoryIN[i] << 8); DataMemoryCount++;
                             break;
                         case 5:
-                            DataMemory.Option1 = DatMemory[i]; DataMemoryCount++;
+                            DataMemory.Option1 = DataMemoryIN[i]; DataMemoryCount++;
                             break;
                         case 6:
-                            DataMemory.Option2 = DatMemory[i]; DataMemoryCount++;
+                            DataMemory.Option2 = DataMemoryIN[i]; DataMemoryCount++;
                             break;
                         case 7:
-                            DataMemory.Option3 = DatMemory[i]; DataMemoryCount++;
+                            DataMemory.Option3 = DataMemoryIN[i]; DataMemoryCount++;
                             break;
                         case 8:
-                            DataMemory.Option4 = DatMemory[i]; DataMemoryCount++;
+                            DataMemory.Option4 = DataMemoryIN[i]; DataMemoryCount++;
                             break;
                         default:
                             if (DataMemoryCount == (DataMemory.DataLen + 9))
                             {
-                                DataMemory.CRC = DatMemory[i];
+                                DataMemory.CRC = DataMemoryIN[i];
                                 DataMemoryCount++;
                             }
                             else
                                 if (DataMemoryCount == (DataMemory.DataLen + 10))
                                 {
-                                    DataMemory.CRC += (ushort)(DatMemory[i] << 8);
+                                    DataMemory.CRC += (ushort)(DataMemoryIN[i] << 8);
                                     DataMemoryCount++;
                                 }
                                 else
                                     if (DataMemoryCount == (DataMemory.DataLen + 11))
                                     {
-                                        if (DatMemory[i] == 0xEE)
+                                        if (DataMemoryIN[i] == 0xEE)
                                         {
                                             DataMemory.End = 0xEE;
                                             DataMemoryCount++;
@@ -185,7 +185,7 @@ namespace BelroRix
                                     }
                                     else
                                     {
-                                        DataMemory.Data[DataInPacketCount++] = DatMemory[i];
+                                        DataMemory.Data[DataInPacketCount++] = DataMemoryIN[i];
                                         DataMemoryCount++;
                                     }
                             break;

@@ -136,10 +136,10 @@ namespace BelroRix.Forms {
             Structures.LoadTable LoadTable = Program.LoadTable;
 
             int CountUsedQperemen = LoadTable.CountUsedQperemen;
-            int CountUsedDeltaMassaPeremen = LoadTable.CountUsedDeltaMassaPeremen + 1;
-            int NumberChanelICP = LoadTable.CountUsedNumberChenal + 1;
-            int NumberChanel = NumberChanelICP + 1;
-            int NumberChanel3 = NumberChanelICP + 2;
+            int NumberDeltaMassaPeremen = LoadTable.CountUsedDeltaMassaPeremen + 1;
+            int NumberChanel1 = LoadTable.CountUsedNumberChenal + 1;
+            int NumberChanel2 = NumberChanel1 + 1;
+            int NumberChanel3 = NumberChanel1 + 2;
 
 
             switch (AlgoritmCountChenalsBox.SelectedIndex + 1) {
@@ -149,8 +149,8 @@ namespace BelroRix.Forms {
 
                     AlgoritmQCheckBox1.Checked = true; 
                     AlgoritmQComboBox1.Items.Clear();
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = M" + NumberChanelICP + " * h" + NumberChanelICP);
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = M" + NumberChanelICP + " * (h" + NumberChanelICP + " - hx)");
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = M" + NumberChanel1 + " * h" + NumberChanel1);
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = M" + NumberChanel1 + " * (h" + NumberChanel1 + " - hx)");
                     AlgoritmQComboBox1.SelectedIndex = 0;
 
                     AlgoritmQCheckBox2.Visible = false; 
@@ -162,7 +162,7 @@ namespace BelroRix.Forms {
 
                     AlgoritmAddsCheckBox1.Checked = true; 
                     AlgoritmMassaComboBox1.Items.Clear();
-                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanelICP + " = p" + NumberChanelICP + "V" + NumberChanelICP);
+                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanel1 + " = p" + NumberChanel1 + "V" + NumberChanel1);
                     AlgoritmMassaComboBox1.SelectedIndex = 0;
 
                     AlgoritmMassaComboBox2.Visible = false;
@@ -182,29 +182,29 @@ namespace BelroRix.Forms {
 
                     AlgoritmQCheckBox1.Checked = true; 
                     AlgoritmQComboBox1.Items.Clear();
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = M" + NumberChanelICP + " * h" + NumberChanelICP);
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = M" + NumberChanelICP + " * (h" + NumberChanelICP + " - hx)");
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = M" + NumberChanelICP + " * (h" + NumberChanelICP + " - h" + NumberChanel + ")");
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = (M" + NumberChanelICP + " - M" + NumberChanel + ") * (h" + NumberChanelICP + " - hx)");
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = M" + NumberChanel1 + " * h" + NumberChanel1);
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = M" + NumberChanel1 + " * (h" + NumberChanel1 + " - hx)");
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = M" + NumberChanel1 + " * (h" + NumberChanel1 + " - h" + NumberChanel2 + ")");
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = (M" + NumberChanel1 + " - M" + NumberChanel2 + ") * (h" + NumberChanel1 + " - hx)");
                     AlgoritmQComboBox1.SelectedIndex = 0;
 
                     AlgoritmQCheckBox2.Visible = true;
                     AlgoritmQComboBox2.Visible = true;
                     AlgoritmQCheckBox2.Checked = true; 
                     AlgoritmQComboBox2.Items.Clear();
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = M" + NumberChanel + " * h" + NumberChanel);
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = M" + NumberChanel + " * (h" + NumberChanel + " - hx)");
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = M" + NumberChanel + " * (h" + NumberChanelICP + " - h" + NumberChanel + ")");
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = (M" + NumberChanelICP + " - M" + NumberChanel + ") * (h" + NumberChanel + " - hx)");
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = M" + NumberChanel2 + " * h" + NumberChanel2);
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = M" + NumberChanel2 + " * (h" + NumberChanel2 + " - hx)");
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = M" + NumberChanel2 + " * (h" + NumberChanel1 + " - h" + NumberChanel2 + ")");
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = (M" + NumberChanel1 + " - M" + NumberChanel2 + ") * (h" + NumberChanel2 + " - hx)");
                     AlgoritmQComboBox2.SelectedIndex = 0;
 
                     AlgoritmQCheckBox3.Visible = true;
                     AlgoritmQComboBox3.Visible = true;
                     AlgoritmQCheckBox3.Checked = true; 
                     AlgoritmQComboBox3.Items.Clear();
-                    AlgoritmQComboBox3.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanelICP + " + Q" + NumberChanel);
-                    AlgoritmQComboBox3.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanelICP + " - Q" + NumberChanel );
-                    AlgoritmQComboBox3.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel + " - Q" + NumberChanelICP );
+                    AlgoritmQComboBox3.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel1 + " + Q" + NumberChanel2);
+                    AlgoritmQComboBox3.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel1 + " - Q" + NumberChanel2 );
+                    AlgoritmQComboBox3.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel2 + " - Q" + NumberChanel1 );
                     AlgoritmQComboBox3.SelectedIndex = 0;
 
                     AlgoritmsPanel2.Height = 89;
@@ -213,23 +213,23 @@ namespace BelroRix.Forms {
                     AlgoritmAddsCheckBox1.Checked = true; 
                     AlgoritmMassaComboBox1.Visible = true;
                     AlgoritmMassaComboBox1.Items.Clear();
-                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanelICP + " = p" + NumberChanelICP + "V" + NumberChanelICP);
-                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanelICP + " = M" + NumberChanel);
+                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanel1 + " = p" + NumberChanel1 + "V" + NumberChanel1);
+                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanel1 + " = M" + NumberChanel2);
                     AlgoritmMassaComboBox1.SelectedIndex = 0;
 
                     AlgoritmAddsCheckBox2.Visible = true;
                     AlgoritmAddsCheckBox2.Checked = true; 
                     AlgoritmMassaComboBox2.Visible = true;
                     AlgoritmMassaComboBox2.Items.Clear();
-                    AlgoritmMassaComboBox2.Items.Add("M" + NumberChanel + " = p" + NumberChanel + "V" + NumberChanel);
-                    AlgoritmMassaComboBox2.Items.Add("M" + NumberChanel + " = M" + NumberChanelICP);
+                    AlgoritmMassaComboBox2.Items.Add("M" + NumberChanel2 + " = p" + NumberChanel2 + "V" + NumberChanel2);
+                    AlgoritmMassaComboBox2.Items.Add("M" + NumberChanel2 + " = M" + NumberChanel1);
                     AlgoritmMassaComboBox2.SelectedIndex = 0;
 
                     AlgoritmAddsCheckBox3.Visible = true;
                     AlgoritmAddsCheckBox3.Checked = true; 
                     AlgoritmMassaComboBox3.Visible = true;
                     AlgoritmMassaComboBox3.Items.Clear();
-                    AlgoritmMassaComboBox3.Items.Add("dGm" + CountUsedDeltaMassaPeremen + " = M" + NumberChanelICP + " - M" + NumberChanel);
+                    AlgoritmMassaComboBox3.Items.Add("dGm" + NumberDeltaMassaPeremen + " = M" + NumberChanel1 + " - M" + NumberChanel2);
                     AlgoritmMassaComboBox3.SelectedIndex = 0;
 
                     AlgoritmAddsCheckBox4.Visible = false;
@@ -245,23 +245,23 @@ namespace BelroRix.Forms {
 
                     AlgoritmQCheckBox1.Checked = true; 
                     AlgoritmQComboBox1.Items.Clear();
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = M" + NumberChanelICP + " * h" + NumberChanelICP);
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = M" + NumberChanelICP + " * (h" + NumberChanelICP + " - hx)");
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = M" + NumberChanelICP + " * (h" + NumberChanelICP + " - h" + NumberChanel + ")");
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = (M" + NumberChanelICP + " - M" + NumberChanel + ") * (h" + NumberChanelICP + " - hx)");
-                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanelICP + " = M" + NumberChanel3 + " * (h" + NumberChanelICP + " - hx)");
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = M" + NumberChanel1 + " * h" + NumberChanel1);
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = M" + NumberChanel1 + " * (h" + NumberChanel1 + " - hx)");
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = M" + NumberChanel1 + " * (h" + NumberChanel1 + " - h" + NumberChanel2 + ")");
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = (M" + NumberChanel1 + " - M" + NumberChanel2 + ") * (h" + NumberChanel1 + " - hx)");
+                    AlgoritmQComboBox1.Items.Add("Q" + NumberChanel1 + " = M" + NumberChanel3 + " * (h" + NumberChanel1 + " - hx)");
                     AlgoritmQComboBox1.SelectedIndex = 0;
 
                     AlgoritmQCheckBox2.Visible = true;
                     AlgoritmQComboBox2.Visible = true;
                     AlgoritmQCheckBox2.Checked = true; 
                     AlgoritmQComboBox2.Items.Clear();
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = M" + NumberChanel + " * h" + NumberChanel);
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = M" + NumberChanel + " * (h" + NumberChanel + " - hx)");
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = M" + NumberChanel + " * (h" + NumberChanel + " - h" + NumberChanel3 + ")");
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = M" + NumberChanel + " * (h" + NumberChanelICP + " - h" + NumberChanel + ")");
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = (M" + NumberChanelICP + " - M" + NumberChanel + ") * (h" + NumberChanel + " - hx)");
-                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel + " = M" + NumberChanel3 + " * (h" + NumberChanel + " - hx)");
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = M" + NumberChanel2 + " * h" + NumberChanel2);
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = M" + NumberChanel2 + " * (h" + NumberChanel2 + " - hx)");
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = M" + NumberChanel2 + " * (h" + NumberChanel2 + " - h" + NumberChanel3 + ")");
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = M" + NumberChanel2 + " * (h" + NumberChanel1 + " - h" + NumberChanel2 + ")");
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = (M" + NumberChanel1 + " - M" + NumberChanel2 + ") * (h" + NumberChanel2 + " - hx)");
+                    AlgoritmQComboBox2.Items.Add("Q" + NumberChanel2 + " = M" + NumberChanel3 + " * (h" + NumberChanel2 + " - hx)");
                     AlgoritmQComboBox2.SelectedIndex = 0;
 
                     AlgoritmQCheckBox3.Visible = true;
@@ -269,8 +269,8 @@ namespace BelroRix.Forms {
                     AlgoritmQCheckBox3.Checked = true; 
                     AlgoritmQComboBox3.Items.Clear();
                     AlgoritmQComboBox3.Items.Add("Q" + NumberChanel3 + " = M" + NumberChanel3 + " * h" + NumberChanel3);
-                    AlgoritmQComboBox3.Items.Add("Q" + NumberChanel3 + " = M" + NumberChanel3 + " * (h" + NumberChanelICP + " - hx)");
-                    AlgoritmQComboBox3.Items.Add("Q" + NumberChanel3 + " = M" + NumberChanel3 + " * (h" + NumberChanel + " - hx)");
+                    AlgoritmQComboBox3.Items.Add("Q" + NumberChanel3 + " = M" + NumberChanel3 + " * (h" + NumberChanel1 + " - hx)");
+                    AlgoritmQComboBox3.Items.Add("Q" + NumberChanel3 + " = M" + NumberChanel3 + " * (h" + NumberChanel2 + " - hx)");
                     AlgoritmQComboBox3.Items.Add("Q" + NumberChanel3 + " = M" + NumberChanel3 + " * (h" + NumberChanel3 + " - hx)");
                     AlgoritmQComboBox3.SelectedIndex = 0;
 
@@ -278,11 +278,11 @@ namespace BelroRix.Forms {
                     AlgoritmQComboBox4.Visible = true;
                     AlgoritmQCheckBox4.Checked = true; 
                     AlgoritmQComboBox4.Items.Clear();
-                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanelICP + " + Q" + NumberChanel);
-                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel + " + Q" + NumberChanel3);
-                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanelICP + " + Q" + NumberChanel + " + Q" + NumberChanel3);
-                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanelICP + " + Q" + NumberChanel + " - Q" + NumberChanel3);
-                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanelICP + " - Q" + NumberChanel + " - Q" + NumberChanel3);
+                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel1 + " + Q" + NumberChanel2);
+                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel2 + " + Q" + NumberChanel3);
+                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel1 + " + Q" + NumberChanel2 + " + Q" + NumberChanel3);
+                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel1 + " + Q" + NumberChanel2 + " - Q" + NumberChanel3);
+                    AlgoritmQComboBox4.Items.Add("Q" + Qchar[CountUsedQperemen] + " = Q" + NumberChanel1 + " - Q" + NumberChanel2 + " - Q" + NumberChanel3);
                     AlgoritmQComboBox4.SelectedIndex = 0;
 
 
@@ -292,17 +292,17 @@ namespace BelroRix.Forms {
                     AlgoritmAddsCheckBox1.Checked = true; 
                     AlgoritmMassaComboBox1.Visible = true;
                     AlgoritmMassaComboBox1.Items.Clear();
-                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanelICP + " = p" + NumberChanelICP + "V" + NumberChanelICP);
-                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanelICP + " = M" + NumberChanel);
-                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanelICP + " = M" + NumberChanel + " + M" + NumberChanel3);
+                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanel1 + " = p" + NumberChanel1 + "V" + NumberChanel1);
+                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanel1 + " = M" + NumberChanel2);
+                    AlgoritmMassaComboBox1.Items.Add("M" + NumberChanel1 + " = M" + NumberChanel2 + " + M" + NumberChanel3);
                     AlgoritmMassaComboBox1.SelectedIndex = 0;
 
                     AlgoritmAddsCheckBox2.Visible = true;
                     AlgoritmAddsCheckBox2.Checked = true; 
                     AlgoritmMassaComboBox2.Visible = true;
                     AlgoritmMassaComboBox2.Items.Clear();
-                    AlgoritmMassaComboBox2.Items.Add("M" + NumberChanel + " = p" + NumberChanel + "V" + NumberChanel);
-                    AlgoritmMassaComboBox2.Items.Add("M" + NumberChanel + " = M" + NumberChanelICP);
+                    AlgoritmMassaComboBox2.Items.Add("M" + NumberChanel2 + " = p" + NumberChanel2 + "V" + NumberChanel2);
+                    AlgoritmMassaComboBox2.Items.Add("M" + NumberChanel2 + " = M" + NumberChanel1);
                     AlgoritmMassaComboBox2.SelectedIndex = 0;
 
                     AlgoritmAddsCheckBox3.Visible = true;
@@ -316,8 +316,8 @@ namespace BelroRix.Forms {
                     AlgoritmAddsCheckBox4.Checked = true; 
                     AlgoritmMassaComboBox4.Visible = true;
                     AlgoritmMassaComboBox4.Items.Clear();
-                    AlgoritmMassaComboBox4.Items.Add("dGm" + CountUsedDeltaMassaPeremen + " = M" + NumberChanelICP + " - M" + NumberChanel);
-                    AlgoritmMassaComboBox4.Items.Add("dGm" + CountUsedDeltaMassaPeremen + " = M" + NumberChanel3);
+                    AlgoritmMassaComboBox4.Items.Add("dGm" + NumberDeltaMassaPeremen + " = M" + NumberChanel1 + " - M" + NumberChanel2);
+                    AlgoritmMassaComboBox4.Items.Add("dGm" + NumberDeltaMassaPeremen + " = M" + NumberChanel3);
                     AlgoritmMassaComboBox4.SelectedIndex = 0;
 
                     AlgoritmsPanel3.Height = 113;

@@ -27,7 +27,7 @@ namespace BelroRix.Forms
         public int Combo_boxes_Count;
         public int Datetime_Count;
         public int Sub_Label_Count;
-        private EventHandler MAke_but_OK;
+        private EventHandler Make_but_OK;
 
         public EditDataFrom()
         {
@@ -203,10 +203,10 @@ namespace BelroRix.Forms
             return this.ADD_textbox(text);
         }
 
-        private bool button1_Click(object sender, EventArgs e)
+        private bool CheckFields(object sender, EventArgs e)
         {
-            string name = "";
-            string namenenew = "";
+            string NewPassword = "";
+            string RepeatPassword = "";
             for (int i = 0; i < this.Text_boxes_Count; i++)
             {
                 if (this.ST_Text_Boxes[i].texts.Enabled)
@@ -244,8 +244,8 @@ namespace BelroRix.Forms
                             break;
 
                         case 4:
-                            name = this.ST_Text_Boxes[i].texts.Text;
-                            if ((name.Length > this.ST_Text_Boxes[i].max) || (name.Length < this.ST_Text_Boxes[i].min))
+                            NewPassword = this.ST_Text_Boxes[i].texts.Text;
+                            if ((NewPassword.Length > this.ST_Text_Boxes[i].max) || (NewPassword.Length < this.ST_Text_Boxes[i].min))
                             {
                                 MessageBox.Show("Новый пароль должен состоять не менее " + this.ST_Text_Boxes[i].min + " и не более " + this.ST_Text_Boxes[i].max + " символов");
                                 return false;
@@ -253,7 +253,7 @@ namespace BelroRix.Forms
                             break;
 
                         case 5:
-                            namenenew = this.ST_Text_Boxes[i].texts.Text;
+                            RepeatPassword = this.ST_Text_Boxes[i].texts.Text;
                             break;
 
                         case 6:
@@ -295,7 +295,7 @@ namespace BelroRix.Forms
                     }
                 }
             }
-            if (name != namenenew)
+            if (NewPassword != RepeatPassword)
             {
                 MessageBox.Show("Пароли не совпадают");
                 return false;
@@ -329,11 +329,11 @@ namespace BelroRix.Forms
             return true;
         }
 
-        private void button1_ON_Click(object sender, EventArgs e)
+        private void Save_but_Click(object sender, EventArgs e)
         {
-            if (this.button1_Click(sender, e))
+            if (this.CheckFields(sender, e))
             {
-                this.MAke_but_OK(sender, e);
+                this.Make_but_OK(sender, e);
                 Program.EditDataFrom = null;
                 base.Dispose();
             }
@@ -387,7 +387,7 @@ namespace BelroRix.Forms
             this.Save_but.TabIndex = 1;
             this.Save_but.Text = "Внести изменения";
             this.Save_but.UseVisualStyleBackColor = true;
-            this.Save_but.Click += new System.EventHandler(this.button1_ON_Click);
+            this.Save_but.Click += new System.EventHandler(this.Save_but_Click);
             // 
             // panel1
             // 
@@ -474,7 +474,7 @@ namespace BelroRix.Forms
             this.Cancel_but.Left = (int) ((base.Width - 6) / 2.0 + ((base.Width - 6) - ((base.Width - 6) / 2.0 + this.Cancel_but.Width)) / 2.0);
             base.Width += 10;
             Program.EditDataFrom.Show();
-            this.MAke_but_OK = Event_but_OK;
+            this.Make_but_OK = Event_but_OK;
         }
 
         private struct Labels

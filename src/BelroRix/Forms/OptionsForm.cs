@@ -37,11 +37,11 @@ namespace BelroRix.Forms
 
         public void ShowOptions()
         {
-            Structures.LoadTable ConfigFileFunction = Program.LoadTable;
+            Structures.LoadTable load_table = Program.LoadTable;
             //режим работы
-            Option_TV_View.Items[0].SubItems[2].Text = GET_Rejim_rabot_from_num(ConfigFileFunction.work_function);
+            Option_TV_View.Items[0].SubItems[2].Text = GET_Rejim_rabot_from_num(load_table.work_function);
             //Период интегрирования
-            switch (ConfigFileFunction.time_integrirov)
+            switch (load_table.time_integrirov)
             {
                 case 5:
                     Option_TV_View.Items[1].SubItems[2].Text = "5 сек";
@@ -66,7 +66,7 @@ namespace BelroRix.Forms
                     break;
             }
             //Действия при отключении внешнего питания
-            switch (ConfigFileFunction.ActionsOnSwitchOffPitanie)
+            switch (load_table.ActionsOnSwitchOffPitanie)
             {
                 case 0:
                     Option_TV_View.Items[2].SubItems[2].Text = "Отключено";
@@ -81,9 +81,9 @@ namespace BelroRix.Forms
             //Дата начала и конца отопительного сезона
             try
             {
-                DateTime dt = new DateTime(2014, ConfigFileFunction.StartHeatdate.Month, ConfigFileFunction.StartHeatdate.Day);
+                DateTime dt = new DateTime(2014, load_table.StartHeatdate.Month, load_table.StartHeatdate.Day);
                 Option_TV_View.Items[3].SubItems[2].Text = "С " + dt.ToString("dd MMMM");
-                dt = new DateTime(2014, ConfigFileFunction.EndHeatdate.Month, ConfigFileFunction.EndHeatdate.Day);
+                dt = new DateTime(2014, load_table.EndHeatdate.Month, load_table.EndHeatdate.Day);
                 Option_TV_View.Items[3].SubItems[2].Text += " по " + dt.ToString("dd MMMM");
             }
             catch
@@ -94,39 +94,39 @@ namespace BelroRix.Forms
 
         public unsafe void ShowNotSecurityOptions()
         {
-            Structures.NotSecurityOptionsTable ConfigFileFunction = Program.NotSecurityOptionsTable;
+            Structures.NotSecurityOptionsTable options_table = Program.NotSecurityOptionsTable;
 
-            if (ConfigFileFunction.switch_GSM_modul == 0)
+            if (options_table.switch_GSM_modul == 0)
             { OptionGSMView.Items[0].SubItems[2].Text = "Выключен"; OptionGSMView.Items[1].SubItems[2].Text = "---"; OptionGSMView.Items[2].SubItems[2].Text = "---"; }
             else
             {
                 OptionGSMView.Items[0].SubItems[2].Text = "Включен";
 
-                if (ConfigFileFunction.GSM_wait == 1)
+                if (options_table.GSM_wait == 1)
                 { OptionGSMView.Items[1].SubItems[2].Text = "Включен"; }
                 else
                 { OptionGSMView.Items[1].SubItems[2].Text = "Выключен"; }
 
-                OptionGSMView.Items[2].SubItems[2].Text = GET_timeconnect_from_num(ConfigFileFunction.GSM_timeconnect);
+                OptionGSMView.Items[2].SubItems[2].Text = GET_timeconnect_from_num(options_table.GSM_timeconnect);
             }
 
-            Option_Connection_View.Items[0].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_IP, Structures.INF_IP_MAXLen);
-            Option_Connection_View.Items[1].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_port, Structures.INF_port_MAXLen);
-            Option_Connection_View.Items[2].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.INF_Login, Structures.INF_Login_MAXLen);
+            Option_Connection_View.Items[0].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(options_table.INF_IP, Structures.INF_IP_MAXLen);
+            Option_Connection_View.Items[1].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(options_table.INF_port, Structures.INF_port_MAXLen);
+            Option_Connection_View.Items[2].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(options_table.INF_Login, Structures.INF_Login_MAXLen);
             Option_Connection_View.Items[3].SubItems[2].Text = "**********";
 
-            if (ConfigFileFunction.switch_WiFi_modul == 1)
+            if (options_table.switch_WiFi_modul == 1)
             {
                 OptionWiFiView.Items[0].SubItems[2].Text = "Включен";
 
-                switch (ConfigFileFunction.WiFi_powermode)
+                switch (options_table.WiFi_powermode)
                 {
                     case 0: OptionWiFiView.Items[1].SubItems[2].Text = "От внешнего питания"; break;
                     case 1: OptionWiFiView.Items[1].SubItems[2].Text = "От внутреннего и внешнего питания"; break;
                     default: OptionWiFiView.Items[1].SubItems[2].Text = "Не определено"; break;
                 }
-                OptionWiFiView.Items[2].SubItems[2].Text = GET_timeconnect_from_num(ConfigFileFunction.WiFi_timeconnect);
-                OptionWiFiView.Items[3].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(ConfigFileFunction.WiFi_ssid, Structures.WiFi_ssid_MAXLen);
+                OptionWiFiView.Items[2].SubItems[2].Text = GET_timeconnect_from_num(options_table.WiFi_timeconnect);
+                OptionWiFiView.Items[3].SubItems[2].Text = CONVERTS.GetStringFromFixedBytes(options_table.WiFi_ssid, Structures.WiFi_ssid_MAXLen);
                 OptionWiFiView.Items[4].SubItems[2].Text = "**********";
             }
             else
@@ -170,32 +170,32 @@ namespace BelroRix.Forms
 
         private void Change_GSM_but_Click(object sender, EventArgs e)
         {
-            string[] ltest = new string[7];
+            string[] ITEMS = new string[7];
 
             if (Program.EditDataFrom != null && !Program.EditDataFrom.IsDisposed)
                 return;//Уже открыто окно редактирования - его поля не перезаписываем
             Program.EditDataFrom = new EditDataFrom();
 
             Program.EditDataFrom.ADD_label(OptionGSMView.Items[0].SubItems[1].Text);
-            ltest[0] = "Выключен";
-            ltest[1] = "Включен";
-            this.global_combo_box[0] = Program.EditDataFrom.ADD_combobox(ltest, 2, false, OptionGSMView.Items[0].SubItems[2]);
+            ITEMS[0] = "Выключен";
+            ITEMS[1] = "Включен";
+            this.global_combo_box[0] = Program.EditDataFrom.ADD_combobox(ITEMS, 2, false, OptionGSMView.Items[0].SubItems[2]);
             this.global_combo_box[0].SelectedIndexChanged += new EventHandler(this.GSM_modem_Combo_box_change);
 
             Program.EditDataFrom.ADD_label(OptionGSMView.Items[1].SubItems[1].Text);
-            ltest[0] = "Выключен";
-            ltest[1] = "Включен";
-            this.global_combo_box[1] = Program.EditDataFrom.ADD_combobox(ltest, 2, false, OptionGSMView.Items[1].SubItems[2]);
+            ITEMS[0] = "Выключен";
+            ITEMS[1] = "Включен";
+            this.global_combo_box[1] = Program.EditDataFrom.ADD_combobox(ITEMS, 2, false, OptionGSMView.Items[1].SubItems[2]);
 
             Program.EditDataFrom.ADD_label(OptionGSMView.Items[2].SubItems[1].Text);
-            ltest[0] = "В 24:00";
-            ltest[1] = "В 24:00, 7:00";
-            ltest[2] = "В 24:00, 7:00, 12:00";
-            ltest[3] = "В 24:00, 7:00, 16:00";
-            ltest[4] = "В 24:00, 7:00, 12:00, 16:00";
-            ltest[5] = "В 24:00, 7:00, 12:00, 16:00, 20:00";
-            ltest[6] = "Каждый час";
-            this.global_combo_box[2] = Program.EditDataFrom.ADD_combobox(ltest, 7, false, OptionGSMView.Items[2].SubItems[2]);
+            ITEMS[0] = "В 24:00";
+            ITEMS[1] = "В 24:00, 7:00";
+            ITEMS[2] = "В 24:00, 7:00, 12:00";
+            ITEMS[3] = "В 24:00, 7:00, 16:00";
+            ITEMS[4] = "В 24:00, 7:00, 12:00, 16:00";
+            ITEMS[5] = "В 24:00, 7:00, 12:00, 16:00, 20:00";
+            ITEMS[6] = "Каждый час";
+            this.global_combo_box[2] = Program.EditDataFrom.ADD_combobox(ITEMS, 7, false, OptionGSMView.Items[2].SubItems[2]);
 
             Program.EditDataFrom.SHOW_form("Настройка GSM модема", new EventHandler(this.GSM_modem_Click_OK));
 
@@ -227,86 +227,86 @@ namespace BelroRix.Forms
 
         private void GSM_modem_Click_OK(object sender, EventArgs e)
         {
-            Structures.NotSecurityOptionsTable ConfigFileFunction = Program.NotSecurityOptionsTable;
+            Structures.NotSecurityOptionsTable options_table = Program.NotSecurityOptionsTable;
 
-            ConfigFileFunction.switch_GSM_modul = (byte)this.global_combo_box[0].SelectedIndex;
-            if (ConfigFileFunction.switch_GSM_modul == 1)
+            options_table.switch_GSM_modul = (byte)this.global_combo_box[0].SelectedIndex;
+            if (options_table.switch_GSM_modul == 1)
             {
-                ConfigFileFunction.GSM_wait = (byte)this.global_combo_box[1].SelectedIndex;
-                ConfigFileFunction.GSM_timeconnect = (byte)this.global_combo_box[2].SelectedIndex;
+                options_table.GSM_wait = (byte)this.global_combo_box[1].SelectedIndex;
+                options_table.GSM_timeconnect = (byte)this.global_combo_box[2].SelectedIndex;
             }
 
-            Program.NotSecurityOptionsTable = ConfigFileFunction;
+            Program.NotSecurityOptionsTable = options_table;
 
-            byte[] Buf = CONVERTS.StructuraToByte(ConfigFileFunction);
+            byte[] Buf = CONVERTS.StructuraToByte(options_table);
             Program.DATAMANAGER.DataSendManager(Buf, 22, 0, 0, 0, 0);
         }
 
         private void Change_TV_but_Click(object sender, EventArgs e)
         {
-            Structures.LoadTable ConfigFileFunction = Program.LoadTable;
+            Structures.LoadTable load_table = Program.LoadTable;
 
-            System.Windows.Forms.DateTimePicker global_datetime1 = new System.Windows.Forms.DateTimePicker();
+            System.Windows.Forms.DateTimePicker start_heat_date = new System.Windows.Forms.DateTimePicker();
             DateTime dt;
             try
             {
-                dt = new DateTime(2014, ConfigFileFunction.StartHeatdate.Month, ConfigFileFunction.StartHeatdate.Day);
+                dt = new DateTime(2014, load_table.StartHeatdate.Month, load_table.StartHeatdate.Day);
             }
             catch
             {
                 dt = new DateTime(2014, 10, 1);
             }
-            global_datetime1.Value = dt;
-            global_datetime1.Format = DateTimePickerFormat.Custom;
-            global_datetime1.CustomFormat = "dd MMMM";
+            start_heat_date.Value = dt;
+            start_heat_date.Format = DateTimePickerFormat.Custom;
+            start_heat_date.CustomFormat = "dd MMMM";
 
-            System.Windows.Forms.DateTimePicker global_datetime2 = new System.Windows.Forms.DateTimePicker();
+            System.Windows.Forms.DateTimePicker end_heat_date = new System.Windows.Forms.DateTimePicker();
             try
             {
-                dt = new DateTime(2014, ConfigFileFunction.EndHeatdate.Month, ConfigFileFunction.EndHeatdate.Day);
+                dt = new DateTime(2014, load_table.EndHeatdate.Month, load_table.EndHeatdate.Day);
             }
             catch
             {
                 dt = new DateTime(2014, 4, 1);
             }
-            global_datetime2.Value = dt;
-            global_datetime2.Format = DateTimePickerFormat.Custom;
-            global_datetime2.CustomFormat = "dd MMMM";
+            end_heat_date.Value = dt;
+            end_heat_date.Format = DateTimePickerFormat.Custom;
+            end_heat_date.CustomFormat = "dd MMMM";
 
-            string[] ltest = new string[20];
+            string[] ITEMS = new string[20];
 
             if (Program.EditDataFrom != null && !Program.EditDataFrom.IsDisposed)
                 return;//Уже открыто окно редактирования - его поля не перезаписываем
             Program.EditDataFrom = new EditDataFrom();
 
             Program.EditDataFrom.ADD_label(Option_TV_View.Items[0].SubItems[1].Text);
-            ltest[0] = "Отключен";
-            ltest[1] = "Тепловычислитель";
-            ltest[2] = "Поверка";
-            this.global_combo_box[0] = Program.EditDataFrom.ADD_combobox(ltest, 3, false, Option_TV_View.Items[0].SubItems[2]);
+            ITEMS[0] = "Отключен";
+            ITEMS[1] = "Тепловычислитель";
+            ITEMS[2] = "Поверка";
+            this.global_combo_box[0] = Program.EditDataFrom.ADD_combobox(ITEMS, 3, false, Option_TV_View.Items[0].SubItems[2]);
             this.global_combo_box[0].SelectedIndexChanged += new EventHandler(this.Edit_TV_settings_Combo_box_change);
 
             Program.EditDataFrom.ADD_label(Option_TV_View.Items[1].SubItems[1].Text);
-            ltest[0] = "5 сек";
-            ltest[1] = "10 сек";
-            ltest[2] = "30 сек";
-            ltest[3] = "1 мин";
-            ltest[4] = "2 мин";
-            ltest[5] = "5 мин";
-            ltest[6] = "10 мин";
-            this.global_combo_box[1] = Program.EditDataFrom.ADD_combobox(ltest, 7, false, Option_TV_View.Items[1].SubItems[2]);
+            ITEMS[0] = "5 сек";
+            ITEMS[1] = "10 сек";
+            ITEMS[2] = "30 сек";
+            ITEMS[3] = "1 мин";
+            ITEMS[4] = "2 мин";
+            ITEMS[5] = "5 мин";
+            ITEMS[6] = "10 мин";
+            this.global_combo_box[1] = Program.EditDataFrom.ADD_combobox(ITEMS, 7, false, Option_TV_View.Items[1].SubItems[2]);
 
             Program.EditDataFrom.ADD_label(Option_TV_View.Items[2].SubItems[1].Text);
-            ltest[0] = "Отключено";
-            ltest[1] = "Авария";
-            ltest[2] = "Уведомление";
-            this.global_combo_box[2] = Program.EditDataFrom.ADD_combobox(ltest, 3, false, Option_TV_View.Items[2].SubItems[2]);
+            ITEMS[0] = "Отключено";
+            ITEMS[1] = "Авария";
+            ITEMS[2] = "Уведомление";
+            this.global_combo_box[2] = Program.EditDataFrom.ADD_combobox(ITEMS, 3, false, Option_TV_View.Items[2].SubItems[2]);
 
             Program.EditDataFrom.ADD_label("Начало отопительного сезона");
-            this.global_date_time[0] = Program.EditDataFrom.ADD_datetime(global_datetime1);
+            this.global_date_time[0] = Program.EditDataFrom.ADD_datetime(start_heat_date);
 
             Program.EditDataFrom.ADD_label("Конец отопительного сезона");
-            this.global_date_time[1] = Program.EditDataFrom.ADD_datetime(global_datetime2);
+            this.global_date_time[1] = Program.EditDataFrom.ADD_datetime(end_heat_date);
 
             Program.EditDataFrom.SHOW_form("Настройки тепловычислителя", new EventHandler(this.TV_settings_Click_OK));
 
@@ -315,9 +315,9 @@ namespace BelroRix.Forms
 
         private void Edit_TV_settings_Combo_box_change(object sender, EventArgs e)
         {
-            ComboBox if0 = (ComboBox)sender;
+            ComboBox work_mode_box = (ComboBox)sender;
 
-            if (if0.SelectedIndex == 0)
+            if (work_mode_box.SelectedIndex == 0)
             {
                 this.global_combo_box[1].Enabled = false;
 
@@ -325,9 +325,9 @@ namespace BelroRix.Forms
                 this.global_combo_box[1].Items.Add(" --- ");
                 this.global_combo_box[1].SelectedIndex = this.global_combo_box[1].Items.Count - 1;
             }
-            if (if0.SelectedIndex == 1)
+            if (work_mode_box.SelectedIndex == 1)
             {
-                string ltemp0 = this.global_combo_box[1].Text;
+                string selected_period = this.global_combo_box[1].Text;
 
                 this.global_combo_box[1].Enabled = true;
                 this.global_combo_box[1].Items.Clear();
@@ -339,9 +339,9 @@ namespace BelroRix.Forms
                 this.global_combo_box[1].Items.Add("5 мин");
                 this.global_combo_box[1].Items.Add("10 мин");
 
-                this.global_combo_box[1].SelectedIndex = this.global_combo_box[1].FindString(ltemp0);
+                this.global_combo_box[1].SelectedIndex = this.global_combo_box[1].FindString(selected_period);
             }
-            if (if0.SelectedIndex == 2)
+            if (work_mode_box.SelectedIndex == 2)
             {
                 this.global_combo_box[1].Items.Clear();
                 this.global_combo_box[1].Items.Add("5 сек");
@@ -356,10 +356,10 @@ namespace BelroRix.Forms
 
             load_table.work_function = (byte)this.global_combo_box[0].SelectedIndex;
 
-            string if0 = this.global_combo_box[1].Items[this.global_combo_box[1].SelectedIndex] as string;
-            if (if0 != null)
+            string period = this.global_combo_box[1].Items[this.global_combo_box[1].SelectedIndex] as string;
+            if (period != null)
             {
-                switch (if0)
+                switch (period)
                 {
                     case " --- ": load_table.time_integrirov = 1; break;
                     case "5 сек": load_table.time_integrirov = 5; break;
@@ -418,47 +418,47 @@ namespace BelroRix.Forms
 
         private unsafe void INF_settings_Click_OK(object sender, EventArgs e)
         {
-            Structures.NotSecurityOptionsTable ConfigFileFunction = Program.NotSecurityOptionsTable;
+            Structures.NotSecurityOptionsTable options_table = Program.NotSecurityOptionsTable;
 
-            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, ConfigFileFunction.INF_IP, Structures.INF_IP_MAXLen);
-            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, ConfigFileFunction.INF_port, Structures.INF_port_MAXLen);
-            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[2].Text, ConfigFileFunction.INF_Login, Structures.INF_Login_MAXLen);
-            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[3].Text, ConfigFileFunction.INF_Password, Structures.INF_Password_MAXLen);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, options_table.INF_IP, Structures.INF_IP_MAXLen);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, options_table.INF_port, Structures.INF_port_MAXLen);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[2].Text, options_table.INF_Login, Structures.INF_Login_MAXLen);
+            CONVERTS.GetFixedBytesFromAnsiString(global_text_box[3].Text, options_table.INF_Password, Structures.INF_Password_MAXLen);
 
-            Program.NotSecurityOptionsTable = ConfigFileFunction;
+            Program.NotSecurityOptionsTable = options_table;
 
-            byte[] Buf = CONVERTS.StructuraToByte(ConfigFileFunction);
+            byte[] Buf = CONVERTS.StructuraToByte(options_table);
             Program.DATAMANAGER.DataSendManager(Buf, 22, 0, 0, 0, 0);
         }
 
         private void Change_WiFi_but_Click(object sender, EventArgs e)
         {
-            string[] ltest = new string[7];
+            string[] ITEMS = new string[7];
 
             if (Program.EditDataFrom != null && !Program.EditDataFrom.IsDisposed)
                 return;//Уже открыто окно редактирования - его поля не перезаписываем
             Program.EditDataFrom = new EditDataFrom();
 
             Program.EditDataFrom.ADD_label(OptionWiFiView.Items[0].SubItems[1].Text);
-            ltest[0] = "Выключен";
-            ltest[1] = "Включен";
-            this.global_combo_box[0] = Program.EditDataFrom.ADD_combobox(ltest, 2, false, OptionWiFiView.Items[0].SubItems[2]);
+            ITEMS[0] = "Выключен";
+            ITEMS[1] = "Включен";
+            this.global_combo_box[0] = Program.EditDataFrom.ADD_combobox(ITEMS, 2, false, OptionWiFiView.Items[0].SubItems[2]);
             this.global_combo_box[0].SelectedIndexChanged += new EventHandler(this.WiFi_Combo_box_change);
 
             Program.EditDataFrom.ADD_label(OptionWiFiView.Items[1].SubItems[1].Text);
-            ltest[0] = "От внешнего питания";
-            ltest[1] = "От внутреннего и внешнего питания";
-            this.global_combo_box[1] = Program.EditDataFrom.ADD_combobox(ltest, 2, false, OptionWiFiView.Items[1].SubItems[2]);
+            ITEMS[0] = "От внешнего питания";
+            ITEMS[1] = "От внутреннего и внешнего питания";
+            this.global_combo_box[1] = Program.EditDataFrom.ADD_combobox(ITEMS, 2, false, OptionWiFiView.Items[1].SubItems[2]);
 
             Program.EditDataFrom.ADD_label(OptionWiFiView.Items[2].SubItems[1].Text);
-            ltest[0] = "В 24:00";
-            ltest[1] = "В 24:00, 7:00";
-            ltest[2] = "В 24:00, 7:00, 12:00";
-            ltest[3] = "В 24:00, 7:00, 16:00";
-            ltest[4] = "В 24:00, 7:00, 12:00, 16:00";
-            ltest[5] = "В 24:00, 7:00, 12:00, 16:00, 20:00";
-            ltest[6] = "Каждый час";
-            this.global_combo_box[2] = Program.EditDataFrom.ADD_combobox(ltest, 7, false, OptionWiFiView.Items[2].SubItems[2]);
+            ITEMS[0] = "В 24:00";
+            ITEMS[1] = "В 24:00, 7:00";
+            ITEMS[2] = "В 24:00, 7:00, 12:00";
+            ITEMS[3] = "В 24:00, 7:00, 16:00";
+            ITEMS[4] = "В 24:00, 7:00, 12:00, 16:00";
+            ITEMS[5] = "В 24:00, 7:00, 12:00, 16:00, 20:00";
+            ITEMS[6] = "Каждый час";
+            this.global_combo_box[2] = Program.EditDataFrom.ADD_combobox(ITEMS, 7, false, OptionWiFiView.Items[2].SubItems[2]);
 
             Program.EditDataFrom.ADD_label(OptionWiFiView.Items[3].SubItems[1].Text);
             this.global_text_box[0] = Program.EditDataFrom.ADD_pass_NEW_login(OptionWiFiView.Items[3].SubItems[2].Text,1,28);
@@ -502,20 +502,20 @@ namespace BelroRix.Forms
 
         private unsafe void WiFi_settings_Click_OK(object sender, EventArgs e)
         {
-            Structures.NotSecurityOptionsTable ConfigFileFunction = Program.NotSecurityOptionsTable;
+            Structures.NotSecurityOptionsTable options_table = Program.NotSecurityOptionsTable;
 
-            ConfigFileFunction.switch_WiFi_modul = (byte)this.global_combo_box[0].SelectedIndex;
-            if (ConfigFileFunction.switch_WiFi_modul == 1)
+            options_table.switch_WiFi_modul = (byte)this.global_combo_box[0].SelectedIndex;
+            if (options_table.switch_WiFi_modul == 1)
             {
-                ConfigFileFunction.WiFi_powermode = (byte)this.global_combo_box[1].SelectedIndex;
-                ConfigFileFunction.WiFi_timeconnect = (byte)this.global_combo_box[2].SelectedIndex;
-                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, ConfigFileFunction.WiFi_ssid, Structures.WiFi_ssid_MAXLen);
-                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, ConfigFileFunction.WiFi_Password, Structures.WiFi_Password_MAXLen);
+                options_table.WiFi_powermode = (byte)this.global_combo_box[1].SelectedIndex;
+                options_table.WiFi_timeconnect = (byte)this.global_combo_box[2].SelectedIndex;
+                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[0].Text, options_table.WiFi_ssid, Structures.WiFi_ssid_MAXLen);
+                CONVERTS.GetFixedBytesFromAnsiString(global_text_box[1].Text, options_table.WiFi_Password, Structures.WiFi_Password_MAXLen);
             }
 
-            Program.NotSecurityOptionsTable = ConfigFileFunction;
+            Program.NotSecurityOptionsTable = options_table;
 
-            byte[] Buf = CONVERTS.StructuraToByte(ConfigFileFunction);
+            byte[] Buf = CONVERTS.StructuraToByte(options_table);
             Program.DATAMANAGER.DataSendManager(Buf, 22, 0, 0, 0, 0);
         }
     }

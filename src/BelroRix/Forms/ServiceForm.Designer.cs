@@ -202,8 +202,8 @@ namespace BelroRix.Forms
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string path = openFileDialog1.FileName;
-                string path2 = path.Replace(".hex", ".bin");
-                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.FirmWare))
+                string binPath = path.Replace(".hex", ".bin");
+                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, binPath, Structures.DeviceComponents.FirmWare))
                 {
                     System.Windows.Forms.MessageBox.Show("Некорректный файл прошивки!");
                     return;
@@ -211,7 +211,7 @@ namespace BelroRix.Forms
 
                 Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.FirmWare;
                 Program.STORAGEFiles.LoadOffsetFile = 0;
-                Program.STORAGEFiles.LoadFilePathName = path2;
+                Program.STORAGEFiles.LoadFilePathName = binPath;
                 Program.STORAGEFiles.LoadSizeFile = Program.STORAGEFiles.GetSizeOfFile(Program.STORAGEFiles.LoadFilePathName);
                 Program.STORAGEFiles.LoadMD5File = this.CRC.ComputeMD5Checksum(Program.STORAGEFiles.LoadFilePathName);
 
@@ -230,8 +230,8 @@ namespace BelroRix.Forms
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string path = openFileDialog1.FileName;
-                string path2 = path.Replace(".hex", ".bin");
-                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, path2, Structures.DeviceComponents.BootLoader))
+                string binPath = path.Replace(".hex", ".bin");
+                if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, binPath, Structures.DeviceComponents.BootLoader))
                 {
                     System.Windows.Forms.MessageBox.Show("Некорректный файл прошивки!");
                     return;
@@ -239,7 +239,7 @@ namespace BelroRix.Forms
 
                 Program.STORAGEFiles.LoadTypeFile = (int)Structures.DeviceComponents.BootLoader;
                 Program.STORAGEFiles.LoadOffsetFile = 0;
-                Program.STORAGEFiles.LoadFilePathName = path2;
+                Program.STORAGEFiles.LoadFilePathName = binPath;
                 Program.STORAGEFiles.LoadSizeFile = Program.STORAGEFiles.GetSizeOfFile(Program.STORAGEFiles.LoadFilePathName);
                 Program.STORAGEFiles.LoadMD5File = this.CRC.ComputeMD5Checksum(Program.STORAGEFiles.LoadFilePathName);
 

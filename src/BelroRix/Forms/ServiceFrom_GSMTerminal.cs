@@ -499,30 +499,30 @@ namespace BelroRix.Forms
         private void TimerReadLog_Tick(object sender, EventArgs e)
         {
             this.TimerReadLog.Enabled = false;
-            byte[] numArray = new byte[2];
+            byte[] DataMain = new byte[2];
             if (this.ISTerminal_MakeConnectionToServer)
             {
                 this.ISTerminal_MakeConnectionToServer = false;
                 Program.MAINFORM.StatusLabel.Text = "Установка соединения с сервером ...";
-                Program.DATAMANAGER.DataSendManager(numArray, 92, 0, 0, 0, 0);
+                Program.DATAMANAGER.DataSendManager(DataMain, 92, 0, 0, 0, 0);
                 return;
             }
             if (this.ISTerminal_MakeStopConnectionToServer)
             {
                 this.ISTerminal_MakeStopConnectionToServer = false;
                 Program.MAINFORM.StatusLabel.Text = "Остановка GSM ...";
-                Program.DATAMANAGER.DataSendManager(numArray, 93, 0, 0, 0, 0);
+                Program.DATAMANAGER.DataSendManager(DataMain, 93, 0, 0, 0, 0);
                 return;
             }
             if (this.ISTerminal_SendSMS)
             {
                 this.ISTerminal_SendSMS = false;
                 Program.MAINFORM.StatusLabel.Text = "Отправка СМС ...";
-                numArray = this.CONVERTS.GetBytesFromASCIIString(this.SendSMStextBox.Text);
-                Program.DATAMANAGER.DataSendManager(numArray, 94, 0, 0, 0, 0);
+                DataMain = this.CONVERTS.GetBytesFromASCIIString(this.SendSMStextBox.Text);
+                Program.DATAMANAGER.DataSendManager(DataMain, 94, 0, 0, 0, 0);
                 return;
             }
-            Program.DATAMANAGER.DataSendManager(numArray, 90, 0, 0, 0, 0);
+            Program.DATAMANAGER.DataSendManager(DataMain, 90, 0, 0, 0, 0);
         }
 
         private void SendSMSbutton_Click(object sender, EventArgs e)
