@@ -4,8 +4,6 @@ using InTheHand.Net.Sockets;
 using InTheHand.Net;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using BelroRix;
-using System.Diagnostics.SymbolStore;
 
 namespace BelroRix
 {
@@ -74,7 +72,7 @@ namespace BelroRix
                     SendData(Data, 0x1A, 0x00, 0x00, 0x00, 0x00);
                     break;
                 #endregion
-                #region Identification
+                #region Load_datetime
                 case 0x1A:
                     NowDateTime = (Structures.datetime)CONVERTS.ByteToStructura(DataReceive, NowDateTime);
                     Program.MAINFORM.ShowDateTime(NowDateTime);
@@ -144,7 +142,7 @@ namespace BelroRix
                         SendData(Data, 0x07, 0x00, 0x00, 0x00, 0x00);
                     break;
                 #endregion
-                #region Error_write_calibration
+                #region Error_write_podsystem_ychetaTY
                 case 0x0F:
                 case 0x10:
                     if (Option1 == 0x01)
@@ -322,7 +320,7 @@ namespace BelroRix
                         Program.MAINFORM.StatusLabel.Text = "Внутренняя ошибка устройства - нет связи с МК";
                     break;
                 #endregion
-                #region Сlear_pokazaniya
+                #region Clear_pokazaniya
                 case 0x2A:
                     if (Option1 == 0x01)
                         Program.MAINFORM.StatusLabel.Text = "Накопленные показания успешно очищены";
@@ -335,7 +333,7 @@ namespace BelroRix
                         Program.MAINFORM.StatusLabel.Text = "Внутренняя ошибка устройства - нет связи с МК";
                     break;
                 #endregion
-                #region Load_pokaz_arxiv_sytochny
+                #region Load_pokaz_arxiv_chasovoy
                 case 0x32:
                     if (Program.ServiceForm.StopOfCheckMagazin.Enabled)
                     {
@@ -360,7 +358,7 @@ namespace BelroRix
                                 Program.MagazinForm.ChasovueArxiv.Add(Program.ReadArxivPokazaniyaTable);
                                 Program.MagazinForm.TreePutDate(3, dattime);
                                 Data = CONVERTS.StructuraToByte(ArxivZapis.date_time);
-                                SendData(Data, 0x32, 0x02, 0x00, 0x00, 0x00);    // Read_pokaz_arxiv_sytochny
+                                SendData(Data, 0x32, 0x02, 0x00, 0x00, 0x00);    // Read_pokaz_arxiv_chasovoy
                             }
                             else
                             {
@@ -376,7 +374,7 @@ namespace BelroRix
                     }
                     break;
                 #endregion
-                #region Load_pokaz_arxiv_mesyachny
+                #region Load_pokaz_arxiv_sytochny
                 case 0x34:
                     if (Option1 == 0x01)
                     {
@@ -393,7 +391,7 @@ namespace BelroRix
                             Program.MagazinForm.SytochnueArxiv.Add(Program.ReadArxivPokazaniyaTable);
                             Program.MagazinForm.TreePutDate(0x02, dattime);
                             Data = CONVERTS.StructuraToByte(ArxivZapis.date_time);
-                            SendData(Data, 0x34, 0x02, 0x00, 0x00, 0x00);    // Read_pokaz_arxiv_mesyachny
+                            SendData(Data, 0x34, 0x02, 0x00, 0x00, 0x00);    // Read_pokaz_arxiv_sytochny
                         }
                         else
                         {
@@ -408,7 +406,7 @@ namespace BelroRix
                     }
                     break;
                 #endregion
-                #region Load_pokaz_arxiv_nakoplenny
+                #region Load_pokaz_arxiv_mesyachny
                 case 0x36:
                     if (Option1 == 0x01)
                     {
@@ -425,7 +423,7 @@ namespace BelroRix
                             Program.MagazinForm.MesyachnueArxiv.Add(Program.ReadArxivPokazaniyaTable);
                             Program.MagazinForm.TreePutDate(0x01, dattime);
                             Data = CONVERTS.StructuraToByte(ArxivZapis.date_time);
-                            SendData(Data, 0x36, 0x02, 0x00, 0x00, 0x00);    // Read_pokaz_arxiv_nakoplenny
+                            SendData(Data, 0x36, 0x02, 0x00, 0x00, 0x00);    // Read_pokaz_arxiv_mesyachny
                         }
                         else
                         {

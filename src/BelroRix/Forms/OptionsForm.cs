@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using BelroRix.Forms;
 
 namespace BelroRix.Forms
 {
