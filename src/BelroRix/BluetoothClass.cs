@@ -69,7 +69,11 @@ namespace BelroRix
 
                 catch
                 {
-                    Program.LOGINFORM.BluetoothShowLabelSearch.Text = "Отсутствуют Bluetooth устройства";
+                    Program.LOGINFORM.Invoke((MethodInvoker)delegate
+                    {
+                        Program.LOGINFORM.BluetoothShowLabelSearch.Text = "Отсутствуют Bluetooth устройства";
+                        Program.LOGINFORM.BluetoothSearchAgain.Visible = true;
+                    });
                 }
             }
 
@@ -114,12 +118,14 @@ namespace BelroRix
 
                 }
                 ERROR_STR += " (" + (BluetoothConnectException.ErrorCode).ToString() + ") -- " + ("Bluetooth ошибка подключения: " + BluetoothConnectException.Message);
+                MyBluetoothConnect.Close();
                 MessageBox.Show(ERROR_STR);
                 return ERROR_STR;
             }
             catch (Exception BluetoothConnectException)
             {
                 string ERROR_STR = "Bluetooth ошибка подключения: " + BluetoothConnectException.Message;
+                MyBluetoothConnect.Close();
                 MessageBox.Show(ERROR_STR);
                 return ERROR_STR;
             }
@@ -142,7 +148,7 @@ namespace BelroRix
                     ReceiveCount = stream.Read(DataMemoryIN, 0, DataMemoryIN.Length);
                 }
                 catch (IOException ex) { MessageBox.Show("Connection was closed hard (read).  " + ex.Message); break; }
-                if (ReceiveCount == 0) { MessageBox.Show("Connection was closed (read)."); return; }
+                if (ReceiveCount == 0) { MessageBox.Show("Connection was closed (read)."); break; }
                 //Parse incoming data
                 for (int i = 0; i < ReceiveCount; i++)
                 {
@@ -229,6 +235,7 @@ namespace BelroRix
                     }
                 }
             }
+            stream.Close();
         }
 
 
@@ -274,8 +281,8 @@ namespace BelroRix
                     TransmitData[TransmitDataIndex++] = ((byte*)&CrcOut)[1];
                     TransmitData[TransmitDataIndex++] = 0xEE;
 
-                    BluetoothStream.WriteAsync(TransmitData, 0, TransmitData.Length);
-                    BluetoothStream.FlushAsync();
+                    BluetoothStream.Write(TransmitData, 0, TransmitData.Length);
+                    BluetoothStream.Flush();
                 }
                 catch (Exception err)
                 {

@@ -144,7 +144,7 @@ namespace BelroRix
         {
             int i = 0;
 
-            for (; i < str.Length; i++)
+            for (; i < str.Length && i < MaxLenData; i++)
             {
                 data[i] = (sbyte)str[i];
             }
@@ -172,7 +172,7 @@ namespace BelroRix
             byte[] val = Encode.GetBytes(str);
 
             int i;
-            for (i = 0; i < val.Length; i++)
+            for (i = 0; i < val.Length && i < MaxLenData; i++)
             {
                 data[i + StartDataIndex] = val[i];
             }

@@ -108,7 +108,10 @@ namespace BelroRix
                         else
                             SendData(Data, 0x07, 0x00, 0x00, 0x00, 0x00);
                     }
-                    catch { }
+                    catch
+                    {
+                        Program.MAINFORM.StatusLabel.Text = "Ошибка в подсистемах учета ТЭ";
+                    }
                     break;
                 #endregion
                 #region Load_configuration_varible

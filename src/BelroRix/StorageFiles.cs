@@ -20,7 +20,7 @@ namespace BelroRix
         public byte[] OpenPitchFile(int len)
         {
             byte[] Data;
-            using (FileStream TargetStream = File.Open(LoadFilePathName, FileMode.Open))
+            using (FileStream TargetStream = File.OpenRead(LoadFilePathName))
             {
                 TargetStream.Position = LoadOffsetFile;
                 if ((TargetStream.Length - TargetStream.Position) > len)
@@ -79,7 +79,7 @@ namespace BelroRix
         {
             try
             {
-                using (FileStream OriginalFileStream = File.Open(OriginalPathFileName, FileMode.Open))
+                using (FileStream OriginalFileStream = File.OpenRead(OriginalPathFileName))
                 {
                     using (FileStream CompressedFileStream = File.Create(ZipPathFileName))
                     {

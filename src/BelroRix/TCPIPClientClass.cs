@@ -261,6 +261,7 @@ namespace BelroRix
                     }
                 }
             }
+            ns.Close();
         }
     }
 }

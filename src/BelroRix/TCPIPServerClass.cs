@@ -206,6 +206,7 @@ namespace BelroRix
                     }
                 }
             }
+            clientStream.Close();
         }
 
 

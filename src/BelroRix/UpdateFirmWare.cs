@@ -60,84 +60,94 @@ namespace BelroRix
             /////////
 
 
-            string str = tr.ReadLine();
-            while (str != null)
+            try
             {
-                //Расматриваем строчку файла по частям
-                if (str.Length > 0 && str[0] == ':')
+                string str = tr.ReadLine();
+                while (str != null)
                 {
-                    if (str.Length >= 11)
+                    //Расматриваем строчку файла по частям
+                    if (str.Length > 0 && str[0] == ':')
                     {
-                        int DataLen = int.Parse(str.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
-                        int StartAddr = offsetAddr + int.Parse(str.Substring(3, 4), System.Globalization.NumberStyles.HexNumber);
-                        int Typestr = int.Parse(str.Substring(7, 2), System.Globalization.NumberStyles.HexNumber);
-
-                        if (Typestr == 0)
+                        if (str.Length >= 11)
                         {
-                            if (str.Length >= (11 + 2 * DataLen))
+                            int DataLen = int.Parse(str.Substring(1, 2), System.Globalization.NumberStyles.HexNumber);
+                            int StartAddr = offsetAddr + int.Parse(str.Substring(3, 4), System.Globalization.NumberStyles.HexNumber);
+                            int Typestr = int.Parse(str.Substring(7, 2), System.Globalization.NumberStyles.HexNumber);
+
+                            if (Typestr == 0)
                             {
-                                for (int j = 0; j < DataLen; j++)
+                                if (str.Length >= (11 + 2 * DataLen))
                                 {
-                                    int curAdr = StartAddr + j;
-                                    int offset_in_array = (curAdr - (int)StartDataAddress) / WriteDataBlockSize;
-                                    int empty_el_size = curAdr % WriteDataBlockSize;
-                                    uint data = 0xFFFFFF00 | uint.Parse(str.Substring((9 + 2 * j), 2), System.Globalization.NumberStyles.HexNumber);
-                                    for (int offset = 0; offset < empty_el_size; offset++)
+                                    for (int j = 0; j < DataLen; j++)
                                     {
-                                        data <<= 8;
-                                        data |= 0xFF;
-                                    }
-                                    //Записываем код программы в память 
-                                    ProgramDataFlag = true;
-                                    if ((curAdr >= StartDataAddress) && (curAdr < StrEndAdr))
-                                    {
-                                        ProgramMemory[offset_in_array] &= data;
-                                        ProgramDataFlag = false;
-                                    }
-                                    if ((curAdr >= adrcfgs) && (ConfBuffsCOunt > 0))
-                                    {
-                                        count2of3 = (curAdr - adrcfgs) / WriteDataBlockSize;
-                                        if (count2of3 < ConfBuffsCOunt)
+                                        int curAdr = StartAddr + j;
+                                        int offset_in_array = (curAdr - (int)StartDataAddress) / WriteDataBlockSize;
+                                        int empty_el_size = curAdr % WriteDataBlockSize;
+                                        uint data = 0xFFFFFF00 | uint.Parse(str.Substring((9 + 2 * j), 2), System.Globalization.NumberStyles.HexNumber);
+                                        for (int offset = 0; offset < empty_el_size; offset++)
                                         {
+                                            data <<= 8;
+                                            data |= 0xFF;
+                                        }
+                                        //Записываем код программы в память 
+                                        ProgramDataFlag = true;
+                                        if ((curAdr >= StartDataAddress) && (curAdr < StrEndAdr))
+                                        {
+                                            ProgramMemory[offset_in_array] &= data;
                                             ProgramDataFlag = false;
-                                            ConfBuffFillFlag[count2of3] = true;
-                                            Configs[count2of3] &= data;
-                                            if (curAdr < StrEndAdr)
+                                        }
+                                        if ((curAdr >= adrcfgs) && (ConfBuffsCOunt > 0))
+                                        {
+                                            count2of3 = (curAdr - adrcfgs) / WriteDataBlockSize;
+                                            if (count2of3 < ConfBuffsCOunt)
                                             {
-                                                maskMerge = 0x00FF0000;
-                                                maskMerge |= (uint)(amAndmask[count2of3] & ~olwAndandmask[count2of3]);
-                                                ProgramMemory[offset_in_array] &= (data & amAndmask[count2of3]);
-                                                ProgramMemory[offset_in_array] |= maskMerge;
+                                                ProgramDataFlag = false;
+                                                ConfBuffFillFlag[count2of3] = true;
+                                                Configs[count2of3] &= data;
+                                                if (curAdr < StrEndAdr)
+                                                {
+                                                    maskMerge = 0x00FF0000;
+                                                    maskMerge |= (uint)(amAndmask[count2of3] & ~olwAndandmask[count2of3]);
+                                                    ProgramMemory[offset_in_array] &= (data & amAndmask[count2of3]);
+                                                    ProgramMemory[offset_in_array] |= maskMerge;
+                                                }
                                             }
                                         }
                                     }
                                 }
+                                if (ProgramDataFlag)
+                                {
+                                    IncorrectProgramFile = true;
+                                }
                             }
-                            if (ProgramDataFlag)
-                            {
-                                IncorrectProgramFile = true;
-                            }
-                        }
 
-                        if (Typestr == 0x02 || Typestr == 0x04)
-                        {
-                            if (str.Length >= (11 + 2 * DataLen))
+                            if (Typestr == 0x02 || Typestr == 0x04)
                             {
-                                offsetAddr = int.Parse(str.Substring(9, 4), System.Globalization.NumberStyles.HexNumber);
+                                if (str.Length >= (11 + 2 * DataLen))
+                                {
+                                    offsetAddr = int.Parse(str.Substring(9, 4), System.Globalization.NumberStyles.HexNumber);
+                                }
+                                if (Typestr == 0x02)
+                                    offsetAddr = offsetAddr << 4;
+                                else offsetAddr = offsetAddr << 16;
                             }
-                            if (Typestr == 0x02)
-                                offsetAddr = offsetAddr << 4;
-                            else offsetAddr = offsetAddr << 16;
-                        }
-                        if (Typestr == 0x01 || finf.Extension.ToUpper() == ".NUM")
-                        {
-                            break;
+                            if (Typestr == 0x01 || finf.Extension.ToUpper() == ".NUM")
+                            {
+                                break;
+                            }
                         }
                     }
+                    str = tr.ReadLine();
                 }
-                str = tr.ReadLine();
             }
-            tr.Close();
+            catch (FormatException)
+            {
+                return false;//Строка файла не в формате hex
+            }
+            finally
+            {
+                tr.Close();
+            }
             if (IncorrectProgramFile)
                 return false;
             return true;

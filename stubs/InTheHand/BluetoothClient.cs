@@ -1,7 +1,7 @@
 // Stand-in for 32feet.NET (InTheHand.Net), which no package registry here serves, and for a Bluetooth radio.
 // The devices in range come from the setting BELRORIX_BLUETOOTH_DEVICES: one entry per device, separated by ';',
 // each "name|address|port", where port is the 127.0.0.1 TCP port at which a device stand-in plays that device.
-// Without the setting no device is in range. Connect opens a TCP connection to the device's port.
+// Without the setting no device is in range. Connect opens a TCP connection to the device's port, Close closes it.
 using System;
 using System.Collections.Generic;
 using System.Net.Sockets;
@@ -41,6 +41,12 @@ namespace InTheHand.Net.Sockets
             if (connection == null)
                 throw new InvalidOperationException("Нет подключения");
             return connection.GetStream();
+        }
+
+        public void Close()
+        {
+            if (connection != null)
+                connection.Close();
         }
 
         private static IEnumerable<KeyValuePair<BluetoothDeviceInfo, int>> DevicesInRange()

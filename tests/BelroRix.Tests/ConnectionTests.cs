@@ -85,6 +85,7 @@ namespace BelroRix.Tests
 
         // Each way's receive loop, with the test in the device's place: a frame with a wrong checksum is dropped, frames that
         // share a read (more than 4000 bytes of them) are all taken (each login answer, 0x01, brings a 0x02), and the loop reads on.
+        // When the device ends the connection, the network ways close their end too.
         [Theory]
         [InlineData("TCP/IP client")]
         [InlineData("TCP/IP server")]
@@ -99,6 +100,7 @@ namespace BelroRix.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             TcpClient device = null;
             Process socat = null;
+            bool ended = false;
             try
             {
                 string target = port.ToString();
@@ -134,6 +136,14 @@ namespace BelroRix.Tests
                 stream.Write(next, 0, next.Length);
                 ReadRequests(stream, requests, requests.Count + 1);
                 Assert.Equal(new ushort[] { 0x02, 0x02, 0x02 }, requests.Skip(requests.Count - 3));
+
+                if (way == "COM port")
+                    return;
+                device.Client.Shutdown(SocketShutdown.Send);
+                if (way == "Bluetooth")
+                    Assert.StartsWith("Connection was closed", CloseMessageBox());
+                ended = true;
+                Assert.Equal(0, stream.Read(new byte[1], 0, 1));
             }
             finally
             {
@@ -148,7 +158,7 @@ namespace BelroRix.Tests
                     socat.Dispose();
                 }
                 App.Ui(() => login.ConnectTabControl.SelectedTab = login.TCPIPClientPage);
-                if (way == "Bluetooth")
+                if (way == "Bluetooth" && !ended)
                     Assert.StartsWith("Connection was closed", CloseMessageBox());
             }
         }

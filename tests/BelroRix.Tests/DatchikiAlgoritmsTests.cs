@@ -211,8 +211,8 @@ namespace BelroRix.Tests
             }
         }
 
-        // A subsystem the device refuses (0x0F opt1 0) or cannot write (0x10 opt1 3): the status says why and the
-        // settings are not read again.
+        // A subsystem the device refuses (0x0F opt1 0) or cannot write (0x10 opt1 3), or one it sends (0x05) under an
+        // index the program has no place for: the status says why and nothing more is requested.
         [Fact]
         public void DataManager_SubsystemErrors_ShowTheStatusWithoutReloading()
         {
@@ -224,6 +224,8 @@ namespace BelroRix.Tests
             Assert.Equal("Ошибка в подсистемах учета ТЭ", App.Ui(() => Program.MAINFORM.StatusLabel.Text));
             App.Ui(() => Program.DATAMANAGER.DataReceiveManager(send, 0x10, 3, 0, 0, 0, new byte[1]));
             Assert.Equal("Внутренняя ошибка устройства - нет связи с МК", App.Ui(() => Program.MAINFORM.StatusLabel.Text));
+            App.Ui(() => Program.DATAMANAGER.DataReceiveManager(send, 0x05, 8, 0, 0, 0, new byte[1]));
+            Assert.Equal("Ошибка в подсистемах учета ТЭ", App.Ui(() => Program.MAINFORM.StatusLabel.Text));
             Assert.Empty(requests);
         }
 

@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
 using BelroRix.Forms;
@@ -43,6 +44,7 @@ namespace BelroRix.Tests
             App.Ui(() =>
             {
                 LoginForm login = Program.LOGINFORM;
+                login.Visible = true;
                 Program.NameOfConnectInterface = "";
                 Program.DATAMANAGER.DataOnSend.Command = 0xFFFF;
 
@@ -66,13 +68,16 @@ namespace BelroRix.Tests
                 login.ComPortComboBox.Text = "/dev/нет-такого-порта";
                 Assert.Equal("Не удается открыть порт /dev/нет-такого-порта", login.ConnectToDevice());
 
+                // a search that fails (a setting the stand-in cannot read, as without a radio) says so and can be repeated
+                Environment.SetEnvironmentVariable("BELRORIX_BLUETOOTH_DEVICES", "Аксиома-03");
                 login.ConnectTabControl.SelectedTab = login.BluetoothPage;
                 Assert.Equal("Выберите Bluetooth устройство", login.ConnectToDevice());
 
                 Assert.Equal("", Program.NameOfConnectInterface);
                 Assert.Equal(0xFFFF, Program.DATAMANAGER.DataOnSend.Command);
-                login.ConnectTabControl.SelectedTab = login.TCPIPClientPage;
             });
+            App.WaitFor(() => Program.LOGINFORM.BluetoothSearchAgain.Visible && Program.LOGINFORM.BluetoothShowLabelSearch.Text == "Отсутствуют Bluetooth устройства");
+            App.Ui(() => Program.LOGINFORM.ConnectTabControl.SelectedTab = Program.LOGINFORM.TCPIPClientPage);
         }
 
         [Fact]

@@ -93,8 +93,11 @@ namespace BelroRix.Tests
             Assert.Equal(new byte[] { 0xAA, 0xBB, 0xCC, 0xFF }, file.Skip(2 * row + 4).Take(4));
             Assert.All(file.Skip(2 * row + 4 + 3), b => Assert.Equal(0xFF, b));
 
-            // a data record past program memory: the file is refused and nothing is written for the upload
+            // a line that is not hex, then a data record past program memory: the file is refused (and closed, so it
+            // can be written again) and nothing is written for the upload
             File.Delete(bin);
+            File.WriteAllLines(hex, new[] { ":0400000011ZZ3300EC", Record(1, 0) });
+            Assert.False(new UpdateFirmWare().OpenAndPripareFileMicroprograms(hex, bin, Structures.DeviceComponents.FirmWare));
             File.WriteAllLines(hex, new[] { Record(4, 0, 0x00, 0x06), Record(0, 0x0000, 0xAA, 0xBB, 0xCC, 0x00), Record(1, 0) });
             Assert.False(new UpdateFirmWare().OpenAndPripareFileMicroprograms(hex, bin, Structures.DeviceComponents.FirmWare));
             Assert.False(File.Exists(bin));
@@ -103,11 +106,11 @@ namespace BelroRix.Tests
         // The wizard against answers given straight to DataManager: a device whose error differs per channel and range
         // (measured = set * (1 + 0.1 * range) + range + channel; currents: set * 1.5 + 0.5 + channel), so each
         // range's K and B come out different. Steps: N = "Далее", C/O = the device's answer to 0x15/0x14,
-        // a number = "Далее" (a measurement) and the device's 0x23 answer with that value set; then "Закрыть".
+        // a number = "Далее" (a measurement) and the device's 0x23 answer with that value set, S = "На начало"; then "Закрыть".
         [Theory]
         [InlineData("t1 tokr P2", "N C O 50 80 O 100 160 O 500 800 O 1000 1600 C O 4 20 C")]
         [InlineData("tokr", "N C O 100 160 C")]
-        [InlineData("P5", "N C O 4 20 C")]
+        [InlineData("P5", "N C O 4 20 C S N C O 4 20 C")]
         public unsafe void WizardComputesKAndBOfTheCheckedChannelsFromItsMeasurements(string channels, string steps)
         {
             App.Start();
@@ -135,9 +138,12 @@ namespace BelroRix.Tests
                         answer(0x15, converts.StructuraToByte(Program.CalibrationTable));
                     else if (step == "O")
                         answer(0x14, converts.StructuraToByte(Program.LoadTable));
+                    else if (step == "S")
+                        Click(wizard.StartButton);
                     else
                     {
                         Click(wizard.NextButton);
+                        Assert.False(wizard.IsDisposed);
                         if (step == "N")
                             return;
                         float set = float.Parse(step);
@@ -260,12 +266,26 @@ namespace BelroRix.Tests
             }
         }
 
-        // The code the firmware buttons run once their file is chosen (their OpenFileDialog blocks under tests).
+        // Chooses the file in the program's open file dialog (shown while a click runs): types its path and presses "Open".
+        private static void ChooseFile(string path)
+        {
+            Form dialog = null;
+            App.WaitFor(() => (dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().DeclaringType == typeof(CommonDialog))) != null);
+            dialog.Invoke((Action)(() =>
+            {
+                All(dialog).OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                ((Button)dialog.AcceptButton).PerformClick();
+            }));
+            App.WaitFor(() => !Application.OpenForms.Cast<Form>().Contains(dialog));
+        }
+
+        // A firmware button with its file chosen (a .HEX file is converted beside it and left as it was) while the
+        // file is open in another program.
         [Theory]
-        [InlineData(Structures.DeviceComponents.FirmWare, "MCU main firmware", "Основная прошивка МК успешно установлена")]
-        [InlineData(Structures.DeviceComponents.BootLoader, "MCU boot loader", "BootLoader успешно установлен")]
-        [InlineData(Structures.DeviceComponents.ESP32, "ESP32 firmware", "Прошивка на ESP32 успешно установлена")]
-        public void FirmwareFileIsUploadedWithProgressAndInstalled(Structures.DeviceComponents component, string installed, string message)
+        [InlineData("UpdateSoftForMCbutton", Structures.DeviceComponents.FirmWare, "MCU main firmware", "Основная прошивка МК успешно установлена")]
+        [InlineData("UpdateBootLoaderForMCbutton", Structures.DeviceComponents.BootLoader, "MCU boot loader", "BootLoader успешно установлен")]
+        [InlineData("UpdateFirmwareForESP32", Structures.DeviceComponents.ESP32, "ESP32 firmware", "Прошивка на ESP32 успешно установлена")]
+        public void FirmwareFileIsUploadedWithProgressAndInstalled(string button, Structures.DeviceComponents component, string installed, string message)
         {
             string path = Path.Combine(Path.GetTempPath(), "service_test_" + component);
             if (component == Structures.DeviceComponents.ESP32)
@@ -273,27 +293,19 @@ namespace BelroRix.Tests
             else
             {
                 byte[] words = Enumerable.Range(0, 300 * 4).Select(i => (byte)(i % 4 == 3 ? 0 : i)).ToArray();
-                File.WriteAllLines(path += ".hex", Enumerable.Range(0, words.Length / 16)
+                File.WriteAllLines(path += ".HEX", Enumerable.Range(0, words.Length / 16)
                     .Select(r => Record(0, r * 16, words.Skip(r * 16).Take(16).ToArray())).Concat(new[] { Record(1, 0) }));
             }
+            byte[] chosen = File.ReadAllBytes(path);
+            using (File.OpenRead(path))
             using (DeviceStandIn device = DeviceStandIn.Listen())
             {
                 App.ConnectTcpClient(device.Port);
                 List<string> texts = new List<string>();
                 EventHandler record = (s, e) => texts.Add(Program.MAINFORM.StatusLabel.Text);
-                App.Ui(() =>
-                {
-                    Program.MAINFORM.StatusLabel.TextChanged += record;
-                    string file = path;
-                    if (component != Structures.DeviceComponents.ESP32)
-                        Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, file = path.Replace(".hex", ".bin"), component);
-                    Program.STORAGEFiles.LoadTypeFile = (int)component;
-                    Program.STORAGEFiles.LoadOffsetFile = 0;
-                    Program.STORAGEFiles.LoadFilePathName = file;
-                    Program.STORAGEFiles.LoadSizeFile = Program.STORAGEFiles.GetSizeOfFile(file);
-                    Program.STORAGEFiles.LoadMD5File = new CRC(CRC.InitialCrcValue.Zeros).ComputeMD5Checksum(file);
-                    Program.DATAMANAGER.DataSendManager(null, Structures.DetailsRegister.OpenFileForLoading);
-                });
+                App.Ui(() => Program.MAINFORM.StatusLabel.TextChanged += record);
+                Program.MAINFORM.BeginInvoke((Action)(() => Click(Program.ServiceForm.Controls.Find(button, true)[0])));
+                ChooseFile(path);
                 long size = component == Structures.DeviceComponents.ESP32 ? 2000 : 3 * 388;
                 device.WaitForLog(installed + " installed (" + size + " bytes)");
                 App.WaitFor(() => texts.Contains(message));
@@ -304,6 +316,7 @@ namespace BelroRix.Tests
                 App.Ui(() => Assert.Equal(size, Program.MAINFORM.StatusProgressBar.Maximum));
                 if (component != Structures.DeviceComponents.ESP32)
                     device.WaitForLog("<- 0x02 ");
+                Assert.Equal(chosen, File.ReadAllBytes(path));
             }
         }
 
@@ -428,6 +441,17 @@ namespace BelroRix.Tests
                         Program.DATAMANAGER.DataReceiveManager((d, c, o1, o2, o3, o4) => { }, 0x32, 1, 0, 0, 0, new Converts().StructuraToByte(record));
                     });
                     Assert.Equal("ERROR", App.Ui(() => form.Magazin_CheckList.Items[4].SubItems[2].Text));
+
+                    // a check of two days stopped at once ends with the answer to the request already sent
+                    App.Ui(() =>
+                    {
+                        form.CheckMagazin_StartPeriodDate.Value = hour.AddHours(-47);
+                        Click(form.StartOfCheckMagazin);
+                        Click(form.StopOfCheckMagazin);
+                    });
+                    App.WaitFor(() => form.StartOfCheckMagazin.Enabled);
+                    Assert.Equal(1, App.Ui(() => form.Magazin_CheckList.Items.Count));
+                    Assert.Equal(5, device.Log.Count(l => l.StartsWith("<- 0x32 opt 3 0 0 0 len 6")));
                 }
                 finally
                 {

@@ -67,6 +67,7 @@ namespace BelroRix
                 }
                 catch (SocketException ex)
                 {
+                    Program.TCPIPClientCLASS.TCPIPclient.Close();
                     return "Не удается подключиться к " + Address + ":" + Port + " (" + ex.Message + ")";
                 }
                 Program.NameOfConnectInterface = "TCP/IP client";

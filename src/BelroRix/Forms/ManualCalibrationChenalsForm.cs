@@ -607,6 +607,7 @@ namespace BelroRix.Forms
             MainTabControl.SelectedIndex = 0;
             StateOfCalibration = 0;
             StartButton.Enabled = false;
+            NextButton.Text = "Далее";
         }
 
         /// <summary>

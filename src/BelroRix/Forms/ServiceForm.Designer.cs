@@ -202,7 +202,7 @@ namespace BelroRix.Forms
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string path = openFileDialog1.FileName;
-                string binPath = path.Replace(".hex", ".bin");
+                string binPath = System.IO.Path.ChangeExtension(path, ".bin");
                 if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, binPath, Structures.DeviceComponents.FirmWare))
                 {
                     System.Windows.Forms.MessageBox.Show("Некорректный файл прошивки!");
@@ -230,7 +230,7 @@ namespace BelroRix.Forms
             if (openFileDialog1.ShowDialog() == System.Windows.Forms.DialogResult.OK)
             {
                 string path = openFileDialog1.FileName;
-                string binPath = path.Replace(".hex", ".bin");
+                string binPath = System.IO.Path.ChangeExtension(path, ".bin");
                 if (!Program.UPDATEFirmWare.OpenAndPripareFileMicroprograms(path, binPath, Structures.DeviceComponents.BootLoader))
                 {
                     System.Windows.Forms.MessageBox.Show("Некорректный файл прошивки!");
@@ -338,6 +338,8 @@ namespace BelroRix.Forms
             TimerForCheckMagazin.Stop();
         }
 
+        private bool IsCheckMagazinStopped;
+
         private void StartOfCheckMagazin_Click(object sender, EventArgs e)
         {
             if ((CheckMagazin_StartPeriodDate.Value.Ticks > (CheckMagazin_EndPeriodDate.Value.Ticks +
@@ -347,6 +349,7 @@ namespace BelroRix.Forms
                 return;
             }
             Magazin_CheckList.Items.Clear();
+            IsCheckMagazinStopped = false;
             StopOfCheckMagazin.Enabled = true;
             StartOfCheckMagazin.Enabled = false;
 
@@ -357,6 +360,11 @@ namespace BelroRix.Forms
             SendDataForCheckMagazin();
 
 
+        }
+
+        private void StopOfCheckMagazin_Click(object sender, EventArgs e)
+        {
+            IsCheckMagazinStopped = true;//Проверка завершится на ответе на уже отправленный запрос
         }
 
         private void SendDataForCheckMagazin()
@@ -401,7 +409,7 @@ namespace BelroRix.Forms
                 Magazin_CheckList.Items[Magazin_CheckList.Items.Count - 1].SubItems.Add("Не найдено");
             }
 
-            if (CheckMagazin_StartPeriodDate.Value.ToString("dd.MM.yyyy HH:00:00") != CheckMagazin_ChasovueLabel.Text)
+            if (!IsCheckMagazinStopped && CheckMagazin_StartPeriodDate.Value.ToString("dd.MM.yyyy HH:00:00") != CheckMagazin_ChasovueLabel.Text)
             {
                 CheckMagazin_ChasovueLabel.Text = Convert.ToDateTime(CheckMagazin_ChasovueLabel.Text).AddHours(-1).ToString("dd.MM.yyyy HH:00:00");
                 SendDataForCheckMagazin();
@@ -1087,6 +1095,7 @@ namespace BelroRix.Forms
             this.StopOfCheckMagazin.TabIndex = 68;
             this.StopOfCheckMagazin.Text = "Остановить проверку";
             this.StopOfCheckMagazin.UseVisualStyleBackColor = true;
+            this.StopOfCheckMagazin.Click += new System.EventHandler(this.StopOfCheckMagazin_Click);
             // 
             // CheckMagazin_EndPeriodDate
             // 
